@@ -1,0 +1,17 @@
+internal delegate void _JniMarshal_PPDL_V (nint jnienv, nint klass, double p0, nint p1);
+internal delegate void _JniMarshal_PPI_V (nint jnienv, nint klass, int p0);
+internal delegate void _JniMarshal_PPLD_V (nint jnienv, nint klass, nint p0, double p1);
+internal delegate void _JniMarshal_PPLLL_V (nint jnienv, nint klass, nint p0, nint p1, nint p2);
+internal delegate void _JniMarshal_PPLLZ_V (nint jnienv, nint klass, nint p0, nint p1, bool p2);
+internal delegate nint _JniMarshal_PPLL_L (nint jnienv, nint klass, nint p0, nint p1);
+internal delegate void _JniMarshal_PPLL_V (nint jnienv, nint klass, nint p0, nint p1);
+internal delegate void _JniMarshal_PPLZ_V (nint jnienv, nint klass, nint p0, bool p1);
+internal delegate double _JniMarshal_PPL_D (nint jnienv, nint klass, nint p0);
+internal delegate nint _JniMarshal_PPL_L (nint jnienv, nint klass, nint p0);
+internal delegate void _JniMarshal_PPL_V (nint jnienv, nint klass, nint p0);
+internal delegate void _JniMarshal_PPZ_V (nint jnienv, nint klass, bool p0);
+internal delegate int _JniMarshal_PP_I (nint jnienv, nint klass);
+internal delegate long _JniMarshal_PP_J (nint jnienv, nint klass);
+internal delegate nint _JniMarshal_PP_L (nint jnienv, nint klass);
+internal delegate void _JniMarshal_PP_V (nint jnienv, nint klass);
+internal delegate bool _JniMarshal_PP_Z (nint jnienv, nint klass);

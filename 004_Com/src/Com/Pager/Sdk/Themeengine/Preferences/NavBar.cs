@@ -1,0 +1,131 @@
+using Android.Runtime;
+using Java.Interop;
+using System;
+
+namespace Com.Pager.Sdk.Themeengine.Preferences;
+
+/// <summary>
+/// Holds an int colour and a nullable dark-icons flag. Both are passed at construction and read
+/// back through Java getters.
+/// </summary>
+[global::Android.Runtime.Register ("com/pager/sdk/themeengine/preferences/NavBar", DoNotGenerateAcw = true)]
+public sealed class NavBar : global::Java.Lang.Object {
+
+	static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/pager/sdk/themeengine/preferences/NavBar", typeof (NavBar));
+
+	internal static new IntPtr class_ref {
+		get {
+			return _members.JniPeerType.PeerReference.Handle;
+		}
+	}
+
+	[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0051:Remove unused private members", Justification = "Conditional compilation bloat.")]
+	[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+	[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+	public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+		get {
+			return _members;
+		}
+	}
+
+	[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0051:Remove unused private members", Justification = "Conditional compilation bloat.")]
+	[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+	[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+	protected override IntPtr ThresholdClass {
+		get {
+			return _members.JniPeerType.PeerReference.Handle;
+		}
+	}
+
+	[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "IDE0051:Remove unused private members", Justification = "Conditional compilation bloat.")]
+	[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+	[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+	protected override global::System.Type ThresholdType {
+		get {
+			return _members.ManagedPeerType;
+		}
+	}
+
+	internal NavBar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+	{
+	}
+
+	// Metadata.xml XPath constructor reference: path="/api/package[@name='com.pager.sdk.themeengine.preferences']/class[@name='NavBar']/constructor[@name='NavBar' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='java.lang.Boolean']]"
+	[Register (".ctor", "(ILjava/lang/Boolean;)V", "")]
+	public unsafe NavBar (int color, global::Java.Lang.Boolean? iconsDark) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+	{
+		// Skips creation when a Java peer is already attached.
+		if (Handle != IntPtr.Zero)
+			return;
+
+		try {
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue (color);
+			// iconsDark is a boxed Java Boolean, so null goes to Java as null and stays distinct
+			// from false.
+			__args [1] = new JniArgumentValue ((iconsDark == null) ? IntPtr.Zero : ((global::Java.Lang.Object) iconsDark).Handle);
+			var __id = _members.InstanceMethods.StartCreateInstance ("(ILjava/lang/Boolean;)V", GetType (), __args);
+			// The new local reference is handed to this wrapper before FinishCreateInstance runs.
+			SetHandle (__id.Handle, JniHandleOwnership.TransferLocalRef);
+			_members.InstanceMethods.FinishCreateInstance ("(ILjava/lang/Boolean;)V", this, __args);
+		} finally {
+			// Keeps the Boolean wrapper alive until construction returns, so its handle stays
+			// valid.
+			global::System.GC.KeepAlive (iconsDark);
+		}
+	}
+
+	public unsafe int Color {
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.pager.sdk.themeengine.preferences']/class[@name='NavBar']/method[@name='getColor' and count(parameter)=0]"
+		[Register ("getColor", "()I", "")]
+		get {
+			// The colour comes back as the raw int from Java, and no conversion happens here.
+			return _members.InstanceMethods.InvokeNonvirtualInt32Method ("getColor.()I", this, null);
+		}
+	}
+
+	public unsafe global::Java.Lang.Boolean? IconsDark {
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.pager.sdk.themeengine.preferences']/class[@name='NavBar']/method[@name='getIconsDark' and count(parameter)=0]"
+		[Register ("getIconsDark", "()Ljava/lang/Boolean;", "")]
+		get {
+			// A Java null comes back as null, so callers must handle the unset case.
+			return global::Java.Lang.Object.GetObject<global::Java.Lang.Boolean> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("getIconsDark.()Ljava/lang/Boolean;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+		}
+	}
+
+	// Metadata.xml XPath method reference: path="/api/package[@name='com.pager.sdk.themeengine.preferences']/class[@name='NavBar']/method[@name='component1' and count(parameter)=0]"
+	[Register ("component1", "()I", "")]
+	public unsafe int Component1 ()
+	{
+		// This is a positional accessor whose signature matches the first constructor argument, an
+		// int.
+		return _members.InstanceMethods.InvokeNonvirtualInt32Method ("component1.()I", this, null);
+	}
+
+	// Metadata.xml XPath method reference: path="/api/package[@name='com.pager.sdk.themeengine.preferences']/class[@name='NavBar']/method[@name='component2' and count(parameter)=0]"
+	[Register ("component2", "()Ljava/lang/Boolean;", "")]
+	public unsafe global::Java.Lang.Boolean? Component2 ()
+	{
+		// May return null, because the Java return type is a boxed Boolean.
+		return global::Java.Lang.Object.GetObject<global::Java.Lang.Boolean> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("component2.()Ljava/lang/Boolean;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+	}
+
+	// Metadata.xml XPath method reference: path="/api/package[@name='com.pager.sdk.themeengine.preferences']/class[@name='NavBar']/method[@name='copy' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='java.lang.Boolean']]"
+	[Register ("copy", "(ILjava/lang/Boolean;)Lcom/pager/sdk/themeengine/preferences/NavBar;", "")]
+	public unsafe global::Com.Pager.Sdk.Themeengine.Preferences.NavBar Copy (int color, global::Java.Lang.Boolean? iconsDark)
+	{
+		try {
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue (color);
+			// A null here is passed to Java as null, not as false.
+			__args [1] = new JniArgumentValue ((iconsDark == null) ? IntPtr.Zero : ((global::Java.Lang.Object) iconsDark).Handle);
+			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod ("copy.(ILjava/lang/Boolean;)Lcom/pager/sdk/themeengine/preferences/NavBar;", this, __args);
+			// Wraps the returned reference in a managed NavBar, which takes over the local
+			// reference.
+			return global::Java.Lang.Object.GetObject<global::Com.Pager.Sdk.Themeengine.Preferences.NavBar> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+		} finally {
+			// Keeps iconsDark alive until the Java copy call has returned.
+			global::System.GC.KeepAlive (iconsDark);
+		}
+	}
+}

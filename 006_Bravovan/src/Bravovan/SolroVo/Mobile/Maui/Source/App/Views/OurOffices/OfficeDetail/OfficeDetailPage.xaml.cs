@@ -1,0 +1,57 @@
+using MC = Microsoft.Maui.Controls;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.OurOffices;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.OurOffices.OfficeList;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.OurOffices.OfficeDetail
+{
+    public partial class OfficeDetailPage : MC.ContentPage
+    {
+        private readonly OfficeDetailViewModel _viewModel;
+
+        public OfficeDetailPage(OfficeDetailViewModel viewModel)
+        {
+
+            InitializeComponent();
+
+            BindingContext = _viewModel = viewModel;
+
+        }
+
+        protected override void OnAppearing()
+        {
+
+            base.OnAppearing();
+
+            // Agregar el pin si está disponible
+            var pin = _viewModel.GetOfficeMapPin();
+            if (pin != null)
+            {
+                OfficeMap.Pins.Add(pin);
+            }
+            else
+            {
+                // No hay coordenadas: no dibujamos pines.
+                OfficeMap.Pins?.Clear();
+            }
+
+            // Establecer la región visible del mapa
+            var region = _viewModel.GetOfficeMapRegion();
+            if (region != null)
+            {
+                OfficeMap.MoveToRegion(region);
+            }
+
+        }
+
+        protected override void OnDisappearing()
+        {
+
+            base.OnDisappearing();
+
+            // Limpiar pins y desconectar el handler del mapa para evitar referencias nativas vivas.
+            OfficeMap.Pins?.Clear();
+            OfficeMap.Handler?.DisconnectHandler();
+
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Payments;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Payments;
+
+public partial class PaymentsSummaryPage : ContentPage
+{
+	private readonly PaymentsSummaryViewModel _viewModel;
+	public PaymentsSummaryPage(PaymentsSummaryViewModel viewModel)
+	{
+		InitializeComponent();
+		_viewModel = viewModel;
+		BindingContext = ViewModel = viewModel;
+	}
+
+	PaymentsSummaryViewModel ViewModel { get; set; }
+
+	protected async override void OnAppearing()
+	{
+		base.OnAppearing();
+		await _viewModel.LoadPage();
+	}
+
+	protected override void OnDisappearing()
+	{
+		base.OnDisappearing();
+		_viewModel._timer?.Stop();
+	}
+}

@@ -1,0 +1,8 @@
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.PopUp;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.EditInformation;
+
+public partial class EditInformationPopup : BottomSheetPopupPage
+{
+	public static readonly string PhoneMaskFormat = Common.Manager.Configuration.ConfigurationManager.Settings.PhoneMaskFormat;
+}

@@ -1,0 +1,7 @@
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Actions
+{
+    public interface IActionFactory
+    {
+        IActionHandler GetActionHandlerByType(ActionType actionType);
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.Maui.Controls;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls
+{
+	public class CustomPicker: Picker
+	{
+		public CustomPicker()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Exceptions
+{
+    public class NoNetworkAccessException : Exception
+    {
+        public NoNetworkAccessException()
+        {
+        }
+    }
+}

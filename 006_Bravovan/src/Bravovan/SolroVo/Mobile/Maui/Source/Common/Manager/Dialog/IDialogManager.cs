@@ -1,0 +1,21 @@
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Models;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog
+{
+    public interface IDialogManager
+    {
+        Task ShowMessageAsync(ShowMessageParameters parameters);
+        Task<bool> ShowMessageAsync(ShowMessageParametersWithOptions parameters);
+        Task ShowNotificationAsync(string title, string iconName, int closeOn = 5000);
+        Task ShowMessageAsync(ShowMessageParametersWithButton parameters, string optionalMessage = null, bool goBackNavigation = false, ShowMessageParametersWithCustomColors showMessageParametersWithCustomColors = null);
+        Task ShowErrorAsync(ShowMessageParametersWithButton parameters);
+        Task ShowLoadingAsync();
+        Task HideDialogsAsync();
+        Task ShowActionsListAsync(List<ActionItem> actions);
+        Task<decimal?> ShowCurrencyPromptAsync(CurrencyInputAlertParameters parameters);
+        Task<bool> ShowEthnicityAndRacePrompt(List<Ethnicity> ethnicities, List<Race> races);
+        Task ShowMoreBottomSheet();
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.User;
+
+public interface IUserDataManager
+{
+	Task UpdateUserInformationAsync(GetUserInformationResponse userInformation, bool isImpersonated = false);
+
+	Task SaveMemberGuestInformation(List<MemberGuest> memberGuests);
+
+	Task SavePrimaryUserInformation();
+
+	Task<bool> ValidateImpersonate();
+}

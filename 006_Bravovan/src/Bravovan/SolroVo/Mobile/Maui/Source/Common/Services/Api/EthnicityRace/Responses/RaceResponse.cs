@@ -1,0 +1,9 @@
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.EthnicityRace.ApiResources;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.EthnicityRace.Responses;
+
+public class RaceResponse
+{
+    public List<Race> Races { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User.ApiResources;
+
+public class Lob
+{
+    public long Id { get; set; }
+    public string Name { get; set; }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Microsoft.Maui.Controls;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
+
+public interface INavigationService
+{
+	Task InitializeAsync();
+
+	Task NavigateToAsync(string route, IDictionary<string, object> routeParameters = null, long mainApplicationAccessType = 0L);
+
+	Task NavigateExternalToAsync(string route, long mainApplicationId);
+
+	Task PopAsync();
+
+	Task PushAsync(Page page);
+}

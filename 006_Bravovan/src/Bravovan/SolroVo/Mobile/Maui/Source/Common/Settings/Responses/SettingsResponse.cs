@@ -1,0 +1,6 @@
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Settings.Responses;
+
+public class SettingsResponse
+{
+    public string SettingValue { get; set; }
+}

@@ -1,0 +1,16 @@
+using CommunityToolkit.Maui.Views;
+using Microsoft.Maui.Controls.Xaml;
+using Mopups.Pages;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.LoadingPages.LoadingPopup;
+
+[XamlCompilation(XamlCompilationOptions.Compile)]
+public partial class LoadingPopup : PopUp
+{
+	public LoadingPopup()
+	{
+		InitializeComponent();
+    }
+
+}
