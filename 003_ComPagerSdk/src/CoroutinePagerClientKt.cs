@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 namespace Com.Pager.Sdk {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.pager.sdk']/class[@name='CoroutinePagerClientKt']"
 	[global::Android.Runtime.Register ("com/pager/sdk/CoroutinePagerClientKt", DoNotGenerateAcw=true)]

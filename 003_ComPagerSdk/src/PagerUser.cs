@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Pager.Sdk
 {
     [Register("com/pager/sdk/PagerUser", DoNotGenerateAcw = true)]
-    public sealed class PagerUser : Java.Lang.Object, Android.OS.IParcelable
+    public sealed unsafe class PagerUser : Java.Lang.Object, Android.OS.IParcelable
     {
         static readonly JniPeerMembers _members = new XAPeerMembers("com/pager/sdk/PagerUser", typeof(PagerUser));
 

@@ -55,7 +55,7 @@ namespace Com.Pager.Sdk {
 	}
 
 	[global::Android.Runtime.Register ("mono/com/pager/sdk/SessionListenerImplementor")]
-	internal sealed class ISessionListenerImplementor : global::Java.Lang.Object, global::Com.Pager.Sdk.ISessionListener {
+	internal sealed unsafe class ISessionListenerImplementor : global::Java.Lang.Object, global::Com.Pager.Sdk.ISessionListener {
 		object sender;
 
 		public EventHandler<CreateEncounterEventArgs> OnCreateEncounterHandler;

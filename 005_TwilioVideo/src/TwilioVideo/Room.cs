@@ -805,7 +805,7 @@ namespace TwilioVideo {
 			/// bound this wrapper to it. Returning early keeps a second Java instance from being
 			/// made for the same wrapper.
 			/// </summary>
-			public IListenerImplementor (object sender) : base (global::System.IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe IListenerImplementor (object sender) : base (global::System.IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)
 					return;

@@ -53,7 +53,7 @@ namespace Java.Interop
 		{
 			if (package_io_socket_emitter_mappings == null) {
 				package_io_socket_emitter_mappings = new string[] {
-					"io/socket/emitter/Emitter:EngineIO.Emitter",
+					"io/socket/emitter/Emitter:EngineIO.Client.Emitter",
 				};
 			}
 			return Lookup(package_io_socket_emitter_mappings, klass);

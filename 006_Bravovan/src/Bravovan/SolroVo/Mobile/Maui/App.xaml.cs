@@ -223,7 +223,7 @@ public partial class App : Application, IThemeService
                 if (isUpdateAvailableFromStore)
                 {
                     var accounts = await _authenticationManager.GetAccounts();
-                    var result = await _authenticationManager.RemoveAccount(accounts);
+                    await _authenticationManager.RemoveAccount(accounts);
 
                     await _userService.ClearLocalInformation();
 

@@ -62,11 +62,8 @@ using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.RemoveAccount;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.Security;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.UserInformation;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.UserOptions;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Actions.Dependents;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Actions.Views;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Converters.Reimbursements;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Enums;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters;
@@ -228,6 +225,7 @@ public partial class AppShell : Shell
         Routing.RegisterRoute(RouteConstants.ServicePage, typeof(ServicePage));
         Routing.RegisterRoute(RouteConstants.ClaimDetailPage, typeof(ClaimDetailPage));
         Routing.RegisterRoute(RouteConstants.ServiceCategoryPage, typeof(ServiceCategoryPage));
+        Routing.RegisterRoute(RouteConstants.ServiceFilterPage, typeof(ServiceFilterPage));
         Routing.RegisterRoute(RouteConstants.LoadingPage, typeof(LoadingPage));
         Routing.RegisterRoute(RouteConstants.MedicationList, typeof(MedicationListPage));
         Routing.RegisterRoute(RouteConstants.EmergencyRoomVisits, typeof(EmergencyRoomVisitsPage));
@@ -270,6 +268,7 @@ public partial class AppShell : Shell
 
         Routing.RegisterRoute(RouteConstants.RemoveAccount, typeof(RemoveAccountPage));
         Routing.RegisterRoute(RouteConstants.RemoveAccountSuccess, typeof(SuccessRemoveAccountPage));
+        Routing.RegisterRoute("MemberGuestPopUp", typeof(Source.App.Views.MemberGuest.MemberGuestPopUp));
         Routing.RegisterRoute(RouteConstants.RemovedAccountError, typeof(RemovedAccountErrorPage));
 
         Routing.RegisterRoute(RouteConstants.PdfDocumentPage, typeof(PdfDocumentViewer));

@@ -29,6 +29,7 @@ using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Mopups.Services;
 using System.Collections.ObjectModel;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs.Request;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels
 {
@@ -119,7 +120,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels
                             Action = AppEnums.LogAction.PagerFromNotification,
                             LogType = AppEnums.LogType.General,
                             ActionDate = DateTime.UtcNow,
-                            ActionParameters = new(ex.Message, ex.StackTrace)
+                            ActionParameters = new { ex.Message, ex.StackTrace }
                         });
 
                         if (pagerException is not null)
@@ -310,7 +311,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels
             var result = await popup.PopupClosedTask;
 
             // Any other output type leaves the result null, which the caller treats as a cancel.
-            if (result.Item1 == LanguagePopUp.EnumOutputType.SelectedLanguage)
+            if (result.Item1 == LanguagePopUp.EnumOutputType.Save)
             {
                 languagesReturned = result.Item2;
             }
@@ -368,7 +369,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels
                         Action = AppEnums.LogAction.Pager,
                         LogType = AppEnums.LogType.General,
                         ActionDate = DateTime.UtcNow,
-                        ActionParameters = new(exception.Message, exception.StackTrace)
+                        ActionParameters = new { exception.Message, exception.StackTrace }
                     });
 
                     if (pagerException is not null)

@@ -1,23 +1,30 @@
+using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Mvvm.Input;
 using System.Net;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Dtos;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Exceptions;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Cache;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Device;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.ServiceConsumption.Common.ErrorCode;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Common.BackgroundServices;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.PopUp;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs.Request;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 
@@ -36,6 +43,20 @@ public partial class AuthPageViewModel : ViewModelBase
     private readonly IStorageManager _storageManager;
 
     private User? CurrentUser { get; set; }
+
+    public AuthPageViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+        IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+        IUserService userService, ILogManager logManager, ICacheManager cacheManager, IDeviceManager deviceManager,
+        IUserDataManager userDataManager, IStorageManager storageManager)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _navigationService = navigationService;
+        _cacheManager = cacheManager;
+        _deviceManager = deviceManager;
+        _logManager = logManager;
+        _userDataManager = userDataManager;
+        _storageManager = storageManager;
+    }
 
 
     /// <summary>
@@ -170,14 +191,14 @@ public partial class AuthPageViewModel : ViewModelBase
 
                 // Vital members are turned away while the setting is off. Their data was already
                 // stored above, so local data is cleared along with the accounts.
-                if (userInformation.User.Lob.Id == AppEnums.Lob.Vital &&
+                if ((AppEnums.Lob)userInformation.User.Lob.Id == AppEnums.Lob.Vital &&
                     !ConfigurationManager.Settings!.IsVitalLobEnabled)
                 {
                     await RemoveAccounts(true);
                     await Shell.Current.CurrentPage.ShowPopupAsync(new AlertDialog(
                         AppResources.Menu_Settings_ChangeLanguageError_AlertTitle,
                         AppResources.UserVitalAccessDenied_Text,
-                        AppResources.UserAccessDenied_ButtonText));
+                        AppResources.UserAccessDenied_ButtonText, null));
                     return;
                 }
             }
@@ -233,7 +254,7 @@ public partial class AuthPageViewModel : ViewModelBase
                 await Shell.Current.CurrentPage.ShowPopupAsync(new AlertDialog(
                     AppResources.UserAccessDenied_Title,
                     AppResources.MemberGuestExpiredPermission,
-                    AppResources.UserAccessDenied_ButtonText));
+                    AppResources.UserAccessDenied_ButtonText, null));
             }
             else if (CurrentUser.AcceptedTermsAndConditions && !CurrentUser.PendingUpdateTermsAndConditions)
             {
@@ -256,7 +277,7 @@ public partial class AuthPageViewModel : ViewModelBase
             await Shell.Current.CurrentPage.ShowPopupAsync(new AlertDialog(
                 AppResources.UserAccessDenied_Title,
                 AppResources.UserAccessDenied_Text,
-                AppResources.UserAccessDenied_ButtonText));
+                AppResources.UserAccessDenied_ButtonText, null));
         }
 
     }
@@ -303,7 +324,7 @@ public partial class AuthPageViewModel : ViewModelBase
 
                         // The same Vital rule as sign-in applies, and stored user data is cleared
                         // along with the accounts.
-                        if (userInformation.User.Lob.Id == AppEnums.Lob.Vital &&
+                        if ((AppEnums.Lob)userInformation.User.Lob.Id == AppEnums.Lob.Vital &&
                             !ConfigurationManager.Settings!.IsVitalLobEnabled)
                         {
                             await RemoveAccounts(true);

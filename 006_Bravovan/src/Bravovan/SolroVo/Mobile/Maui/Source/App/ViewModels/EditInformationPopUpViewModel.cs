@@ -17,7 +17,8 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers.SnackBar;
-using Syncfusion.Maui.Toolkit.Carousel;
+using User = Bravovan.SolroVo.Mobile.Maui.Source.App.Models.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.EthnicityRace.ApiResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 

@@ -1,32 +1,39 @@
 using System.Collections.ObjectModel;
+using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.MainApplicationModel;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Home.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Actions;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Dtos;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Device;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.MemberGuest;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.UserApplications;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Messages;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.EthnicityRace;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Notifications;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Notifications.Requests;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Notifications.Responses;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.EthnicityRace.ApiResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 
-public class HomeViewModel : ViewModelBase
+public partial class HomeViewModel : ViewModelBase
 {
     private readonly IEthnicityRaceService _ethnicityRaceService;
 
@@ -122,6 +129,28 @@ public class HomeViewModel : ViewModelBase
 
     [ObservableProperty]
     private ObservableCollection<QuickAccessItemModel> _quickAccessItems;
+
+    public HomeViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+        IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+        IUserService userService, ILogManager logManager, IEthnicityRaceService ethnicityRaceService,
+        IStorageManager storageManager, IActionFactory actionFactory, INotificationsService notificationsService,
+        IUserDataManager userDataManager, IMemberGuestManager memberGuestManager, IUserApplication userApplications,
+        IDeviceManager deviceManager)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _ethnicityRaceService = ethnicityRaceService;
+        _storageManager = storageManager;
+        _actionFactory = actionFactory;
+        _notificationsService = notificationsService;
+        _logManager = logManager;
+        _userDataManager = userDataManager;
+        _memberGuestManager = memberGuestManager;
+        _userApplications = userApplications;
+        _deviceManager = deviceManager;
+        _quickAccessItems = new ObservableCollection<QuickAccessItemModel>();
+        _notificationItems = new ObservableCollection<NotificationModel>();
+        _isFirstTime = true;
+    }
 
     protected override bool ShowServiceErrorGoHomeButton => false;
 

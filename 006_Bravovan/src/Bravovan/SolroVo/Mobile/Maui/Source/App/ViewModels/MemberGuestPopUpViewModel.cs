@@ -22,6 +22,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Constants = Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls.TabMenu.Models;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Dtos;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 

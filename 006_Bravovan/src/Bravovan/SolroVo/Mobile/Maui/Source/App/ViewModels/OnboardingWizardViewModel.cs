@@ -1,12 +1,18 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using System.Collections.ObjectModel;
+using CommunityToolkit.Maui.Core;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Device;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
+using Helpers = Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels
 {
@@ -23,6 +29,16 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels
         private readonly IDeviceManager _deviceManager;
 
         #endregion
+
+        public OnboardingWizardViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+            IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+            IUserService userService, ILogManager logManager, IDeviceManager deviceManager)
+            : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+        {
+            _navigationService = navigationService;
+            _textResourceManager = textResourceManager;
+            _deviceManager = deviceManager;
+        }
 
         #region Observable properties
 

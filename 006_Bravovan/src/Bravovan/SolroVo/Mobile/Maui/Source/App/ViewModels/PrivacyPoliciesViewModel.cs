@@ -1,9 +1,15 @@
+using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.ExtensionMethods;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Agreements;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels
 {
@@ -18,6 +24,15 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels
         private readonly IAgreementsService _agreementsService;
 
         #endregion
+
+        public PrivacyPoliciesViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+            IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+            IUserService userService, ILogManager logManager, IAgreementsService agreementsService)
+            : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+        {
+            _logManager = logManager;
+            _agreementsService = agreementsService;
+        }
 
         #region Observable properties
 

@@ -1,11 +1,15 @@
+using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers.SnackBar;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.MemberGuest;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User.Requests;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
@@ -38,6 +42,20 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels
         private bool _isSubmitButtonEnabled;
 
         #endregion
+
+        public RemoveAccountViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+            IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+            IUserService userService, ILogManager logManager, IMemberGuestManager memberGuestManager,
+            IStorageManager storageManager, ISnackBar snackBar)
+            : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+        {
+            _navigationService = navigationService;
+            _userService = userService;
+            _memberGuestManager = memberGuestManager;
+            _storageManager = storageManager;
+            _logManager = logManager;
+            _snackBar = snackBar;
+        }
 
         /// <summary>
         /// Loads the remove account.

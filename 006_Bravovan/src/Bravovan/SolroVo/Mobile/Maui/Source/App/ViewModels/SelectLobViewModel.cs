@@ -1,3 +1,4 @@
+using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
@@ -7,7 +8,10 @@ using System.Diagnostics.CodeAnalysis;
 using System.Web;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Device;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.ExtensionMethods;
@@ -25,6 +29,17 @@ public partial class SelectLobViewModel : ViewModelBase
     private readonly ITextResourceManager _textResourceManager;
     private readonly ILogManager _logManager;
     private readonly IDeviceManager _deviceManager;
+
+	public SelectLobViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+		IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+		IUserService userService, ILogManager logManager, IDeviceManager deviceManager)
+		: base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+	{
+		_navigationService = navigationService;
+		_textResourceManager = textResourceManager;
+		_logManager = logManager;
+		_deviceManager = deviceManager;
+	}
 
 	public string NavigationSource { get; set; }
 
@@ -62,7 +77,7 @@ public partial class SelectLobViewModel : ViewModelBase
 		}
 		else
 		{
-			await _navigationService.NavigateToAsync(RouteConstants.ProviderDirectory, new()
+			await _navigationService.NavigateToAsync(RouteConstants.ProviderDirectory, new Dictionary<string, object>
 			{
 				{ "Lob", lob }
 			});

@@ -6,7 +6,6 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Graphics;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Service;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Utilities;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
@@ -24,9 +23,9 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Logs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Plan.Responses;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Services.Api.User.Response;
 using static Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
 using Constants = Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
+using PageState = Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Logs.PageState;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Claim.Responses;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
@@ -141,7 +140,7 @@ public partial class ServiceCategoryViewModel : ViewModelBase
         }
         catch(Exception e)
         {
-            e.TrackError();
+            ErrorTrackingHelper.TrackError(e);
         }
     }
 
@@ -236,7 +235,7 @@ public partial class ServiceCategoryViewModel : ViewModelBase
         }
         catch (Exception ex)
         {
-            ex.TrackError();
+            ErrorTrackingHelper.TrackError(ex);
         }
     }
 
@@ -268,7 +267,7 @@ public partial class ServiceCategoryViewModel : ViewModelBase
             }
             else
             {
-                response = await _claimService.GetClaimsByCategory(InputCategoryId, memberId, dateFrom, dateTo);
+                response = await _claimService.GetClaimsByCategory(InputCategoryId, memberId, dateFrom, dateTo, false);
             }
         }, executeOnPropertyChanged: false, checkConnection: true);
 
@@ -326,7 +325,7 @@ public partial class ServiceCategoryViewModel : ViewModelBase
     async Task GetDependentList()
     {
         User user = await _storageManager.GetCurrentUserInformationAsync();
-        GetPlanSummaryResponse? planSummary = await _planService.GetPlanSummaryAsync(user.MemberId ?? string.Empty);
+        GetPlanSummaryResponse? planSummary = await _planService.GetPlanSummaryAsync(user.MemberId ?? string.Empty, true);
 
         if (planSummary?.Plan.Dependents.Count > 0)
         {
@@ -366,7 +365,7 @@ public partial class ServiceCategoryViewModel : ViewModelBase
                 }
                 else
                 {
-                    nDependent.ProfileImage = dependent.Gender == (int)AppEnums.Gender.F ? ImageSource.FromFile("user_avatar_female") : ImageSource.FromFile("user_avatar_male");
+                    nDependent.ProfileImage = dependent.Gender == AppEnums.Gender.F ? ImageSource.FromFile("user_avatar_female") : ImageSource.FromFile("user_avatar_male");
                     DependentsList!.Add(nDependent);
                     continue;
                 }
@@ -395,7 +394,7 @@ public partial class ServiceCategoryViewModel : ViewModelBase
         {
             MemberId = CurrentUser?.MemberId ?? string.Empty,
             FullName = currentUserFullName,
-            Gender = (int)CurrentUser?.Gender!,
+            Gender = CurrentUser!.Gender,
             Opacity = 1,
             IsSelected = true
         };

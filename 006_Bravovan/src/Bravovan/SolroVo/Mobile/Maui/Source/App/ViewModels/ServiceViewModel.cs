@@ -17,7 +17,15 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Claim;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Claim.Requests;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Plan;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
+using CommunityToolkit.Maui.Core;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using static Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
+using Gender = Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums.Gender;
+using ClaimCategory = Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Claim.ApiResources.ClaimCategory;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 
@@ -63,6 +71,21 @@ public partial class ServiceViewModel : ViewModelBase
     private bool _isBackButtonEnabled;
 
     public bool ShowBackArrow { get; set; }
+
+    public ServiceViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+        IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+        IUserService userService, ILogManager logManager, IStorageManager storageManager, IClaimService claimService,
+        IPlanService planService)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _storageManager = storageManager;
+        _claimService = claimService;
+        _planService = planService;
+        _logManager = logManager;
+        _claims = [];
+        _categoryGroup = [];
+        _dependentsList = [];
+    }
 
     public async Task LoadPageData()
     {

@@ -5,9 +5,15 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.MemberGuest;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
+using static Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.ExtensionMethods;
+using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.Input;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using CommunityToolkit.Mvvm.ComponentModel;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
@@ -27,6 +33,17 @@ public partial class TermsAndConditionsViewModel : ViewModelBase
 
     [ObservableProperty]
     bool _showAcceptButton;
+
+    public TermsAndConditionsViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+        IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+        IUserService userService, ILogManager logManager, IAgreementsService agreementsService,
+        IMemberGuestManager memberGuestManager)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _agreementsService = agreementsService;
+        _memberGuestManager = memberGuestManager;
+        _logManager = logManager;
+    }
 
     #region Properties
 
@@ -63,7 +80,7 @@ public partial class TermsAndConditionsViewModel : ViewModelBase
             };
 
             if (ShowAcceptButton)
-                await _logManager.Log(LogAction.ViewTermsAndConditions, new() { Id = content.Id });
+                await _logManager.Log(LogAction.ViewTermsAndConditions, new { Id = content.Id });
         }, displayAlertIfError: false, useServiceErrorHandling: false, displayAlertIfServiceNotOK: true);
 
         ShowAcceptButton = !NavigatedFromMenu;

@@ -1,4 +1,5 @@
 using System.Windows.Input;
+using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Mopups.Services;
@@ -7,14 +8,18 @@ using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.RemoveAccount;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.MemberGuest;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.EthnicityRace;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.EthnicityRace.ApiResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 
@@ -26,6 +31,20 @@ public partial class UserInformationViewModel : ViewModelBase
     private readonly IStorageManager _storageManager;
     private readonly IEthnicityRaceService _ethnicityRaceService;
     private readonly ILogManager _logManager;
+
+    public UserInformationViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+        IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+        IUserService userService, ILogManager logManager, IMemberGuestManager memberGuestManager,
+        IStorageManager storageManager, IEthnicityRaceService ethnicityRaceService)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _navigationService = navigationService;
+        _dialogManager = dialogManager;
+        _memberGuestManager = memberGuestManager;
+        _storageManager = storageManager;
+        _ethnicityRaceService = ethnicityRaceService;
+        _logManager = logManager;
+    }
 
     [ObservableProperty]
     private User _user;

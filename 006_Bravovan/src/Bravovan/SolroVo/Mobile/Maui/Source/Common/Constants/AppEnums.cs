@@ -265,12 +265,15 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants
             AssistantOtcBalance = 234,
             AssistantComboCardBalance = 235,
             MyInboxNotificationDetail = 236,
+            ViewDigitalIDCard = 237,
+            ViewDigitalIDCardForDependent = 238,
             DebugError = 1000,
         }
         public enum Gender
         {
             M = 1,
             F = 2,
+            Female = F,
         }
         public enum DeviceDisplaySize
         {
@@ -286,7 +289,8 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants
             MyHealthAccess = 3,
             OnlyQuickAccess = 4,
             MenuMoreAccessAndFixedQuickAccess = 5,
-            MyPlanAccess = 6
+            MyPlanAccess = 6,
+            FixedQuickAccess = OnlyQuickAccess
         }
         public enum MainApplicationApplicationType
         {
@@ -340,6 +344,9 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants
             Available = 0,
             NotSupported = 1,
             UserConfigurationRequired = 2,
+            Supported = 3,
+            NotCurrent = 4,
+            NotEnrolled = 5,
         }
         public enum BiometricAuthenticationResultStatus
         {
@@ -390,7 +397,8 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants
             MA = 1,
             Vital = 2,
             Commercial = 3,
-            MemberGuest = 4
+            MemberGuest = 4,
+            FEP = 5
         }
         public enum ClaimCategory
         {
@@ -436,7 +444,9 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants
         {
             LatestVersion = 0,
             OutdatedVersion = 2,
-            ObsoleteVersion = 3
+            ObsoleteVersion = 3,
+            RequiredVersion = 4,
+            NonRequiredVersion = 5
         }
         public enum AppThemeOption
         {
@@ -486,6 +496,27 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants
             Link = 2,
             MenuPopup = 3,
             ProviderDirectoryExternalRedirect = 4
+        }
+        public enum PageState
+        {
+            Loading,
+            Success,
+            Empty
+        }
+        public enum ActionToHandle
+        {
+            ShareButtonActionLog
+        }
+        public enum ErrorLogType
+        {
+            General
+        }
+        public static class ScreenState
+        {
+            public const string Loading = "Loading";
+            public const string LoadingAnonymous = "LoadingAnonymous";
+            public const string Success = "Success";
+            public const string Empty = "Empty";
         }
         public enum StatusBarStyle
         {

@@ -81,12 +81,12 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls
 			var date = ((DateTime)value).Date;
 			if (date > picker.MaximumDate)
 			{
-				date = picker.MaximumDate;
+				date = picker.MaximumDate ?? date;
 			}
 
 			if (date < picker.MinimumDate)
 			{
-				date = picker.MinimumDate;
+				date = picker.MinimumDate ?? date;
 			}
 
 			return date;
@@ -119,7 +119,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls
 			{
 				if (!NullableDate.HasValue)
 				{
-					Date = Date == DateTime.Today.AddYears(10) ? base.Date : DateTime.Today;
+					Date = Date == DateTime.Today.AddYears(10) ? base.Date ?? DateTime.Today : DateTime.Today;
 					return;
 				}
 			}
@@ -128,7 +128,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls
 			{
 				if (NullableDate.HasValue)
 				{
-					Date = base.Date;
+					Date = base.Date ?? DateTime.Today;
 				}
 			}
 		}

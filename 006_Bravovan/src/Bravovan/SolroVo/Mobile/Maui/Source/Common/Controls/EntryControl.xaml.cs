@@ -110,6 +110,8 @@ public partial class EntryControl : ContentView
     public event EventHandler<EventArgs> UnfocusedEvent;
 
     public event EventHandler<EventArgs> OnTextChanged;
+
+    public event EventHandler<EventArgs> OnChangedChar;
     #endregion
 
     #region Control events
@@ -125,6 +127,7 @@ public partial class EntryControl : ContentView
     private void InputField_TextChanged(object sender, TextChangedEventArgs e)
     {
         OnTextChanged?.Invoke(sender, e);
+        OnChangedChar?.Invoke(this, e);
         SetEntryCursorAtEnd();
     }
 

@@ -30,6 +30,9 @@ public static class ErrorTrackingHelper
 
     private static readonly string[] _appNsPrefixes = ["Bravovan.SolroVo."];
 
+    /// <summary>Tracks an error whose context is a list of tags.</summary>
+    public static void TrackError(Exception ex, string[] context) => TrackError(ex, (object)context);
+
     public static void TrackError(Exception ex, object context = null, params ErrorAttachmentLog[] attachments)
     {
         var props = BuildSafeProps(context);

@@ -25,7 +25,7 @@ public class ImageResizeHelper
             int newWidth = (int)(originalImage.Width * scaleFactor);
             int newHeight = (int)(originalImage.Height * scaleFactor);
 
-            SKBitmap resizedImage = originalImage.Resize(new SKImageInfo(newWidth, newHeight), SKFilterQuality.High);
+            SKBitmap resizedImage = originalImage.Resize(new SKImageInfo(newWidth, newHeight), new SKSamplingOptions(SKCubicResampler.Mitchell));
 
             using MemoryStream memoryStream = new();
             resizedImage.Encode(SKEncodedImageFormat.Jpeg, 100).SaveTo(memoryStream);

@@ -28,7 +28,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers
 
         private static void InitAndroid()
         {
-            var activity = Microsoft.Maui.ApplicationModel.Platform.CurrentActivity ?? (App.Current.Windows[0]?.Handler?.MauiContext?.Services?.GetService(typeof(Android.App.Activity)) as Android.App.Activity);
+            var activity = Microsoft.Maui.ApplicationModel.Platform.CurrentActivity ?? (Microsoft.Maui.Controls.Application.Current.Windows[0]?.Handler?.MauiContext?.Services?.GetService(typeof(Android.App.Activity)) as Android.App.Activity);
             if (activity == null)
                 return;
 

@@ -773,6 +773,12 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources
             }
         }
         
+        internal static string InactivePolicy_Message_Label {
+            get {
+                return ResourceManager.GetString("InactivePolicy_Message_Label", resourceCulture);
+            }
+        }
+        
         internal static string InactivePolicy_Message_Label1 {
             get {
                 return ResourceManager.GetString("InactivePolicy_Message_Label1", resourceCulture);

@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Text.Json.Serialization;
+using Base = Bravovan.SolroVo.Mobile.Maui.Api.Base;
 using Bravovan.SolroVo.Mobile.Maui.Api.Base;
-using Bravovan.SolroVo.Mobile.Maui.Common.JsonDefaults;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Providers;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Resources.Strings;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Reimbursement.Detail;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Reimbursement;
 
@@ -17,6 +17,38 @@ public class Reimbursement : Base.Entity
     public ReimbursementViewModel ReimbursementViewModel { get; set; }
 
     public bool ShowSeparator { get; set; }
+
+    public int Id { get; set; }
+
+    public string MemberId { get; set; }
+
+    public int ServiceTypeId { get; set; }
+
+    public string ProviderName { get; set; }
+
+    public string ProviderOfficeNumber { get; set; }
+
+    public string ProviderAddress { get; set; }
+
+    public string Speciality { get; set; }
+
+    public string PhysicalAddress { get; set; }
+
+    public string Line1 { get; set; }
+
+    public string Line2 { get; set; }
+
+    public string City { get; set; }
+
+    public string State { get; set; }
+
+    public string ZipCode { get; set; }
+
+    public string Email { get; set; }
+
+    public List<ReimbursementFile> Files { get; set; }
+
+    public ReimbursementStatus ReimbursementStatus { get; set; }
 
     public static DelegateCommand<Reimbursement> GoToDetailReimbursementCommand { get; }
 
@@ -41,11 +73,14 @@ public class Reimbursement : Base.Entity
     [JsonConverter(typeof(ReimbursementPractitionersTypeConverter))]
     public ReimbursementPractitionersType PractitionersType { get; set; }
 
+    private string _serviceTypeTextResource;
+
     public string ServiceTypeTextResource
     {
+        set => _serviceTypeTextResource = value;
         get
         {
-            return PractitionersType switch
+            return _serviceTypeTextResource ?? PractitionersType switch
             {
                 ReimbursementPractitionersType.Medical => ReimbursementStrings.Common_MedicalType_Label,
                 ReimbursementPractitionersType.Dental => ReimbursementStrings.Common_DentalType_Label,

@@ -2,6 +2,12 @@ using System.ComponentModel.DataAnnotations;
 using System.Collections.ObjectModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Maui.Core;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.ApiModels;
@@ -17,6 +23,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.ContactUs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
+using User = Bravovan.SolroVo.Mobile.Maui.Source.App.Models.User;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.ContactUs;
 
@@ -32,6 +39,28 @@ public partial class WriteUsViewModel : ViewModelBase
     private static readonly int _emailMaxLength = ConfigurationManager.Settings.ContactFormConstraintsEmailMaxLength;
     private static readonly int _phoneMaxLength = ConfigurationManager.Settings.ContactFormConstraintsPhoneMaxLength;
     private static readonly int _messageMaxLength = ConfigurationManager.Settings.ContactFormConstraintsMessageMaxLength;
+
+    public WriteUsViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+        IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+        IUserService userService, ILogManager logManager, IStorageManager storageManager, IContactService contactService,
+        ISnackBar snackBar)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _storageManager = storageManager;
+        _logManager = logManager;
+        _contactFormService = contactService;
+        _snackBar = snackBar;
+        _serviceContactReasonGroups = [];
+    }
+
+    public WriteUsViewModel()
+        : this(MauiProgram.GetService<INavigationService>(), MauiProgram.GetService<ITextResourceManager>(),
+            MauiProgram.GetService<IPopupService>(), MauiProgram.GetService<IDialogManager>(),
+            MauiProgram.GetService<IAuthenticationManager>(), MauiProgram.GetService<IUserService>(),
+            MauiProgram.GetService<ILogManager>(), MauiProgram.GetService<IStorageManager>(),
+            MauiProgram.GetService<IContactService>(), MauiProgram.GetService<ISnackBar>())
+    {
+    }
 
     public override Task InitializeAsync()
     {
@@ -81,6 +110,7 @@ public partial class WriteUsViewModel : ViewModelBase
     [ObservableProperty] private string _invalidFirstNameText;
     [ObservableProperty] private string _invalidLastNameText;
     [ObservableProperty] private string _invalidEmailText;
+    [ObservableProperty] private string _invalidPhoneText;
     [ObservableProperty] private string _invalidMessageText;
     [ObservableProperty] private string _invalidContactReasonText;
 
@@ -95,6 +125,10 @@ public partial class WriteUsViewModel : ViewModelBase
     [ObservableProperty] private ContactReasonGroup _selectedContactReasonGroup;
     [ObservableProperty] private ContactReason _selectedContactReason;
     [ObservableProperty] private List<ContactReasonGroup> _serviceContactReasonGroups;
+
+    /// <summary>The reasons of the chosen group.</summary>
+    public List<ContactReason> Reasons => SelectedContactReasonGroup?.Reasons ?? [];
+
     public async void LoadContactForm()
     {
         CurrentUser = await _storageManager.GetCurrentUserInformationAsync();
@@ -106,6 +140,12 @@ public partial class WriteUsViewModel : ViewModelBase
             SetDefaultValues();
         }
 
+        await LoadContactReasonGroups();
+    }
+
+    [RelayCommand]
+    private async Task LoadContactReasonGroups()
+    {
         GetContactFormReasonsResponse contactReasons = null;
         await ExecuteServiceCallOnPageAsync(ExecuteServiceCall: async () => contactReasons = await _contactFormService.GetContactFormReasons());
 

@@ -1,4 +1,9 @@
 using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Maui.Core;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
@@ -28,6 +33,15 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.CostEstimator
         private bool _showBackButton;
 
         #endregion
+
+        public MedicalServicesViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+            IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+            IUserService userService, ILogManager logManager, ICostEstimatorService costEstimatorService)
+            : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+        {
+            _textResourceManager = textResourceManager;
+            _costEstimatorService = costEstimatorService;
+        }
 
         public override async Task InitializeAsync()
         {

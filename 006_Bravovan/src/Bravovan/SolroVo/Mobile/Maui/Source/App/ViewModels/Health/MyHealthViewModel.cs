@@ -24,7 +24,6 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.PreAuthorization.R
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
-using Bravovan.SolroVo.Mobile.Maui.Source.Main.Startup;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Health
 {

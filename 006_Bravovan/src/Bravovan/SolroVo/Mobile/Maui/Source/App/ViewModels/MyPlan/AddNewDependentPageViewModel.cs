@@ -16,11 +16,14 @@ using System.Globalization;
 using CommunityToolkit.Mvvm.Messaging;
 using System.ComponentModel.DataAnnotations;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls.File;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.Enums;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Messages;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Generic;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
+using CommunityToolkit.Maui.Core;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.MyPlan;
 
@@ -50,6 +53,22 @@ public partial class AddNewDependentPageViewModel : ViewModelBase
     private bool _isVisibleErrorFiles;
     [ObservableProperty]
     private bool _isContinueEnabled;
+    public AddNewDependentPageViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+        IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+        IUserService userService, ILogManager logManager, IStorageManager storageManager, IDependentsService dependentsService)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _dialogManager = dialogManager;
+        _storageManager = storageManager;
+        _logManager = logManager;
+        _dependentsService = dependentsService;
+        FullNameFieldId = nameof(FullNameValue);
+        _relationshipId = nameof(SelectedRelationship);
+        _dateOfBirthId = "DateOfBirth";
+        _genderId = nameof(Genders);
+        SocialSecurityId = nameof(SecuritySocialValue);
+    }
+
     public string OtherRelationshipValue
     {
         get

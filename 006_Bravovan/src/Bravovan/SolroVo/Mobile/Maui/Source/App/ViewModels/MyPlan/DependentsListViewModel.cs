@@ -21,13 +21,19 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Plan.Responses;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using CommunityToolkit.Mvvm.Messaging;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Messages;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Adapters;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Actions.Handlers.ViewPdf.Model;
 using Microsoft.AppCenter.Crashes;
 using Mopups.Services;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Actions.Handlers.ViewPdf;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.MyPlan.Views.ProofOfCoverage;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.MyPlan.Views.StudentCoverageCertificate;
+using MauiControls = Microsoft.Maui.Controls;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
+using CommunityToolkit.Maui.Core;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.MyPlan;
 
@@ -46,6 +52,22 @@ public partial class DependentsListViewModel : ViewModelBase
     /// </summary>
     private static readonly string[] _invalidHicSponsors = ConfigurationManager.Settings.HealthInsuranceCertificationInvalidSponsors.Split(',');
 
+    public DependentsListViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+        IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+        IUserService userService, ILogManager logManager, IStorageManager storageManager, IPlanService planService,
+        IDeviceManager deviceManager, ISnackBar snackBar, IHealthInsuranceCertificationService healthInsuranceCertificationService,
+        IUserApplication userApplication)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _storageManager = storageManager;
+        _planService = planService;
+        _dialogManager = dialogManager;
+        _deviceManager = deviceManager;
+        _snackBar = snackBar;
+        _healthInsuranceCertificationService = healthInsuranceCertificationService;
+        _userApplication = userApplication;
+    }
+
     [ObservableProperty]
     private Dependent? _selectedDependent;
 
@@ -58,7 +80,7 @@ public partial class DependentsListViewModel : ViewModelBase
     [ObservableProperty]
     private bool _isVisible;
 
-    public MauiControls.Color MainTableBackgroundColor { get; set; }
+    public Color MainTableBackgroundColor { get; set; }
 
     public bool ReloadMyPlanTab { get; set; }
 
@@ -144,7 +166,7 @@ public partial class DependentsListViewModel : ViewModelBase
                             // A null or zero-length byte array also gets the default avatar.
                             ImageSource profileImagenSource = imageBytes is { Length: > 0 }
                                 ? ImageHelper.FromSafeStream(imageBytes)
-                                : GetDefaultAvatar(dependent.Gender);
+                                : GetDefaultAvatar((long)dependent.Gender);
 
                             dependent.ProfileImage = profileImagenSource;
 
@@ -156,7 +178,7 @@ public partial class DependentsListViewModel : ViewModelBase
                                 Exception = ex.ToString()
                             });
 
-                            dependent.ProfileImage = GetDefaultAvatar(dependent.Gender);
+                            dependent.ProfileImage = GetDefaultAvatar((long)dependent.Gender);
                         }
 
                         DependentsList.Add(dependent);
@@ -168,7 +190,7 @@ public partial class DependentsListViewModel : ViewModelBase
             }
             else
             {
-                MainTableBackgroundColor = (MauiControls.Color)MauiControls.Application.Current?.Resources["StackLayout2"]!;
+                MainTableBackgroundColor = (Color)MauiControls.Application.Current?.Resources["StackLayout2"]!;
             }
 
             IsVisibleAddNewDependent = User?.Lob == AppEnums.Lob.Commercial && User.IsMainHolder == true && User.IsImpersonated == false && !IsEmptyDependentList;
@@ -585,9 +607,9 @@ public partial class DependentsListViewModel : ViewModelBase
                                 additionalMessages: AppResources.Dependents_ErrorGroupII,
                                 colorsDefinition: new ShowMessageParametersWithCustomColors
                                 {
-                                    BackgroundColorButton = (MauiControls.Color)(MauiControls.Application.Current!.Resources["Button2"]),
-                                    TextColorButton = (MauiControls.Color)(MauiControls.Application.Current!.Resources["ButtonText2"]),
-                                    BorderColorButton = (MauiControls.Color)(MauiControls.Application.Current!.Resources["ButtonBorder"])
+                                    BackgroundColorButton = (Color)(MauiControls.Application.Current!.Resources["Button2"]),
+                                    TextColorButton = (Color)(MauiControls.Application.Current!.Resources["ButtonText2"]),
+                                    BorderColorButton = (Color)(MauiControls.Application.Current!.Resources["ButtonBorder"])
                                 });
 
             return;
@@ -651,9 +673,9 @@ public partial class DependentsListViewModel : ViewModelBase
                                 additionalMessages: AppResources.RemoveDependent_FehbOrGroup_Disclaimer_PartII,
                                 colorsDefinition: new ShowMessageParametersWithCustomColors
                                 {
-                                    BackgroundColorButton = (MauiControls.Color)MauiControls.Application.Current?.Resources["Button2"]!,
-                                    TextColorButton = (MauiControls.Color)MauiControls.Application.Current?.Resources["ButtonText2"]!,
-                                    BorderColorButton = (MauiControls.Color)MauiControls.Application.Current?.Resources["ButtonBorder"]!
+                                    BackgroundColorButton = (Color)MauiControls.Application.Current?.Resources["Button2"]!,
+                                    TextColorButton = (Color)MauiControls.Application.Current?.Resources["ButtonText2"]!,
+                                    BorderColorButton = (Color)MauiControls.Application.Current?.Resources["ButtonBorder"]!
                                 });
 
             return;

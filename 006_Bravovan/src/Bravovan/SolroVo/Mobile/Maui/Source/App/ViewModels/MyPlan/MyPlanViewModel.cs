@@ -3,15 +3,16 @@ using CommunityToolkit.Mvvm.Input;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.Urls;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls.TabMenu.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Api;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Api.Models;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Api.Responses;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Notification;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
+using CommunityToolkit.Maui.Core;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.MyPlan;
@@ -42,6 +43,15 @@ public partial class MyPlanViewModel : ViewModelBase
     private string _typeNamespace;
 
     #endregion
+
+    public MyPlanViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+        IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+        IUserService userService, ILogManager logManager, IStorageManager storageManager)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        this.storageManager = storageManager;
+        this.logManager = logManager;
+    }
 
     private User? CurrentUser { get; set; }
 

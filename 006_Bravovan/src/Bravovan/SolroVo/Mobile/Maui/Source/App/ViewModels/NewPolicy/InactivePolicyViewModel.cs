@@ -1,11 +1,17 @@
+using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.NewPolicy;
@@ -14,6 +20,15 @@ public partial class InactivePolicyViewModel : ViewModelBase
 {
     private readonly IStorageManager _storageManager;
     private readonly ILogManager _logManager;
+
+    public InactivePolicyViewModel(INavigationService navigationService, ITextResourceManager textResourceManager,
+        IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager,
+        IUserService userService, ILogManager logManager, IStorageManager storageManager)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _storageManager = storageManager;
+        _logManager = logManager;
+    }
 
     [ObservableProperty]
     private User _user;

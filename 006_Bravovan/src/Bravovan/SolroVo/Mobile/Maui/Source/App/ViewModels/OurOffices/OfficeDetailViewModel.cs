@@ -17,7 +17,6 @@ using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.ApiModels;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls.TabMenu.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Dtos;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Extensions;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;

@@ -6,7 +6,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Payments;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
+using static Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
@@ -112,7 +112,7 @@ public partial class OtherPolicyPaymentsStepTwoViewModel : ViewModelBase
             // Only the digits of the phone are sent on, not the formatted input.
             MemberData.Phone = PhoneAccessor;
             MemberData.Email = Email;
-            await NavigationService.NavigateToAsync(RouteConstants.PaymentPage, new()
+            await NavigationService.NavigateToAsync(RouteConstants.PaymentPage, new Dictionary<string, object>()
             {
                 { "CurrentUser", CurrentUser },
                 { "OtherPaymentUser", MemberData },

@@ -1,13 +1,21 @@
 using System.Web;
+using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Newtonsoft.Json;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Payments.DynamicsPayments;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.DynamicsPayments;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements;
+using Requests = Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.DynamicsPayments.Requests;
+using Responses = Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.DynamicsPayments.Responses;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Payments;
 
@@ -18,6 +26,13 @@ public partial class PaymentViewModel : ViewModelBase
 
     [ObservableProperty]
     private bool _isBusy;
+
+    public PaymentViewModel(INavigationService navigationService, ITextResourceManager textResourceManager, IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager, IUserService userService, ILogManager logManager, IDynamicsPaymentsService dynamicsPaymentsService)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _textResourceManager = textResourceManager;
+        _dynamicsPaymentsService = dynamicsPaymentsService;
+    }
 
     public string GetPaymentUrl()
     {

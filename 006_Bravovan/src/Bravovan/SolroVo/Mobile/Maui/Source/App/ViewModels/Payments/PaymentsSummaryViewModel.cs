@@ -1,4 +1,4 @@
-using CommunityToolkit.Maui.Core.Extensions;
+using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
@@ -14,13 +14,17 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Payments.Responses
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using System.Collections.ObjectModel;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Device;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
+using static Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Microsoft.AppCenter.Crashes;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters;
-using CommunityToolkit.Maui.Core.Views;
 using ErrorLogType = Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums.ErrorLogType;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Payments.DynamicsPayments;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Payments.ApiResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Payments;
 
@@ -65,6 +69,17 @@ public partial class PaymentsSummaryViewModel : ViewModelBase
 
     [ObservableProperty]
     private bool _isTabBarVisible;
+
+    public PaymentsSummaryViewModel(INavigationService navigationService, ITextResourceManager textResourceManager, IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager, IUserService userService, ILogManager logManager, IStorageManager storageManager, IPaymentsService paymentsService, IDeviceManager deviceManager)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _storageManager = storageManager;
+        _logManager = logManager;
+        _paymentsService = paymentsService;
+        _deviceManager = deviceManager;
+        PaymentsActions = [];
+        OtherPolicyPaymentsOpacity = 1;
+    }
 
     #region Tasks
     [RelayCommand]

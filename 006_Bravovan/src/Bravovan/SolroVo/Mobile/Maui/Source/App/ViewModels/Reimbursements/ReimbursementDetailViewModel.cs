@@ -18,6 +18,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Settings;
 
 using AppResources = Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources.AppResources;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Reimbursement.Detail;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements;
 

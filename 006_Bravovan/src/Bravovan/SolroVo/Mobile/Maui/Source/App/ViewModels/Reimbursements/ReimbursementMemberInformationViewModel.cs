@@ -21,6 +21,12 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.MemberGuest;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Plan.Responses;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters;
+using CommunityToolkit.Maui.Core;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements;
 
@@ -41,6 +47,27 @@ public partial class ReimbursementMemberInformationViewModel : ViewModelBase
     private readonly ILogManager _logManager;
 
     #endregion Private Properties
+
+    public ReimbursementMemberInformationViewModel(
+        INavigationService navigationService,
+        ITextResourceManager textResourceManager,
+        IPopupService popupService,
+        IDialogManager dialogManager,
+        IAuthenticationManager authenticationManager,
+        IUserService userService,
+        ILogManager logManager,
+        IReimbursementsService reimbursementsService,
+        IMemberGuestManager memberGuestManager,
+        IPlanService planService,
+        IStorageManager storageManager)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _reimbursementsService = reimbursementsService;
+        this.memberGuestManager = memberGuestManager;
+        this.planService = planService;
+        this.storageManager = storageManager;
+        _logManager = logManager;
+    }
 
     #region Binding Properties
 

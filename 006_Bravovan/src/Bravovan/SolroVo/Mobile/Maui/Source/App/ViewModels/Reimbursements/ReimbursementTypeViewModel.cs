@@ -12,6 +12,12 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters;
 using static Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
+using CommunityToolkit.Maui.Core;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements;
 
@@ -29,6 +35,23 @@ public partial class ReimbursementTypeViewModel : ViewModelBase
     private readonly IReimbursementsService _reimbursementsService;
     private readonly IStorageManager _storageManager;
     private readonly ILogManager _logManager;
+
+    public ReimbursementTypeViewModel(
+        INavigationService navigationService,
+        ITextResourceManager textResourceManager,
+        IPopupService popupService,
+        IDialogManager dialogManager,
+        IAuthenticationManager authenticationManager,
+        IUserService userService,
+        ILogManager logManager,
+        IReimbursementsService reimbursementsService,
+        IStorageManager storageManager)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _reimbursementsService = reimbursementsService;
+        _storageManager = storageManager;
+        _logManager = logManager;
+    }
 
     #region Properties
 

@@ -389,6 +389,15 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements
             });
         }
 
+        /// <summary>
+        /// Opens a reimbursement's detail from outside a page (Reimbursement.GoToDetailReimbursementCommand).
+        /// </summary>
+        public static Task GoToDetailReimbursementCommandAsync(Reimbursement reimbursement) =>
+            MauiProgram.GetService<INavigationService>().NavigateToAsync(RouteConstants.ReimbursementsDetailPage, new Dictionary<string, object>
+            {
+                { "ReimbursementJson", reimbursement }
+            });
+
         [RelayCommand]
         private async Task GoToReimbursementHelp(Reimbursement? reimbursement)
         {
@@ -532,7 +541,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements
                     : ImageSource.FromFile("user_avatar_male"),
                     Opacity = 1,
                     IsSelected = true,
-                    Gender = (int)CurrentUser.Gender,
+                    Gender = CurrentUser.Gender,
                     IsCareMarkMember = CurrentUser.IsCareMarkMember,
                     IsOptOutMember = CurrentUser.IsOptOutMember,
                 };

@@ -1,4 +1,4 @@
-using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Common;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 

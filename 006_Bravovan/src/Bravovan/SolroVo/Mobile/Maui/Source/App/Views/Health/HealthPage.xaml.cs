@@ -1,11 +1,9 @@
-using CommunityToolkit.Maui.Alerts;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Health;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health.Alerts;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health.MyHealth;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health.Timeline;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls.TabMenu.Models;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Alert;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health;

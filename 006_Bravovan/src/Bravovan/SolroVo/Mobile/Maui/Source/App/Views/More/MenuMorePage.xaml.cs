@@ -1,8 +1,6 @@
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Accounts;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.OTP;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.More;
 

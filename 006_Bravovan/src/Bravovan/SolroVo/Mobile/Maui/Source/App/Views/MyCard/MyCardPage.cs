@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Extensions;
 using CommunityToolkit.Maui.Layouts;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.IdentityModel.Tokens;
@@ -6,15 +5,10 @@ using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.MyCard;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Common;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Member;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.MyCard.MyCardDetailLandscape;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Assets;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Enums;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Factories.Pager;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Statics;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.MyCard;

@@ -62,7 +62,7 @@ public partial class MyPlanPage : ContentPage
     {
         // Tabs are told apart by their localized title; any tab other than the first one shows the
         // dependents view.
-        if (((Common.Controls.TabMenu.Models.TabMenuItem)sender).Title == AppResources.MyPlan_MyPlan_TabTitleOne)
+        if (((Source.Common.Controls.TabMenu.Models.TabMenuItem)sender).Title == AppResources.MyPlan_MyPlan_TabTitleOne)
         {
             MyPlanOptionsView.OnLoadPlanOptionsView();
             return;

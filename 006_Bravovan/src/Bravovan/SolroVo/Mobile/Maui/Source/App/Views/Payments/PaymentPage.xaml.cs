@@ -16,6 +16,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Payments;
+using User = Bravovan.SolroVo.Mobile.Maui.Source.App.Models.User;
 
 [QueryProperty(nameof(User), nameof(User))]
 [QueryProperty(nameof(PaymentAmount), nameof(PaymentAmount))]

@@ -58,8 +58,8 @@ public partial class PaymentsSummaryPage : ContentPage
     /// </summary>
     private async Task RefereshData()
     {
-        if (!(IPage.IsVisibleOut = (DeviceInfo.Platform != DevicePlatform.WinUI)))
-            await _viewModel.OnAppearing();
+        if (!(DeviceInfo.Platform != DevicePlatform.WinUI))
+            await _viewModel.LoadPage();
     }
 
     /// <summary>

@@ -8,12 +8,6 @@ public partial class PaymentsSummaryPage : ContentPage
     public PaymentsSummaryPage()
     {
         InitializeComponent();
-        BindingContext = new PaymentsSummaryViewModel();
-    }
-
-    public PaymentsSummaryPage(PaymentsSummaryViewModel viewModel)
-    {
-        InitializeComponent();
-        BindingContext = viewModel;
+        BindingContext = _viewModel = MauiProgram.GetService<PaymentsSummaryViewModel>();
     }
 }

@@ -5,6 +5,12 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Payments
 {
 	public partial class PaymentsSummaryPage : ContentPage
 	{
+		// Item template of the payments actions (used by InitializeComponent in PaymentsSummaryPage.2.xaml.cs).
+		private object CreatePaymentsActionView()
+		{
+			return new PaymentsActionTemplate().LoadDataTemplate();
+		}
+
 		private sealed partial class PaymentsActionTemplate
 		{
 			internal object LoadDataTemplate()

@@ -4,16 +4,6 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Payments;
 
 public partial class PaymentsSummaryPage : ContentPage
 {
-	private readonly PaymentsSummaryViewModel _viewModel;
-	public PaymentsSummaryPage(PaymentsSummaryViewModel viewModel)
-	{
-		InitializeComponent();
-		_viewModel = viewModel;
-		BindingContext = ViewModel = viewModel;
-	}
-
-	PaymentsSummaryViewModel ViewModel { get; set; }
-
 	protected async override void OnAppearing()
 	{
 		base.OnAppearing();

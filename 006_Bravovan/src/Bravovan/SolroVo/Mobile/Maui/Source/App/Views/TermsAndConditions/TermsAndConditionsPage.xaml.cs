@@ -1,7 +1,6 @@
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
 using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Controls.Xaml;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Services.SessionData;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.TermsAndConditions

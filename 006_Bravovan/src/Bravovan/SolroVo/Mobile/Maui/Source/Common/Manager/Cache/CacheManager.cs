@@ -9,6 +9,8 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Cache
 {
+    using User = Bravovan.SolroVo.Mobile.Maui.Source.App.Models.User;
+
     public class CacheManager : ICacheManager
     {
         private static readonly string _applicationId = ConfigurationManager.Settings.CacheApplicationId;

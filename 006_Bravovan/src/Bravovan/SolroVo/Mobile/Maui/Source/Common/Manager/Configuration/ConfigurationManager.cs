@@ -26,8 +26,9 @@ public class ConfigurationManager
     private ConfigurationManager()
     {
         _namespace = AppSettingsConstants.ProjectNamespace;
-        // [Conditional("RELEASE")] keeps this call only in builds that define the RELEASE symbol.
-        // In other builds the statement is compiled away, and _filename is not assigned here.
+        // Each call is kept only in builds that define its symbol (DEBUG or RELEASE).
+        SetFileNameForDebugMode();
+        SetAppEnvironmentConstantsForDebugMode();
         SetFileNameForReleaseMode();
         _configValues = LoadConfigurationFromFile();
     }
@@ -170,7 +171,8 @@ public class ConfigurationManager
             "https://healthdevb2c.onmicrosoft.example/YOUR_API_APPLICATION_ID/access_as_user";
         AppEnvironmentConstants.AuthenticationClientConfigRedirectUri =
             "msalYOUR_APPLICATION_ID://auth";
-        AppEnvironmentConstants.WebApiBaseUrl = "https://192.168.1.8/Bravovan.SolroVo.Mobile.Api/api/v1";
+        AppEnvironmentConstants.WebApiBaseUrl = Environment.GetEnvironmentVariable("BRAVOVAN_API_BASE_URL")
+            ?? "https://192.168.1.8/Bravovan.SolroVo.Mobile.Api/api/v1";
         AppEnvironmentConstants.WebApiApiKey = "YOUR_WEB_API_KEY";
         AppEnvironmentConstants.ApimSubscriptionKey = string.Empty;
         AppEnvironmentConstants.DownloadAndroidAppUrl =
@@ -186,15 +188,17 @@ public class ConfigurationManager
         AppEnvironmentConstants.VitalProviderDirectoryUrlEs = "https://services.healthplan-vital.example/provider/search/";
         AppEnvironmentConstants.MedicalPlansUrlEn = "https://salud.healthgroup.example/en/health-insurance-plans/";
         AppEnvironmentConstants.MedicalPlansUrlEs = "https://salud.healthgroup.example/planes-medicos/";
+        // The payment provider's addresses; BRAVOVAN_PAYMENTS_URL points them at a stand-in.
+        var payments = Environment.GetEnvironmentVariable("BRAVOVAN_PAYMENTS_URL");
         AppEnvironmentConstants.DynamicsPaymentsPaymentUrlEs =
-            "https://sandbox-webpay.agilpay.net/Payment?culture=es";
+            (payments ?? "https://sandbox-webpay.agilpay.net") + "/Payment?culture=es";
         AppEnvironmentConstants.DynamicsPaymentsPaymentUrlEn =
-            "https://sandbox-webpay.agilpay.net/Payment?culture=en";
+            (payments ?? "https://sandbox-webpay.agilpay.net") + "/Payment?culture=en";
         AppEnvironmentConstants.DynamicsPaymentsPaymentSuccessUrl =
-            "https://sandbox-webpay.agilpay.net/Success";
-        AppEnvironmentConstants.DynamicsPaymentsPaymentReturnUrl = "https://sandbox-webpay.agilpay.net/";
+            (payments ?? "https://sandbox-webpay.agilpay.net") + "/Success";
+        AppEnvironmentConstants.DynamicsPaymentsPaymentReturnUrl = (payments ?? "https://sandbox-webpay.agilpay.net") + "/";
         AppEnvironmentConstants.DynamicsPaymentsPaymentTokenUrl =
-            "https://sandbox-webapi.agilpay.net/oauth/paymenttoken";
+            (payments ?? "https://sandbox-webapi.agilpay.net") + "/oauth/paymenttoken";
         AppEnvironmentConstants.DynamicsPaymentsSiteId = "API-001";
         AppEnvironmentConstants.DynamicsPaymentsDetailsMerchantKey = "TEST-001";
         AppEnvironmentConstants.DynamicsPaymentsDetailsMerchantName = "Example Health";
@@ -251,6 +255,8 @@ public class ConfigurationManager
             "https://copay.pharmacybenefits.example/copaycalculator";
         AppEnvironmentConstants.CacheMemberInformationExpirationTimeInMinutes = "30";
         AppEnvironmentConstants.CacheMemberPhotoExpirationTimeInMinutes = "30";
+        AppEnvironmentConstants.LabResultMaxMonthHistory = "12";
+        AppEnvironmentConstants.LabResultPageSize = "10";
     }
 
 

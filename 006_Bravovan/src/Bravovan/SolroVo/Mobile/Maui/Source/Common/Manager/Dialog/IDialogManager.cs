@@ -1,6 +1,7 @@
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Models;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.EthnicityRace.ApiResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog
 {
@@ -9,7 +10,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog
         Task ShowMessageAsync(ShowMessageParameters parameters);
         Task<bool> ShowMessageAsync(ShowMessageParametersWithOptions parameters);
         Task ShowNotificationAsync(string title, string iconName, int closeOn = 5000);
-        Task ShowMessageAsync(ShowMessageParametersWithButton parameters, string optionalMessage = null, bool goBackNavigation = false, ShowMessageParametersWithCustomColors showMessageParametersWithCustomColors = null);
+        Task ShowMessageAsync(ShowMessageParametersWithButton parameters, string additionalMessages = null, bool goBackNavigation = false, ShowMessageParametersWithCustomColors colorsDefinition = null);
         Task ShowErrorAsync(ShowMessageParametersWithButton parameters);
         Task ShowLoadingAsync();
         Task HideDialogsAsync();

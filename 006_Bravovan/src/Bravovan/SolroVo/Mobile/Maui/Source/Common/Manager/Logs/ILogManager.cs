@@ -1,5 +1,6 @@
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using static Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs.Request;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs
 {

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Dtos;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.User;
+using MemberGuest = Bravovan.SolroVo.Mobile.Maui.Source.App.Models.MemberGuest;
 
 public interface IUserDataManager
 {

@@ -10,6 +10,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Menu;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.UserApplications;
+using User = Bravovan.SolroVo.Mobile.Maui.Source.App.Models.User;
 
 public class UserApplication : IUserApplication
 {
@@ -110,7 +111,7 @@ public class UserApplication : IUserApplication
                 ReasonDisabledMessage = app.ReasonDisabledMessage,
                 ReasonDisabledTitle = app.ReasonDisabledTitle,
                 OptionalMessage = app.OptionalMessage,
-                AccessTypeId = app.AccessTypeId
+                AccessTypeId = (long)app.AccessTypeId
             })
             .ToList();
 

@@ -8,7 +8,7 @@ public interface INavigationService
 {
 	Task InitializeAsync();
 
-	Task NavigateToAsync(string route, IDictionary<string, object> routeParameters = null, long mainApplicationAccessType = 0L);
+	Task NavigateToAsync(string route, Dictionary<string, object> routeParameters = null, long mainApplicationAccessType = 0L, bool animated = true);
 
 	Task NavigateExternalToAsync(string route, long mainApplicationId);
 

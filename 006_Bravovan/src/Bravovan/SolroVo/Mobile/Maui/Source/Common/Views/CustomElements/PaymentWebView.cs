@@ -13,5 +13,11 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements
         public GetAccessTokenRequest RequestParameters { get; set; }
 
         public Action<string, string> LoadForm;
+
+        public PaymentWebView()
+        {
+            // The platform's web view posts the form (handler command "LoadForm": address, fields).
+            LoadForm = (url, data) => Handler?.Invoke(nameof(LoadForm), new[] { url, data });
+        }
     }
 }

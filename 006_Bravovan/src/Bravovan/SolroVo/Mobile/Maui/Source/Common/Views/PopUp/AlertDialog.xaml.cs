@@ -1,5 +1,4 @@
 using CommunityToolkit.Maui.Views;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.PopUp.AlertDialogView;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.PopUp;
 

@@ -4,8 +4,6 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers.ImageProcess;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.BackendServices;
 
 public partial class AlertDialogViewModel : ObservableObject
 {

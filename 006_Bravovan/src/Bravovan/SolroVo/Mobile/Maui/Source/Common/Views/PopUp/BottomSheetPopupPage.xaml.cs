@@ -8,7 +8,6 @@ using CommunityToolkit.Mvvm.Messaging;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Messages;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers.SnackBar;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Device;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.BackendServices;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.PopUp;

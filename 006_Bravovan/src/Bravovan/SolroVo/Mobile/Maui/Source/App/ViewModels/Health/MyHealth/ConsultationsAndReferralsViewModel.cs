@@ -192,7 +192,7 @@ public partial class ConsultationsAndReferralsViewModel : ViewModelBase
                 ObjectParameter = consultationAndReferral.Id, // Id of referral/consultations item
                 Command = ViewDocumentCommand,
                 LogActionName = AppEnums.LogAction.ViewConsultationsAndReferralsPDF,
-                LogActionParameters = [SelectedMemberParam], // member id as parameter for passing in logs api
+                LogActionParameters = new[] { SelectedMemberParam }, // member id as parameter for passing in logs api
                 IsNotLastItem = false
             }
         ];

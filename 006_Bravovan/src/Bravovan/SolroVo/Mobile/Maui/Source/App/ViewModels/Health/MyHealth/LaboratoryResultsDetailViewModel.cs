@@ -4,7 +4,6 @@ using CommunityToolkit.Mvvm.Input;
 using System.Collections.ObjectModel;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Health;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Pages.Base;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Pages.Health.MyHealth;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
@@ -13,6 +12,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.LabResults;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.LabResults.Requests;
+using LabResultStudy = Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.LabResults.ApiResources.LabResultStudy;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 

@@ -15,6 +15,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.LabResults;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.LabResults.Requests;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.LabResults.ApiResources;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 

@@ -13,7 +13,6 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.RadiologyImagings;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.RadiologyImagings.ApiResources;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.RadiologyImagings.Requests;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.RadiologyImagings.Responses;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;

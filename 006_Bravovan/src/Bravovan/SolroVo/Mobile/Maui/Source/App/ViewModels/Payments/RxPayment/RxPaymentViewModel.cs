@@ -26,6 +26,13 @@ public partial class RxPaymentViewModel : ViewModelBase
     [ObservableProperty]
     private string _titleLabelText, _subtitleLabelText;
 
+    public RxPaymentViewModel(INavigationService navigationService, ITextResourceManager textResourceManager, IPopupService popupService, IDialogManager dialogManager, IAuthenticationManager authenticationManager, IUserService userService, ILogManager logManager, IStorageManager storageManager)
+        : base(navigationService, textResourceManager, popupService, dialogManager, authenticationManager, userService, logManager)
+    {
+        _navigationService = navigationService;
+        _storageManager = storageManager;
+    }
+
     public async Task OnAppearing()
     {
         if (currentUser == null)

@@ -1,10 +1,7 @@
 using Microsoft.Maui.Controls;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Enums.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.ContactUs;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Services.Base.ActionService;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.ContactUs;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base.Components;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.ContactUs.CallLines;
 

@@ -1,5 +1,4 @@
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.ContactUs;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Services.ContactUs;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base;
 using Microsoft.Maui.Controls;
@@ -7,9 +6,6 @@ using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Storage;
-#if ANDROID
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Background;
-#endif
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.ContactUs.CallLines;
 

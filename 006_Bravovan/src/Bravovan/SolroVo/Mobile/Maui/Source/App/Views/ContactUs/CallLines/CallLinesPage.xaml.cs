@@ -12,6 +12,7 @@ public partial class CallLinesPage : ContentPageBase, IQueryAttributable
     public CallLinesPage(CallLinesViewModel vm)
     {
         InitializeComponent();
+        CallLinesCollection.ItemTemplate = new DataTemplate(new CallLineTemplateLoader(this).LoadDataTemplate);
         BindingContext = _callLinesViewModel = vm;
     }
 

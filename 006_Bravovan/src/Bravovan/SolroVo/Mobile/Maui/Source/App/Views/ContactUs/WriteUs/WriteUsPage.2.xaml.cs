@@ -1,9 +1,11 @@
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.ContactUs;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Localization;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Theme;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.ApiModels;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.ContactUs.WriteUs;
+using Preferences = Microsoft.Maui.Storage.Preferences;
+using Common = Bravovan.SolroVo.Mobile.Maui.Source.Common;
 
 public partial class WriteUsPage : ContentPage
 {
@@ -27,21 +29,22 @@ public partial class WriteUsPage : ContentPage
 		}
 		if (((WriteUsViewModel?)BindingContext)?.IsGuest == true)
 		{
-			((WriteUsViewModel)BindingContext).InvalidFirstNameText = AppText.ValidationText_Required;
+			((WriteUsViewModel)BindingContext).InvalidFirstNameText = AppResources.WriteUs_Required_ErrorMessage;
 			((WriteUsViewModel)BindingContext).ShowInvalidFirstName = string.IsNullOrEmpty(((WriteUsViewModel)BindingContext).FirstNameValue);
-			((WriteUsViewModel)BindingContext).InvalidLastNameText = AppText.ValidationText_Required;
+			((WriteUsViewModel)BindingContext).InvalidLastNameText = AppResources.WriteUs_Required_ErrorMessage;
 			((WriteUsViewModel)BindingContext).ShowInvalidLastName = string.IsNullOrEmpty(((WriteUsViewModel)BindingContext).LastNameValue);
-			((WriteUsViewModel)BindingContext).InvalidPhoneText = AppText.ValidationText_Required;
+			((WriteUsViewModel)BindingContext).InvalidPhoneText = AppResources.WriteUs_Required_ErrorMessage;
 			((WriteUsViewModel)BindingContext).ShowInvalidPhone = string.IsNullOrEmpty(((WriteUsViewModel)BindingContext).PhoneValue);
-			((WriteUsViewModel)BindingContext).InvalidEmailText = AppText.ValidationText_Required;
+			((WriteUsViewModel)BindingContext).InvalidEmailText = AppResources.WriteUs_Required_ErrorMessage;
 			((WriteUsViewModel)BindingContext).ShowInvalidEmail = string.IsNullOrEmpty(((WriteUsViewModel)BindingContext).EmailValue);
 		}
-		ThemeManager.SetThemeUpdateEventHandler(Theme_UpdateEvent);
+		if (Microsoft.Maui.Controls.Application.Current is not null)
+			Microsoft.Maui.Controls.Application.Current.RequestedThemeChanged += (_, _) => Theme_UpdateEvent();
 	}
 
-	protected override void OnAppearing()
+	// Theme and label margin set on appearing; called from OnAppearing in WriteUsPage.xaml.cs.
+	private void OnAppearingTheme()
 	{
-		base.OnAppearing();
 		SetTheme();
 		try
 		{
@@ -75,7 +78,7 @@ public partial class WriteUsPage : ContentPage
 	{
 		if (IsLoaded)
 		{
-			this.SetBackground(ThemeManager.BackColor_Main);
+			BackgroundColor = SetAppThemeColor("PageBackground", "PageBackground_Dark");
 		}
 	}
 
@@ -95,7 +98,7 @@ public partial class WriteUsPage : ContentPage
 	{
 		if (((Picker)sender).SelectedIndex != -1)
 		{
-			((WriteUsViewModel)BindingContext).SelectedContactReason = (Common.ApiModels.ContactReason)((Picker)sender).SelectedItem;
+			((WriteUsViewModel)BindingContext).SelectedContactReason = (ContactReason)((Picker)sender).SelectedItem;
 		}
 		else
 		{

@@ -4,9 +4,10 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.ApiModels;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.ContactUs.WriteUs;
 
-public class WriteUsPage : ContentPage
+public partial class WriteUsPage : ContentPage
 {
-    public WriteUsPage()
+    // Code-built variant of the page's UI; the page's UI is its XAML (InitializeComponent), so this stays unused.
+    private void InitializeComponentFromCode()
     {
         var reasonsPicker = new Picker
         {

@@ -4,7 +4,6 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.ApiModels;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.ExtensionMethods;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Storage;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.ContactUs.WriteUs;
 
@@ -25,6 +24,7 @@ public partial class WriteUsPage : ContentPage
     protected override async void OnAppearing()
     {
         base.OnAppearing();
+        OnAppearingTheme();
 
         // We set the background up here because for some reason it wasn't registering the change otherwise.
         if (ReasonPicker.PickerIsEnabled)

@@ -1,7 +1,7 @@
 using CommunityToolkit.Mvvm.Input;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Health;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Models.Dialog.Actions;
+using DialogMenuItem = Bravovan.SolroVo.Mobile.Maui.Source.Common.Models.ActionItem;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health.Alerts;
 

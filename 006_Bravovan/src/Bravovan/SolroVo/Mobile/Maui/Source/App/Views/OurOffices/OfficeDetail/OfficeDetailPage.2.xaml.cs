@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Core;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.OurOffices;
@@ -10,13 +9,8 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.OurOffices.OfficeDetail;
 public partial class OfficeDetailPage : ContentPage
 {
     private TabMenuView TabMenu;
-
-    public OfficeDetailPage(OfficeDetailViewModel viewModel)
-    {
-        InitializeComponent();
-        BindingContext = viewModel;
-        TabMenu.SelectionChangedCommand = new TabSelectionChangedCommand(viewModel);
-    }
+    private Microsoft.Maui.Controls.Maps.Map OfficeMap;
+    private CollectionView ScheduleListView;
 
     private void InitializeComponent()
     {
@@ -44,9 +38,11 @@ public partial class OfficeDetailPage : ContentPage
         var faxLabel = new Label();
         faxLabel.SetBinding(Label.TextProperty, "Office.FaxNumber");
 
+        OfficeMap = new Microsoft.Maui.Controls.Maps.Map { HeightRequest = 353 };
+
         var informationView = new VerticalStackLayout
         {
-            Children = { addressLabel, accessForDisabledLabel, phoneLabel, faxLabel }
+            Children = { addressLabel, accessForDisabledLabel, phoneLabel, faxLabel, OfficeMap }
         };
         informationView.SetBinding(IsVisibleProperty, nameof(OfficeDetailViewModel.ShowInformationTab));
 
@@ -54,13 +50,13 @@ public partial class OfficeDetailPage : ContentPage
         viewInMapsButton.SetBinding(IsVisibleProperty, nameof(OfficeDetailViewModel.ShowInformationTab));
         viewInMapsButton.SetBinding(Button.CommandProperty, nameof(OfficeDetailViewModel.ViewInMapsCommand));
 
-        var workHoursView = new CollectionView();
+        var workHoursView = ScheduleListView = new CollectionView();
         workHoursView.SetBinding(ItemsView.ItemsSourceProperty, nameof(OfficeDetailViewModel.WorkHoursList));
 
         var holidayHeader = new Label { Text = "Holiday schedule" };
         holidayHeader.SetBinding(IsVisibleProperty, nameof(OfficeDetailViewModel.ShowHolidaySchedule));
 
-        var holidaysView = new CollectionView();
+        var holidaysView = new CollectionView { ItemTemplate = CreateScheduleDayTemplate() };
         holidaysView.SetBinding(IsVisibleProperty, nameof(OfficeDetailViewModel.ShowHolidaySchedule));
         holidaysView.SetBinding(ItemsView.ItemsSourceProperty, nameof(OfficeDetailViewModel.HolidaysList));
 

@@ -6,12 +6,6 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.OurOffices.OfficeDetail;
 
 public partial class OfficeDetailPage : ContentPage
 {
-    public OfficeDetailPage(OurOfficeViewModel viewModel)
-    {
-        InitializeComponent( );
-        BindingContext = viewModel;
-    }
-
     private static DataTemplate CreateScheduleDayTemplate()
     {
         return new DataTemplate(() =>

@@ -1,6 +1,4 @@
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Abstract.ViewModel;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Extensions;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Utils.UI;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.OurOffices;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.OurOffices.OfficeDetail.Views;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.OurOffices.OfficeDetail;
@@ -10,17 +8,6 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.OurOffices.OfficeDetail;
 /// </summary>
 public partial class OfficeDetailPage : ContentPage
 {
-    /// <summary>
-    /// Constructor de la vista.
-    /// </summary>
-    /// <param name="viewModel">ViewModel de  esta vista <see cref="OfficeDetailPage"/>. </param>
-    public OfficeDetailPage(OfficeDetailViewModel viewModel)
-    {
-        BindingContext = viewModel;
-        InitializeComponent();
-        AddFeatures();
-    }
-
     /// <summary>
     /// Agregar funcionalidades a la vista.
     /// </summary>

@@ -1,6 +1,5 @@
 using MC = Microsoft.Maui.Controls;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.OurOffices;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.OurOffices.OfficeList;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.OurOffices.OfficeDetail
 {
@@ -8,12 +7,18 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.OurOffices.OfficeDetail
     {
         private readonly OfficeDetailViewModel _viewModel;
 
+        /// <summary>
+        /// Constructor de la vista.
+        /// </summary>
+        /// <param name="viewModel">ViewModel de  esta vista <see cref="OfficeDetailPage"/>. </param>
         public OfficeDetailPage(OfficeDetailViewModel viewModel)
         {
 
             InitializeComponent();
 
             BindingContext = _viewModel = viewModel;
+            TabMenu.SelectionChangedCommand = new TabSelectionChangedCommand(viewModel);
+            AddFeatures();
 
         }
 

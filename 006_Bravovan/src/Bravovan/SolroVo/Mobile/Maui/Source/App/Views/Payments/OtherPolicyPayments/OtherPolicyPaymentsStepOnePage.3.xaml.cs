@@ -2,8 +2,6 @@ using Microsoft.Maui.Graphics;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Payments;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.System.Validators;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Validators;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Payments.OtherPolicyPayments;
 

@@ -1,12 +1,7 @@
-using CommunityToolkit.Maui.Extensions;
-using Tpl_Maui.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Payments;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Providers;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Resources;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.OtherPolicyPayments.Responses;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Utilities;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Payments.OtherPolicyPayments
 {

@@ -1,6 +1,7 @@
 using Microsoft.Maui.Controls.Xaml;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Payments;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.MarkupExtensions;
 using Bravovan.SolroVo.Mobile.Maui.Source.Services.DevTools;
 using Bravovan.SolroVo.Mobile.Maui.Source.Views.Common;
@@ -23,12 +24,14 @@ public partial class OtherPolicyPaymentsStepTwoPage : ContentPage
 
     public OtherPolicyPaymentsStepTwoPage(
         OtherPolicyPaymentsStepTwoViewModel viewModel,
+        IStorageManager storageManager,
         IScrollFocusManager scrollFocusManager,
         IDevToolsService devToolsService)
     {
         InitializeComponent();
 
         BindingContext = _viewModel = viewModel;
+        _storageManager = storageManager;
 
         _scrollFocusManager = scrollFocusManager;
 
@@ -42,8 +45,6 @@ public partial class OtherPolicyPaymentsStepTwoPage : ContentPage
             EmailInput,
             PhoneInput,
         };
-
-        _viewModel.Initialize(this);
 
         _scrollFocusManager.Initialize(MainScrollView, _elementsToFocus);
 
@@ -272,13 +273,4 @@ public partial class OtherPolicyPaymentsStepTwoPage : ContentPage
 
     private static BindingBase Translate(string key)
         => ((IMarkupExtension<BindingBase>)new TranslateExtension { Text = key }).ProvideValue(null);
-
-    private async void AmountToPayInput_CompletedEvent(object sender, EventArgs e)
-        => await _viewModel.AmountToPayUnfocusedAsync();
-
-    private async void EmailEntry_UnfocusedEvent(object sender, EventArgs e)
-        => await _viewModel.EmailUnfocusedAsync();
-
-    private async void PhoneEntry_UnfocusedEvent(object sender, EventArgs e)
-        => await _viewModel.PhoneUnfocusedAyncs();
 }

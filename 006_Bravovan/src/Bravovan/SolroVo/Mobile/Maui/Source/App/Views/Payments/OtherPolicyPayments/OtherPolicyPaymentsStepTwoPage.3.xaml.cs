@@ -6,6 +6,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Payments.OtherPolicyPayments;
+using User = Bravovan.SolroVo.Mobile.Maui.Source.App.Models.User;
 
 public partial class OtherPolicyPaymentsStepTwoPage
 {

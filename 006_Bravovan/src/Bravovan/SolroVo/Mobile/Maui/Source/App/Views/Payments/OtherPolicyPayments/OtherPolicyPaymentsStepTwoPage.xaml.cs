@@ -1,22 +1,14 @@
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Popups;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Authentication;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Payments;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Payments.OtherPolicyPayments;
+using User = Bravovan.SolroVo.Mobile.Maui.Source.App.Models.User;
 
 public partial class OtherPolicyPaymentsStepTwoPage : ContentPage
 {
 	User _currentUser;
 	private readonly IStorageManager _storageManager;
-	private readonly OtherPolicyPaymentsStepTwoViewModel _viewModel;
-	public OtherPolicyPaymentsStepTwoPage(OtherPolicyPaymentsStepTwoViewModel viewModel, IStorageManager storageManager)
-	{
-		InitializeComponent();
-		BindingContext = _viewModel = viewModel;
-		_storageManager = storageManager;
-    }
 
     private void AmountToPayInput_CompletedEvent(object sender, EventArgs e)
     {
@@ -31,9 +23,5 @@ public partial class OtherPolicyPaymentsStepTwoPage : ContentPage
     private void PhoneEntry_UnfocusedEvent(object sender, EventArgs e)
     {
         _viewModel.ValidateEmailAndPhone();
-    }
-
-    protected override async void OnAppearing()
-    {
     }
 }

@@ -2,7 +2,6 @@ using Microsoft.Maui.Controls;
 using System;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Reimbursement;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Services;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base;
 
 #if ANDROID
@@ -26,7 +25,7 @@ public partial class ReimbursementDetailPage : ContentPageBase
 	{
 		if (BindingContext is ReimbursementDetailViewModel viewModel)
 		{
-		    _ = viewModel.SetupReimbursement();
+		    _ = viewModel.InitializeAsync();
 		}
 	}
 

@@ -1,11 +1,10 @@
-using CommunityToolkit.Maui.Storage;
 using Bravovan.SolroVo.Mobile.Maui.Exceptions;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Reimbursement;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements.Popups;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.ValueConverters;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Reimbursement.Detail;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Reimbursement.ReimbursementDetail;
 
@@ -13,20 +12,10 @@ public partial class ReimbursementDetailPage : ContentPageBase
 {
 	PDFManager pdfManager;
 
-	public ReimbursementDetailPage(ReimbursementDetailViewModel viewModel)
-		: base(viewModel)
-    {
-        InitializeComponent();
-
-		pdfManager = new();
-
-		Load();
-	}
-
 	async Task Load()
 	{
-		(BindingContext as ReimbursementDetailViewModel).LoadDataTemplate = LoadDataTemplate();
-		await (BindingContext as ReimbursementDetailViewModel).LoadData();
+		// The files template is set by InitializeComponent; the view model loads its data in InitializeAsync.
+		await (BindingContext as ReimbursementDetailViewModel).InitializeAsync();
 	}
 
 	DataTemplate LoadDataTemplate() =>

@@ -9,5 +9,9 @@ public partial class ReimbursementDetailPage : ContentPageBase
     {
         InitializeComponent();
         BindingContext = viewModel;
+
+        pdfManager = new();
+
+        Load();
     }
 }

@@ -9,13 +9,14 @@ using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Controls.Xaml.Internals;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Reimbursement.ReimbursementDetail.Converters;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.MarkupExtensions;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.ValueConverters;
 using Bravovan.SolroVo.Mobile.Maui.Source.Views.Common;
 
 public partial class ReimbursementDetailPage : ContentPageBase
 {
+    private ReimbursementDetailPage ReimbursementDetail;
+
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
     [global::System.Diagnostics.CodeAnalysis.MemberNotNull("ReimbursementDetail")]
     private void InitializeComponent()
@@ -98,7 +99,7 @@ public partial class ReimbursementDetailPage : ContentPageBase
         var fileList = new CollectionView();
         fileList.SetBinding(ItemsView.ItemsSourceProperty, new Binding("ReimbursementFiles"));
         fileList.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsVisibleFiles"));
-        fileList.ItemTemplate = new DataTemplate(LoadDataTemplate);
+        fileList.ItemTemplate = LoadDataTemplate();
         contentStack.Children.Add(fileList);
 
         var rootGrid = new Grid();

@@ -10,10 +10,14 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Reimbursement.Reimbursem
 
 public partial class ReimbursementsPage : global::Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base.ContentPageBase
 {
+    private global::Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.Dependents.Dependents DependentsBar;
+
+    // Code-built variant of the page's UI, kept under another name beside ReimbursementsPage.xaml's
+    // generated InitializeComponent; the page's constructor with its view model calls this one.
     [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
     [global::System.Diagnostics.CodeAnalysis.MemberNotNull("ReimbursementPage")]
     [global::System.Diagnostics.CodeAnalysis.MemberNotNull("DependentsBar")]
-    private void InitializeComponent()
+    private void InitializeComponentFromCode()
     {
         var nameScope = (NameScope)(NameScope.GetNameScope(this) ?? new NameScope());
         NameScope.SetNameScope(this, nameScope);

@@ -1,17 +1,8 @@
 using Microsoft.Maui.Controls.Xaml;
 using Newtonsoft.Json;
-using Syncfusion.Maui.ListView;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Shared.Extensions.Serilog.Interfaces;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Shared.Backup;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Search.Fast;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Bridges.Interfaces;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Dtos;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Globals;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Managers.Backup.Interfaces;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Managers.Connectivity.Interfaces;
-using static Bravovan.SolroVo.Mobile.Maui.Source.Common.Enums.BackupEnums;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Reimbursement.Reimbursements;
 
@@ -20,7 +11,9 @@ public partial class ReimbursementsPage : ContentPageBase
 {
     public ReimbursementsPage(ReimbursementsViewModel viewModel)
 	{
-        InitializeComponent();
+        // The code-built UI (ReimbursementsPage.2) binds what ReimbursementsViewModel has; the XAML's
+        // State.Data/RefreshCommand/HasRefreshing are not on it.
+        InitializeComponentFromCode();
 
         BindingContext = viewModel;
 	}

@@ -1,6 +1,4 @@
 using System.Diagnostics;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Enums;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.View;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Exceptions;
 
@@ -17,27 +15,6 @@ public partial class ServiceCategoryPage : ContentPage
     ServiceCategoryViewModel? ViewModel => BindingContext as ServiceCategoryViewModel;
 
     #endregion
-
-    #region Constructor
-
-    public ServiceCategoryPage()
-    {
-        InitializeComponent();
-        BindingContext = App.IocServiceProvider.GetService<ServiceCategoryViewModel>();
-        Debug.Assert(ViewModel != null);
-        CategoryListCollectionView.Scrolled += ViewModel.ClaimListCollectionViewScrolled;
-        App.SelectedPaypalSettings = null;
-    }
-
-    #endregion
-
-    protected override void OnAppearing()
-    {
-        base.OnAppearing();
-
-        Debug.Assert(ViewModel != null);
-        if (App.SelectedPaypalSettings != null) ViewModel.HandlePaymentResultAsync(App.SelectedPaypalSettings).SafeFireAndForget(onException: ex => Debug.WriteLine($"Error when handling payment approval {ex}"));
-    }
 
     #region Interaction Methods
 

@@ -10,19 +10,16 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Services.ServiceCategory;
 
-[XamlFilePath("Source\\App\\Views\\Services\\ServiceCategory\\ServiceCategoryPage.xaml")]
 public partial class ServiceCategoryPage : ContentPage
 {
     private readonly ServiceCategoryViewModel _viewModel;
     private readonly ILogManager _logManager;
 
-    [GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
-    private global::Microsoft.Maui.Controls.CollectionView CategoryListCollectionView;
-
     public ServiceCategoryPage(ServiceCategoryViewModel viewModel)
     {
         _logManager = MauiProgram.GetService<ILogManager>();
         InitializeComponent();
+        CategoryListCollectionView.ItemTemplate = CreateClaimItemTemplate();
         BindingContext = _viewModel = viewModel;
     }
 

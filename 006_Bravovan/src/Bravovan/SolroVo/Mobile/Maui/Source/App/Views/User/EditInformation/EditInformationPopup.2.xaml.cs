@@ -2,14 +2,15 @@ using CommunityToolkit.Mvvm.Input;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Utils;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.PopUp;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.EthnicityRace.ApiResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.EditInformation;
 
 public partial class EditInformationPopup : BottomSheetPopupPage
 {
-    public static string PhoneMaskFormat
+    // Fixed phone mask; the popup's mask is PhoneMaskFormat from the settings (EditInformationPopup.3.xaml.cs).
+    private static string DefaultPhoneMaskFormat
     {
         get
         {
@@ -28,46 +29,48 @@ public partial class EditInformationPopup : BottomSheetPopupPage
     {
         this.InitializeComponent ();
     }
-    public void OnRaceSelected (object? sender, EventArgs e)
+    // Picker-side handling of a race selection; called from OnRaceSelected in EditInformationPopup.xaml.cs.
+    private void OnRacePickerSelected (object? sender, EventArgs e)
     {
         if (sender is PickerControl picker)
         {
-            Race selectedvalue = (Race)picker.SelectedItem;
+            Race selectedvalue = (Race)picker.PickerSelectedItem;
 
             if (selectedvalue != null)
             {
-                selectedvalue = RacePicker.SelectedItem as Race;
+                selectedvalue = RacePicker.PickerSelectedItem as Race;
                 if (selectedvalue == null)
                 {
-                    RacePicker.SelectedItem = null;
+                    RacePicker.PickerSelectedItem = null;
                 }
             } else
             {
-                if (picker.SelectedItem == null)
+                if (picker.PickerSelectedItem == null)
                 {
                     (this.BindingContext as EditInformationPopUpViewModel).SelectedRace = null;
-                    ((EditInformationPopUpViewModel)BindingContext).RacePickerReload ();
                 }
             }
         }
     }
-    public void OnEthnicitySelected (object? sender, EventArgs e)
+    // Picker-side handling of an ethnicity selection; called from OnEthnicitySelected in EditInformationPopup.xaml.cs.
+    private void OnEthnicityPickerSelected (object? sender, EventArgs e)
     {
         if (sender is PickerControl picker)
         {
-            Ethnicity? selectedEthnicity = picker.SelectedItem as Ethnicity;
+            Ethnicity? selectedEthnicity = picker.PickerSelectedItem as Ethnicity;
 
             if (selectedEthnicity != null)
             {
-                selectedEthnicity = ethnicityPicker.SelectedItem as Ethnicity;
+                selectedEthnicity = ethnicityPicker.PickerSelectedItem as Ethnicity;
                 if (selectedEthnicity == null)
                 {
-                    ethnicityPicker.SelectedItem = null;
+                    ethnicityPicker.PickerSelectedItem = null;
                 }
             }
         }
     }
-    public void Field_Unfocused (object? sender , EventArgs e)
+    // Refreshes the submit button; called from Field_Unfocused in EditInformationPopup.xaml.cs.
+    private void NotifySubmitCanExecute (object? sender , EventArgs e)
     {
         if ((this.BindingContext as EditInformationPopUpViewModel)?.SubmitNewInformationCommand is IAsyncRelayCommand command )
         {

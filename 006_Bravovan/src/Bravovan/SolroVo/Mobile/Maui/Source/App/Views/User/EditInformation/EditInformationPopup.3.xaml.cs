@@ -4,5 +4,5 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.EditInformation;
 
 public partial class EditInformationPopup : BottomSheetPopupPage
 {
-	public static readonly string PhoneMaskFormat = Common.Manager.Configuration.ConfigurationManager.Settings.PhoneMaskFormat;
+	public static readonly string PhoneMaskFormat = Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration.ConfigurationManager.Settings.PhoneMaskFormat;
 }

@@ -4,6 +4,7 @@ using Microsoft.Maui.Controls;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.PopUp;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.EthnicityRace.ApiResources;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.EditInformation;
 
@@ -47,11 +48,23 @@ public partial class EditInformationPopup : BottomSheetPopupPage
 
     #region Private Methods
 
-    private void OnRaceSelected(object sender, EventArgs e) => _viewModel.ValidateRace();
+    private void OnRaceSelected(object sender, EventArgs e)
+    {
+        OnRacePickerSelected(sender, e);
+        _viewModel.ValidateRace();
+    }
 
-    private void OnEthnicitySelected(object sender, EventArgs e) => _viewModel.ValidateEthnicity();
+    private void OnEthnicitySelected(object sender, EventArgs e)
+    {
+        OnEthnicityPickerSelected(sender, e);
+        _viewModel.ValidateEthnicity();
+    }
 
-    private void Field_Unfocused(object sender, EventArgs e) => this._viewModel.ValidatePhoneFormat();
+    private void Field_Unfocused(object sender, EventArgs e)
+    {
+        this._viewModel.ValidatePhoneFormat();
+        NotifySubmitCanExecute(sender, e);
+    }
 
     #endregion
 }

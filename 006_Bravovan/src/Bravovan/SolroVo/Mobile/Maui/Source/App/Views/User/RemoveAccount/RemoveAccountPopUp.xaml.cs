@@ -1,13 +1,13 @@
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.RemoveAccount;
 
 using CommunityToolkit.Mvvm.Input;
-using Common.Constants;
-using Common.Helpers;
-using Common.Manager.Logs;
-using Common.Views.CustomElements;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements;
 using Microsoft.Maui.ApplicationModel.Communication;
 using Mopups.Services;
-using Common.TextResources;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 
 public partial class RemoveAccountPopUp : PopUp
 {

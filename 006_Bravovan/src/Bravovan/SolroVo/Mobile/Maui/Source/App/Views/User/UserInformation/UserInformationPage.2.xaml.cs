@@ -1,8 +1,6 @@
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
-using Bravovan.SolroVo.Mobile.Maui.Source.Framework.Services.Navigations;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
-using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Maui.Layouts;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.UserInformation;
@@ -13,14 +11,15 @@ public partial class UserInformationPage : ContentPage
     {
         InitializeComponent();
 
-        BuildInformationLayout();
-
-        var viewModel = new UserInformationViewModel();
+        var viewModel = MauiProgram.GetService<UserInformationViewModel>();
 
         BindingContext = viewModel;
 
         ShowView();
     }
+
+    // The page has no XAML: its UI is built in code.
+    private void InitializeComponent() => BuildInformationLayout();
 
     private void BuildInformationLayout()
     {
@@ -44,6 +43,11 @@ public partial class UserInformationPage : ContentPage
 
         var footer = new VerticalStackLayout();
         footer.SetBinding(VisualElement.IsVisibleProperty, nameof(UserInformationViewModel.MemberGuestIsVisible));
+        var removeAccount = new Label { Text = Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources.AppResources.Menu_Menu_RemoveAccount };
+        var removeAccountTap = new TapGestureRecognizer();
+        removeAccountTap.SetBinding(TapGestureRecognizer.CommandProperty, nameof(UserInformationViewModel.RemoveAccountCommand));
+        removeAccount.GestureRecognizers.Add(removeAccountTap);
+        footer.Children.Add(removeAccount);
         layout.Children.Add(footer);
 
         Content = new ScrollView { Content = layout };

@@ -3,7 +3,6 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs.Request;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Reusables;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.RequestProvider;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 

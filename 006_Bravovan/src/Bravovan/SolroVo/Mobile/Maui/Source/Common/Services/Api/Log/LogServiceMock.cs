@@ -1,6 +1,5 @@
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs.Request;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Reusables;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Log;
 

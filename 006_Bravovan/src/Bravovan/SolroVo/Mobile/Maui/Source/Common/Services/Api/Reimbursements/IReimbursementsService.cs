@@ -9,9 +9,9 @@ public interface IReimbursementsService
 {
 	Task<ReimbursementsResponse> GetReimbursements(GetReimbursementsRequest request);
 
-	Task<List<ReimbursementCategoriesResponse>> GetReimbursementCategories(int lob, bool useCache);
+	Task<List<ReimbursementCategoriesResponse>> GetReimbursementCategories(int lob, bool useCache = true);
 
-	Task<List<ReimbursementSubcategoriesResponse>> GetReimbursementSubCategories(int categoryId, bool useCache);
+	Task<List<ReimbursementSubcategoriesResponse>> GetReimbursementSubCategories(int categoryId, bool useCache = true);
 
 	Task<bool> SaveReimbursement(CreateReimmbursementRequest reimbursement);
 }

@@ -5,6 +5,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.ApiModels;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User.Requests;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User.Responses;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Dtos;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 

@@ -3,18 +3,18 @@ using Newtonsoft.Json;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.ApiModels;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Exceptions;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Exceptions.Abstract;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.MemberGuest;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User.Requests;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User.Responses;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.RequestProvider;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Token;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Models;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Common = Bravovan.SolroVo.Mobile.Maui.Source.Common;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Dtos;
 
 /// <summary>
 /// User Service Implementation

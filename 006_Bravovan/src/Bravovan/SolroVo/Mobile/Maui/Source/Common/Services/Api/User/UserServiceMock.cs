@@ -6,6 +6,8 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.MemberGuest;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User.Responses;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
+using Common = Bravovan.SolroVo.Mobile.Maui.Source.Common;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Dtos;
 
 public class UserServiceMock : IUserService
 {

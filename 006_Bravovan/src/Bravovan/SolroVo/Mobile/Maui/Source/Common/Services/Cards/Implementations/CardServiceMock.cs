@@ -6,6 +6,16 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Cards.Implementati
 
 public class CardServiceMock : ICardService
 {
+    public async Task<GetCardsResponse> GetCardsAsync(string memberId)
+    {
+        await HttpClientHelperMock.MockHttpRequest();
+
+        return await Task.FromResult(new GetCardsResponse()
+        {
+            MemberCards = [new ApiResources.MemberCard() { MemberId = memberId, Relation = string.Empty, Cards = [] }]
+        });
+    }
+
     public async Task<RequestDuplicateCardResponse> RequestDuplicateCard(RequestDuplicateCard request, string userMemberId)
     {
         await HttpClientHelperMock.MockHttpRequest();

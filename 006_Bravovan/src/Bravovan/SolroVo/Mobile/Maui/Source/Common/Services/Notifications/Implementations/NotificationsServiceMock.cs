@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
+using static Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Exceptions;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;

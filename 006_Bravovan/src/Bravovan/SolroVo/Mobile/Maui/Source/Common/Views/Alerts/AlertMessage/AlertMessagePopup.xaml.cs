@@ -5,6 +5,7 @@ using Microsoft.Maui.Graphics;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.Alerts.AlertMessage;
+using PopUp = Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements.PopUp;
 
 /// <summary>
 /// Represents an alert message popup with configurable text and buttons.

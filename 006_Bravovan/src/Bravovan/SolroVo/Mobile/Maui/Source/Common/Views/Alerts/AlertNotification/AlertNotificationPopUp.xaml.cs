@@ -4,6 +4,7 @@ using System.Linq;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.Alerts.AlertNotification;
+using PopUp = Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements.PopUp;
 
 public partial class AlertNotificationPopUp : PopUp
 {

@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.Alerts.AlertOptionsList;
+using PopUp = Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements.PopUp;
 
 public partial class AlertOptionsListPopup : PopUp
 {

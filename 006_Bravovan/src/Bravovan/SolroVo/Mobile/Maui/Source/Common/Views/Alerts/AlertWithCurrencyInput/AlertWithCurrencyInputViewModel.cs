@@ -1,9 +1,10 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using CommunityToolkit.Mvvm.ComponentModel;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.Alerts.AlertWithCurrencyInput;
 
-public class AlertWithCurrencyInputViewModel : INotifyPropertyChanged
+public partial class AlertWithCurrencyInputViewModel : ObservableObject
 {
     private string _title;
     private string _message;
@@ -15,6 +16,7 @@ public class AlertWithCurrencyInputViewModel : INotifyPropertyChanged
 
     public AlertWithCurrencyInputViewModel(string title, string message, string secondMessage, bool isSecondMessageVisible, string acceptText, string cancelText)
     {
+        ReturnValue = Tuple.Create<EnumOutputType, decimal?>(EnumOutputType.Cancel, null);
         Title = title;
         Message = message;
         SecondMessage = secondMessage;
@@ -112,11 +114,5 @@ public class AlertWithCurrencyInputViewModel : INotifyPropertyChanged
                 OnPropertyChanged();
             }
         }
-    }
-    public event PropertyChangedEventHandler? PropertyChanged;
-
-    protected virtual void OnPropertyChanged([CallerMemberName] string? propertyName = null)
-    {
-        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 }

@@ -6,6 +6,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.Alerts.AlertWithInput;
+using PopUp = Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements.PopUp;
 
 [SuppressMessage("Code Contracts", "CC1031:Do not ignore method results", Justification = "It is irrelevant in this case due to nature of the code")]
 public partial class AlertWithInputPopup : PopUp

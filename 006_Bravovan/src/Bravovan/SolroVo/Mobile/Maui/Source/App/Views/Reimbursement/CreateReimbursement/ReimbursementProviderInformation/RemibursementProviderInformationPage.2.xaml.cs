@@ -3,31 +3,16 @@ using EditText = Android.Widget.EditText;
 using InputTypes = Android.Text.InputTypes;
 #endif
 using Microsoft.Maui.Controls.Xaml;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Themes.ShadowEffect;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursement;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.MarkupExtensions;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Storage;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Utils;
 using Bravovan.SolroVo.Mobile.Maui.Source.Views.Common;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Reimbursement.CreateReimbursement.ReimbursementProviderInformation;
 
 public partial class RemibursementProviderInformationPage : ContentPageBase
 {
-    #region SharedData
-
-    public bool IsFromClaims
-    {
-        get => Session.ClaimsSession.IsFromClaims;
-    }
-    public string MemberId { get => Session.RequestReimbursement.IdMember; }
-    public string MemberName { get => Session.MemberSession.MemberProfile.Member.FullName; }
-
-    #endregion
-
     #region Controls
 
     private Label FullNameLabel;
@@ -39,31 +24,13 @@ public partial class RemibursementProviderInformationPage : ContentPageBase
 
     #endregion
 
-    #region Constructor
-
-    public RemibursementProviderInformationPage()
-	{
-        InitializeComponent();
-        BindingContext = new ReimbursementProviderInformationViewModel(IsFromClaims);
-
-        if (DeviceInfo.Platform == DevicePlatform.Android)
-        {
-            OfficeNumberEntry.OnChangedChar += OnCharChanged;
-        }
-    }
-
-    #endregion
-
     #region Layout
 
     private void InitializeComponent()
     {
         Resources = new ResourceDictionary();
-        Resources.SetAndLoadSource(
-            new Uri("ReimbursementProviderInformationStyles.xaml;assembly=Bravovan.SolroVo.Mobile.Maui", UriKind.RelativeOrAbsolute),
-            "Source/App/Views/Reimbursement/CreateReimbursement/ReimbursementProviderInformation/ReimbursementProviderInformationStyles.xaml",
-            typeof(RemibursementProviderInformationPage).Assembly,
-            null);
+        Resources.SetAndCreateSource<ReimbursementProviderInformationStyles>(
+            new Uri("ReimbursementProviderInformationStyles.xaml;assembly=Bravovan.SolroVo.Mobile.Maui", UriKind.RelativeOrAbsolute));
 
         this.SetAppThemeColor(VisualElement.BackgroundColorProperty, GetResource("White") as Color, GetResource("PageBackground_Dark") as Color);
         Style = GetResource("BasePageProperties") as Style;
@@ -218,30 +185,10 @@ public partial class RemibursementProviderInformationPage : ContentPageBase
 
     #region UIEvents
 
-    private void FullNameText_Changed(object sender, EventArgs e)
-    {
-        (BindingContext as ReimbursementProviderInformationViewModel)?.ValidateFullNameCommand?.Execute(null);
-    }
-
-    private void SpecialityText_Changed(object sender, EventArgs e)
-    {
-        (BindingContext as ReimbursementProviderInformationViewModel)?.ValidateSpecialityCommand?.Execute(null);
-    }
-
-    private void EntryControl_OnTextChanged(object sender, EventArgs e)
-    {
-        (BindingContext as ReimbursementProviderInformationViewModel)?.ValidateAddressCommand?.Execute(null);
-    }
-
-    private void OfficeNumberText_Changed(object sender, EventArgs e)
-    {
-        (BindingContext as ReimbursementProviderInformationViewModel)?.ValidateOfficeNumberCommand?.Execute(null);
-    }
-
     private void OnCharChanged(object sender, EventArgs e)
     {
 #if __ANDROID__
-        if (OfficeNumberEntry.Handler.PlatformView is EditText entry)
+        if (OfficeNumberEntry.Handler?.PlatformView is EditText entry)
         {
             entry.InputType = InputTypes.TextFlagNoSuggestions | InputTypes.NumberFlagSigned | InputTypes.NumberFlagDecimal;
         }

@@ -18,6 +18,11 @@ public partial class RemibursementProviderInformationPage : ContentPageBase
     {
         InitializeComponent();
         BindingContext = viewModel;
+
+        if (DeviceInfo.Platform == DevicePlatform.Android)
+        {
+            OfficeNumberEntry.OnChangedChar += OnCharChanged;
+        }
     }
 
     private void FullNameText_Changed(object sender, EventArgs e)

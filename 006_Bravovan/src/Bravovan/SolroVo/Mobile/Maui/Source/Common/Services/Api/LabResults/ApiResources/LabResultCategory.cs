@@ -26,5 +26,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.LabResults.Api
         /// ComponentCpt
         /// </summary>
         public string ComponentCpt { get; set; }
+
+        public bool IsSeparatorVisible { get; set; } = true;
     }
 }

@@ -6,6 +6,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.MainApplications.A
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.MainApplications.Responses;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.MainApplications.Implementations;
+using User = Bravovan.SolroVo.Mobile.Maui.Source.App.Models.User;
 
 public class MainApplicationsServiceMock : IMainApplicationsService
 {

@@ -11,6 +11,8 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Pager.Responses;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Pager.Implementations;
 
+using Claim = System.Security.Claims.Claim;
+
 /// <summary>
 /// Offline implementation that builds and signs JWTs locally instead of calling the server.
 /// </summary>

@@ -5,7 +5,6 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using CommunityToolkit.Mvvm.ComponentModel;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Contants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Actions;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;

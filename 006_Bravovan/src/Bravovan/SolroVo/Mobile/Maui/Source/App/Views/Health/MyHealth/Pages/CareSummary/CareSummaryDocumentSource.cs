@@ -1,4 +1,4 @@
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
+using static Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Health;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Health.Requests;

@@ -4,7 +4,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health.MyHealth.Pages.EmergencyRoom;
 
-[XamlFilePath("Source\\App\\Views\\Health\\MyHealth\\Pages\\EmergencyRoom\\EmergencyRoomVisitsSkeleton.xaml")]
 public partial class EmergencyRoomVisitsSkeleton : ContentView
 {
     public EmergencyRoomVisitsSkeleton()

@@ -1,6 +1,5 @@
 using Microsoft.Maui.Controls;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.StylesManager;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health.MyHealth.Pages.LaboratoryResults;
 

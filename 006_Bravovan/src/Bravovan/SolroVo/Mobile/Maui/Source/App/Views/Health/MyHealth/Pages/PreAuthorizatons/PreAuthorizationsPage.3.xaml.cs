@@ -8,14 +8,21 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health.MyHealth.Pages.Pr
 
 public partial class PreAuthorizationsPage : ContentPage
 {
-    public PreAuthorizationsPage(PreAuthorizationsViewModel viewModel)
+    // Item template of the pre-authorizations list (used by InitializeComponent in PreAuthorizationsPage.2.xaml.cs).
+    private object LoadPreAuthorizationItemTemplate()
     {
-        InitializeComponent();
-        BindingContext = viewModel;
+        return new PreAuthorizationItemTemplate(this).LoadDataTemplate();
     }
 
     private sealed partial class PreAuthorizationItemTemplate
     {
+        private readonly PreAuthorizationsPage _root;
+
+        internal PreAuthorizationItemTemplate(PreAuthorizationsPage root)
+        {
+            _root = root;
+        }
+
         internal object LoadDataTemplate()
         {
             var grid = new Grid
@@ -71,11 +78,11 @@ public partial class PreAuthorizationsPage : ContentPage
             grid.Add(CreateDetailSection("Preauthorizatoins_ServicingProvider_Title", "ServicingProviderFullName", "ItemDescriptionLabel"), 0, 4);
 
             grid.Add(CreateListSection("Preauthorizatoins_Diagnosis_Title", "CodeDiagnosis",
-                new DataTemplate(new DiagnosisItemTemplate().LoadDataTemplate)), 0, 5);
+                new DataTemplate(_root.CreateCodeDiagnosisItemView)), 0, 5);
             grid.Add(CreateShowMoreSection("IsShowMoreDiagnosisVisible", "IsShowMoreDiagnosisActive", "ShowMoreDiagnosisActionCommand"), 0, 6);
 
             grid.Add(CreateListSection("Preauthorizatoins_Services_Title", "CodeServices",
-                new DataTemplate(new ServiceItemTemplate().LoadDataTemplate)), 0, 7);
+                _root.CreateCodeServiceItemTemplate()), 0, 7);
             grid.Add(CreateShowMoreSection("IsShowMoreServicesVisible", "IsShowMoreServicesActive", "ShowMoreServiceActionCommand"), 0, 8);
 
             var separator = new BoxView();

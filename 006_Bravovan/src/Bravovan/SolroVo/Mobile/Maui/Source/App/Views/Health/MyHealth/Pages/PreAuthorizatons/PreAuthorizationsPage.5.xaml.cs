@@ -1,57 +1,17 @@
 using System.Reactive.Linq;
 
-using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Maui.Core;
 
 using Microsoft.Maui;
 
 using Mopups.Services;
 
-using Syncfusion.Maui.Toolkit.Carousel;
-
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Controls.Buttons.MyHealth;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Controls.Forms.MyHealth.Pages.PreAuthorisations;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Controls.Layouts.MyHealth.Pages.PreAuthorisations;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Controls.Modals.Generic;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Controls.Modals.Generic.Spinner;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Controls.Pages;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Configurations;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Enums.Generic;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Enums.Generic.Modals.Spinner;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Enums.Generic.Pages;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Exceptions.Http;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Exceptions.Keychain;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Exceptions.StaticValues.Health;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Extensions;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Extensions.Health.MyHealth.Pages.PreAuthorizations;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Extensions.Security;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Helpers.MyHealth.Pages.PreAuthorizations;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Helpers.MyHealth.Pages.VirtualCare;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Managers.Network;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Managers.Network.Security;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Managers.Pages;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Common.Resources.I8n.Controls.Generic.Modals.Spinner;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Data.DataManagers.Security.Keychain.StaticData.Keychain;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Data.DataManagers.StaticValues.Health;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Generic.MyHealth.Pages.Lists.Accordion;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Generic.Pages;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Health;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Security;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Generic.MyHealth.Pages;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Generic.MyHealth.Pages.PreAuthorizationNetwork;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Generic.MyHealth.Pages.PreAuthorizations;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Generic.Modals.Spinner;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health.MyHealth.Pages.PreAuthorizatons;
 
 public partial class PreAuthorizationsPage : ContentPage
 {
-    [Obsolete]
-    public PreAuthorizationsPage()
-    {
-        this.InitializeComponent();
-    }
-
     private DataTemplate CreateCodeServiceItemTemplate()
     {
         return new DataTemplate(() =>

@@ -10,7 +10,7 @@ public partial class AddNewDependentPage
 {
     protected override bool OnBackButtonPressed()
     {
-        ((AddNewDependentVM)this.BindingContext).BackCommand.Execute((object)null);
+        ((AddNewDependentPageViewModel)this.BindingContext).CustomBackCommand.Execute((object)null);
         return true;
     }
 }

@@ -1,5 +1,4 @@
 using Mopups.Services;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.MopUPControls;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.MyPlan;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.MyPlan.Views.Dependents.RemoveDependent;

@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Controls.Shapes;
 using Mopups.Services;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.BaseContracts;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements;

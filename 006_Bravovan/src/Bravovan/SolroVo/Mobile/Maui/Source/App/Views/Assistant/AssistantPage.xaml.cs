@@ -1,0 +1,12 @@
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Assistant;
+
+public partial class AssistantPage : ContentPageBase
+{
+    public AssistantPage(AssistantViewModel viewModel) : base(viewModel)
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,29 @@
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Health.MyHealth;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health.MyHealth.Pages.MedicationList;
+
+public partial class MedicationListPage
+{
+    private readonly MedicationListViewModel _viewModel;
+
+    public MedicationListPage(MedicationListViewModel viewModel)
+    {
+        InitializeComponent();
+
+        BindingContext = _viewModel = viewModel;
+    }
+
+    protected override async void OnAppearing()
+    {
+        await _viewModel.InitializeAsync();
+
+        base.OnAppearing();
+    }
+
+    protected override async void OnDisappearing()
+    {
+        await _viewModel.AddMemberIdToCache();
+
+        base.OnDisappearing();
+    }
+}

@@ -1,0 +1,12 @@
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Services;
+
+public partial class ServiceFilterPage : ContentPageBase
+{
+    public ServiceFilterPage(ServiceFilterViewModel viewModel) : base(viewModel)
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,20 @@
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
+
+namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Services;
+
+public partial class ServicePage : ContentPage
+{
+    private readonly ServiceViewModel _viewModel;
+
+    public ServicePage(ServiceViewModel viewModel)
+    {
+        InitializeComponent();
+        BindingContext = _viewModel = viewModel;
+    }
+
+    protected override async void OnAppearing()
+    {
+        base.OnAppearing();
+        await _viewModel.LoadPageData();
+    }
+}

@@ -1,0 +1,84 @@
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
+
+/// <summary>
+/// Values that differ per environment. ConfigurationManager fills them for each build and reads them as text.
+/// </summary>
+public static class AppEnvironmentConstants
+{
+    public static string ApimSubscriptionKey;
+    public static string AuthenticationClientConfigApplicationId;
+    public static string AuthenticationClientConfigApplicationName;
+    public static string AuthenticationClientConfigAuthorityBase;
+    public static string AuthenticationClientConfigAuthoritySignIn;
+    public static string AuthenticationClientConfigAuthoritySignUp;
+    public static string AuthenticationClientConfigRedirectUri;
+    public static string AuthenticationClientConfigScopeAccessAsUser;
+    public static string AuthenticationClientConfigSignInPolicy;
+    public static string AuthenticationClientConfigSignUpPolicy;
+    public static string AuthenticationClientConfigTenantId;
+    public static string AuthenticationClientConfigTenantName;
+    public static string CacheApplicationId;
+    public static string CacheClaimExpirationHours;
+    public static string CacheContactReasonsExpirationDays;
+    public static string CacheDefaultExpirationDays;
+    public static string CacheDefaultLogExpirationDays;
+    public static string CacheDependentsGendersExpirationHours;
+    public static string CacheDependentsPhotoExpirationHours;
+    public static string CacheDependentsRelationshipExpirationHours;
+    public static string CacheEthnicityRaceExpirationDays;
+    public static string CacheHealthInsuranceCertificationExpirationHours;
+    public static string CacheMemberInformationExpirationTimeInMinutes;
+    public static string CacheMemberPhotoExpirationTimeInMinutes;
+    public static string CacheMyCardsExpirationDays;
+    public static string CacheNotificationsExpirationHours;
+    public static string CacheOfficePhotoExpirationDays;
+    public static string CacheOfficesExpirationDays;
+    public static string CachePhonesExpirationDays;
+    public static string CachePlanDetailExpirationHours;
+    public static string CachePlanSummaryExpirationHours;
+    public static string CacheProofOfCoverageExpirationHours;
+    public static string CacheProviderPortalPlanExpirationHours;
+    public static string CacheReimbursementsCategoriesExpirationHours;
+    public static string CacheReimbursementsExpirationHours;
+    public static string CacheServiceExpirationHours;
+    public static string CacheStudentCoverageCertificateExpirationHours;
+    public static string CancelPolicyAddYear;
+    public static string CommProviderDirectoryUrlEn;
+    public static string CommProviderDirectoryUrlEs;
+    public static string DownloadAndroidAppUrl;
+    public static string DownloadIosAppUrl;
+    public static string DynamicsPaymentsDetailsKey;
+    public static string DynamicsPaymentsDetailsMerchantKey;
+    public static string DynamicsPaymentsDetailsMerchantName;
+    public static string DynamicsPaymentsPaymentReturnUrl;
+    public static string DynamicsPaymentsPaymentSuccessUrl;
+    public static string DynamicsPaymentsPaymentTokenUrl;
+    public static string DynamicsPaymentsPaymentUrlEn;
+    public static string DynamicsPaymentsPaymentUrlEs;
+    public static string DynamicsPaymentsSiteId;
+    public static string HealthInsuranceCertificationInvalidSponsors;
+    public static string IsVitalLobEnabled;
+    public static string LabResultMaxMonthHistory;
+    public static string LabResultPageSize;
+    public static string MaProviderDirectoryUrlEn;
+    public static string MaProviderDirectoryUrlEs;
+    public static string MedicalPlansUrlEn;
+    public static string MedicalPlansUrlEs;
+    public static string MemberGuestTokenSalt;
+    public static string PagerAndroidApiKey;
+    public static string PagerIosApiKey;
+    public static string PaymentsRetriesBlockedTime;
+    public static string PaymentsRetriesClearRetriesTime;
+    public static string PaymentsRetriesRetriesQuantity;
+    public static string PharmacyCalculatorAbarcaUrl;
+    public static string PharmacyCalculatorCareMarkUrl;
+    public static string RequestDuplicateCardDaysBloqued;
+    public static string RxPaymentMoreInformationUrlCommEn;
+    public static string RxPaymentMoreInformationUrlCommEs;
+    public static string RxPaymentMoreInformationUrlMaEn;
+    public static string RxPaymentMoreInformationUrlMaEs;
+    public static string VitalProviderDirectoryUrlEn;
+    public static string VitalProviderDirectoryUrlEs;
+    public static string WebApiApiKey;
+    public static string WebApiBaseUrl;
+}

@@ -1,0 +1,88 @@
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
+
+/// <summary>
+/// Shell routes: the names AppShell registers and the prefixes for absolute and back navigation.
+/// </summary>
+public static class RouteConstants
+{
+    public const string AcquirePlan = "AcquirePlan";
+    public const string AddNewDependentPage = "AddNewDependentPage";
+    public const string AmbulatoryProcedures = "AmbulatoryProcedures";
+    public const string AppSecurityRefusePage = "AppSecurityRefusePage";
+    public const string AuthPage = "AuthPage";
+    public const string BackRoute = "..";
+    public const string CallLines = "CallLines";
+    public const string ChangeInactivePolicy = "ChangeInactivePolicy";
+    public const string ClaimDetailPage = "ClaimDetailPage";
+    public const string ConnectivityErrorPage = "ConnectivityErrorPage";
+    public const string ConsultationsAndReferrals = "ConsultationsAndReferrals";
+    public const string ContactUs = "ContactUs";
+    public const string CoordinationOfBenefits = "CoordinationOfBenefits";
+    public const string CostEstimatorPage = "CostEstimatorPage";
+    public const string DependentsCard = "DependentsCard";
+    public const string EmergencyRoomVisits = "EmergencyRoomVisits";
+    public const string Health = "Health";
+    public const string HomePage = "HomePage";
+    public const string HospitalAdmissions = "HospitalAdmissions";
+    public const string InactivePolicy = "InactivePolicy";
+    public const string LaboratoryResults = "LaboratoryResults";
+    public const string LaboratoryResultsDetail = "LaboratoryResultsDetail";
+    public const string Lisa = "Lisa";
+    public const string LoadingPage = "LoadingPage";
+    public const string LoginPage = "LoginPage";
+    public const string MaintenanceErrorPage = "MaintenanceErrorPage";
+    public const string ManageProfilePicture = "ManageProfilePicture";
+    public const string MedicalEquipment = "MedicalEquipment";
+    public const string MedicalServicesPage = "MedicalServicesPage";
+    public const string MedicalVisits = "MedicalVisits";
+    public const string MedicationList = "MedicationList";
+    public const string MenuMorePage = "MenuMorePage";
+    public const string MyCarDetailPage = "MyCarDetailPage";
+    public const string MyCardPage = "MyCardPage";
+    public const string MyInboxDetailPage = "MyInboxDetailPage";
+    public const string MyInboxPage = "MyInboxPage";
+    public const string MyPlan = "MyPlan";
+    public const string MyPreferences = "MyPreferences";
+    public const string OfficeDetail = "OfficeDetail";
+    public const string Offices = "Offices";
+    public const string OnboardingWizardPage = "OnboardingWizardPage";
+    public const string OtherPolicyPaymentsStepOne = "OtherPolicyPaymentsStepOne";
+    public const string OtherPolicyPaymentsStepTwo = "OtherPolicyPaymentsStepTwo";
+    public const string PaymentPage = "PaymentPage";
+    public const string PaymentsHistoryPage = "PaymentsHistoryPage";
+    public const string PaymentsSummaryPage = "PaymentsSummaryPage";
+    public const string PdfDocumentPage = "PdfDocumentPage";
+    public const string PharmacyCalculatorPage = "PharmacyCalculatorPage";
+    public const string PlanDetails = "PlanDetails";
+    public const string PreAuthorizationsPage = "PreAuthorizationsPage";
+    public const string PrivacyPolicies = "PrivacyPolicies";
+    public const string ProviderDirectory = "ProviderDirectory";
+    public const string RadiologyImagings = "RadiologyImagings";
+    public const string ReimbursementAttachFiles = "ReimbursementAttachFiles";
+    public const string ReimbursementMemberInformation = "ReimbursementMemberInformation";
+    public const string ReimbursementProviderInformation = "ReimbursementProviderInformation";
+    public const string ReimbursementSubtype = "ReimbursementSubtype";
+    public const string ReimbursementType = "ReimbursementType";
+    public const string Reimbursements = "Reimbursements";
+    public const string ReimbursementsDetailPage = "ReimbursementsDetailPage";
+    public const string ReimbursementsFilterPage = "ReimbursementsFilterPage";
+    public const string ReimbursementsHelpPage = "ReimbursementsHelpPage";
+    public const string RemoveAccount = "RemoveAccount";
+    public const string RemoveAccountSuccess = "RemoveAccountSuccess";
+    public const string RemoveDependentPage = "RemoveDependentPage";
+    public const string RemovedAccountError = "RemovedAccountError";
+    public const string RootParentRoute = "//";
+    public const string RootRoute = "//";
+    public const string RxPaymentPage = "RxPaymentPage";
+    public const string Security = "Security";
+    public const string ServiceCategoryPage = "ServiceCategoryPage";
+    public const string ServiceErrorPage = "ServiceErrorPage";
+    public const string ServiceFilterPage = "ServiceFilterPage";
+    public const string ServicePage = "ServicePage";
+    public const string SimplicityPage = "SimplicityPage";
+    public const string Teleconsultation = "Teleconsultation";
+    public const string TermsAndConditions = "TermsAndConditions";
+    public const string UserInformation = "UserInformation";
+    public const string UserOptions = "UserOptions";
+    public const string WriteUs = "WriteUs";
+}

@@ -1,0 +1,14 @@
+namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.HospitalAdmissions.Requests;
+
+public class GetHospitalAdmissionsRequest
+{
+    public string MemberId { get; set; }
+
+    public DateTimeOffset DateFrom { get; set; }
+
+    public DateTimeOffset DateTo { get; set; }
+
+    public int PageNumber { get; set; }
+
+    public int PageSize { get; set; }
+}

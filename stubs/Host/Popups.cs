@@ -1,0 +1,50 @@
+// Stand-in for the phone's popup layer: which popup (Mopups page or toolkit popup) is on top, in
+// the order they opened, and closing it as the back key does.
+using CommunityToolkit.Maui.Views;
+using Microsoft.Maui.Controls;
+using Mopups.Pages;
+using Mopups.Services;
+
+namespace Bravovan.Host;
+
+public static class Popups
+{
+    private static readonly List<Element> open = new();
+
+    static Popups()
+    {
+        MopupService.PopupStackChanged += (_, _) => Sync();
+        PopupExtensions.CurrentPopupsChanged += (_, _) => Sync();
+    }
+
+    private static void Sync()
+    {
+        lock (open)
+        {
+            var now = MopupService.Instance.PopupStack.Cast<Element>().Concat(PopupExtensions.CurrentPopups).ToList();
+            open.RemoveAll(e => !now.Contains(e));
+            open.AddRange(now.Where(e => !open.Contains(e)));
+        }
+    }
+
+    public static Element? Top()
+    {
+        Sync();
+        lock (open) return open.LastOrDefault();
+    }
+
+    public static async Task<bool> CloseTopAsync()
+    {
+        switch (Top())
+        {
+            case PopupPage:
+                await MopupService.Instance.PopAsync();
+                return true;
+            case Popup popup:
+                popup.Close();
+                return true;
+            default:
+                return false;
+        }
+    }
+}

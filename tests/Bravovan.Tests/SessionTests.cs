@@ -1,0 +1,271 @@
+using System.Text.Json.Nodes;
+using Bravovan.Host;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.NewPolicy;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Auth;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Common;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
+using Bravovan.Stubs.Api;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Identity.Client;
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using Xunit;
+
+namespace Bravovan.Tests;
+
+/// <summary>Sign-in, sign-up, guest, terms, inactive policy, removed account, sign-out, session expiry, maintenance and store update.</summary>
+[Collection("app")]
+public sealed class SessionTests(AppFixture app)
+{
+    private static readonly string[] MemberTabs = ["Home", "My plan", "Lisa", "Health", "More"];
+
+    private IStorageManager Storage => app.Host.Services.GetRequiredService<IStorageManager>();
+
+    private string[] Tabs => app.Host.Shell.Items.OfType<TabBar>().Single().Items.Select(i => i.Title).ToArray();
+
+    private static JsonNode Member(string id) => ApiHost.Data["Members"]!.AsArray().First(m => m!["MemberId"]!.ToString() == id)!;
+
+    /// <summary>The app's text for a key, in the app's language.</summary>
+    private static string Text(string key) => (string)typeof(AuthPageViewModel).Assembly
+        .GetType("Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources.AppResources")!
+        .GetProperty(key, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)!.GetValue(null)!;
+
+    /// <summary>Changes the API's data for one test and puts it back after.</summary>
+    private async Task WithDataAsync(string key, JsonNode value, Func<Task> test)
+    {
+        JsonNode? before;
+        lock (ApiHost.Sync) { before = ApiHost.Data[key]?.DeepClone(); ApiHost.Data[key] = value; }
+        try { await test(); }
+        finally { lock (ApiHost.Sync) ApiHost.Data[key] = before; }
+    }
+
+    private Task ResumeAsync()
+    {
+        ((IWindow)app.Host.Window).Resumed();
+        return app.Host.SettleAsync();
+    }
+
+    [Fact]
+    public async Task SignIn_member_reaches_home_with_the_plan_tabs()
+    {
+        await app.SignInAsync("100100");
+
+        Assert.StartsWith("//HomePage", app.Route);
+        Assert.Equal(MemberTabs, Tabs);
+        Assert.Equal("100100", (await Storage.GetCurrentUserInformationAsync()).MemberId);
+    }
+
+    [Fact]
+    public async Task SignUp_reaches_home_as_the_new_member()
+    {
+        PublicClientApplication.InteractivePrompt = flow => Task.FromResult(flow == "sign up" ? "200200" : "");
+        await app.GoToAsync("//AuthPage");
+
+        await app.ViewModel<AuthPageViewModel>().SignUpUserCommand.ExecuteAsync(null);
+        await app.Host.SettleAsync();
+
+        Assert.StartsWith("//HomePage", app.Route);
+        Assert.Equal("200200", (await Storage.GetCurrentUserInformationAsync()).MemberId);
+    }
+
+    [Fact]
+    public async Task Guest_reaches_home_with_the_guest_tabs()
+    {
+        await app.GoToAsync("//AuthPage");
+
+        await app.ViewModel<AuthPageViewModel>().EnterAsGuestCommand.ExecuteAsync(null);
+        await app.Host.SettleAsync();
+
+        Assert.StartsWith("//HomePage", app.Route);
+        Assert.Equal(new[] { "Home", "More" }, Tabs);
+        Assert.Equal(AppEnums.UserRole.Guest, (await Storage.GetCurrentUserInformationAsync()).Role);
+    }
+
+    [Fact]
+    public async Task SignIn_cancelled_stays_signed_out()
+    {
+        PublicClientApplication.InteractivePrompt = _ => Task.FromResult("");
+        await app.GoToAsync("//AuthPage");
+
+        await app.ViewModel<AuthPageViewModel>().SignInUserCommand.ExecuteAsync(null);
+        await app.Host.SettleAsync();
+
+        Assert.Empty(await app.Host.Services.GetRequiredService<IAuthenticationManager>().GetAccounts());
+    }
+
+    [Fact]
+    public async Task Pending_terms_are_accepted_then_home_and_privacy_policies_open()
+    {
+        var members = ApiHost.Data["Members"]!.DeepClone();
+        await WithDataAsync("Members", members, async () =>
+        {
+            await app.SignInAsync("400400");
+            Assert.Contains("TermsAndConditions", app.Route);
+            var terms = app.ViewModel<TermsAndConditionsViewModel>();
+            Assert.True(terms.ShowAcceptButton);
+            Assert.Contains("Version 2", ((HtmlWebViewSource)terms.WebViewSource).Html);
+
+            terms.AcceptButtonEnabled = true; // the web view reports the end of the terms was reached
+            await terms.AcceptTermsAndConditionsCommand.ExecuteAsync(null);
+            await app.Host.SettleAsync();
+
+            Assert.StartsWith("//HomePage", app.Route);
+            lock (ApiHost.Sync) Assert.Equal(2, (int)Member("400400")["_Terms"]!);
+
+            await app.GoToAsync(RouteConstants.PrivacyPolicies);
+            var privacy = app.ViewModel<PrivacyPoliciesViewModel>();
+            Assert.Contains("Privacy policy", ((HtmlWebViewSource)privacy.PrivacyPoliciesContent).Html);
+        });
+    }
+
+    [Fact]
+    public async Task Ineligible_member_links_a_new_contract_and_reaches_home()
+    {
+        var members = ApiHost.Data["Members"]!.DeepClone();
+        await WithDataAsync("Members", members, async () =>
+        {
+            await app.SignInAsync("500500");
+            Assert.Contains(RouteConstants.InactivePolicy, app.Route);
+            var inactive = app.ViewModel<InactivePolicyViewModel>();
+            Assert.True(inactive.IsLobCommercial);
+
+            await inactive.ChangePolicyCommand.ExecuteAsync(null);
+            await app.Host.SettleAsync();
+            var change = app.ViewModel<ChangeInactivePolicyViewModel>();
+            Fill(change, "600600", "5678", 9, "30", "1958");
+            await change.ContinueCommand.ExecuteAsync(null);
+            await app.Host.SettleAsync();
+
+            Assert.StartsWith("//HomePage", app.Route);
+            Assert.Equal("600600", (await Storage.GetCurrentUserInformationAsync()).MemberId);
+        });
+    }
+
+    [Theory]
+    [InlineData("", "5678", "30", "", nameof(ChangeInactivePolicyViewModel.IsVisibleMemberIdValidation))]
+    [InlineData("600600", "567", "30", "", nameof(ChangeInactivePolicyViewModel.IsVisibleLastSsnValidation))]
+    [InlineData("600600", "5678", "31", "", nameof(ChangeInactivePolicyViewModel.IsVisibleDateOfBirthValidation))]
+    [InlineData("600600", "5678", "30", "787555", nameof(ChangeInactivePolicyViewModel.IsVisiblePhoneValidation))]
+    public async Task Change_policy_field_checks_show_their_message(string memberId, string ssn, string day, string phone, string shown)
+    {
+        await app.SignInAsync("500500");
+        await app.ViewModel<InactivePolicyViewModel>().ChangePolicyCommand.ExecuteAsync(null);
+        await app.Host.SettleAsync();
+        var change = app.ViewModel<ChangeInactivePolicyViewModel>();
+        Fill(change, memberId, ssn, 9, day, "1958");
+        change.PhoneValue = phone;
+
+        await change.ContinueCommand.ExecuteAsync(null);
+
+        Assert.True((bool)typeof(ChangeInactivePolicyViewModel).GetProperty(shown)!.GetValue(change)!);
+        Assert.Contains("ChangeInactivePolicy", app.Route);
+    }
+
+    [Fact]
+    public async Task Change_policy_with_a_wrong_ssn_shows_the_api_answer()
+    {
+        await app.SignInAsync("500500");
+        await app.ViewModel<InactivePolicyViewModel>().ChangePolicyCommand.ExecuteAsync(null);
+        await app.Host.SettleAsync();
+        var change = app.ViewModel<ChangeInactivePolicyViewModel>();
+        Fill(change, "600600", "1111", 9, "30", "1958");
+
+        await change.ContinueCommand.ExecuteAsync(null);
+
+        Assert.True(change.IsVisibleErrorFrame);
+        Assert.Equal(Text("ChangePolicy_Error_Response_MemberSSNMismatch"), change.ErrorResponseText);
+    }
+
+    private static void Fill(ChangeInactivePolicyViewModel change, string memberId, string ssn, int month, string day, string year)
+    {
+        change.MemberId = memberId;
+        change.LastSsnValue = ssn;
+        change.SelectedMonth = change.MonthsList[month - 1];
+        change.SelectedDay = change.DaysList.First(d => d.DayNumber == day);
+        change.SelectedYear = change.YearList.First(y => y.YearNumber == year);
+    }
+
+    [Fact]
+    public async Task Removed_account_gets_the_removed_account_page()
+    {
+        await app.SignInAsync("700700");
+
+        var page = app.Page<RemovedAccountErrorPage>();
+        Assert.Equal(Text("RemoveAccount_SignIn_MemberMessage"), page.FindByName<Label>("MessageLabel").Text);
+    }
+
+    [Fact]
+    public async Task Sign_out_forgets_the_member_and_returns_to_sign_in()
+    {
+        await app.SignInAsync("500500");
+
+        await app.ViewModel<InactivePolicyViewModel>().SignOutCommand.ExecuteAsync(null);
+        await app.Host.SettleAsync();
+
+        Assert.DoesNotContain(RouteConstants.InactivePolicy, app.Route);
+        Assert.False(await Storage.IsMemberLoggedAsync());
+        Assert.Empty(await app.Host.Services.GetRequiredService<IAuthenticationManager>().GetAccounts());
+    }
+
+    [Theory]
+    [InlineData(120, true)]
+    [InlineData(10, false)]
+    public async Task Resume_signs_out_a_session_older_than_the_threshold(int minutesAway, bool signedOut)
+    {
+        await app.SignInAsync("100100");
+        await Storage.SetUserLastActiveDateAsync(DateTime.Now.AddMinutes(-minutesAway));
+
+        await ResumeAsync();
+
+        Assert.Equal(!signedOut, app.Route.StartsWith("//HomePage"));
+        Assert.Equal(!signedOut, await Storage.IsMemberLoggedAsync());
+    }
+
+    [Fact]
+    public async Task Maintenance_window_from_the_api_shows_the_maintenance_page()
+    {
+        var window = new JsonObject { ["StartDate"] = DateTime.Now.AddDays(-1).ToString("s"), ["EndDate"] = DateTime.Now.AddDays(1).ToString("s") };
+        await WithDataAsync("Maintenance", window, async () =>
+        {
+            try
+            {
+                await Storage.SetLastMaintenanceCheckAsync(DateTimeOffset.UtcNow.AddDays(-1));
+                await app.GoToAsync("//AuthPage");
+                if (app.Host.CurrentPage.BindingContext is AuthPageViewModel auth) // already shown: the page appears again
+                {
+                    await auth.InitializeAsync();
+                    await app.Host.SettleAsync();
+                }
+
+                Assert.IsType<MaintenanceErrorPage>(app.Host.CurrentPage);
+            }
+            finally
+            {
+                await Storage.SetLastMaintenanceCheckEndDateAsync(DateTimeOffset.MinValue);
+            }
+        });
+    }
+
+    [Fact]
+    public async Task Newer_store_version_signs_out_and_shows_the_update_dialog()
+    {
+        await app.SignInAsync("100100");
+        var settings = ApiHost.Data["Settings"]!.DeepClone();
+        settings["MinimumAppVersion"] = "2.0";
+        settings["LatestAppVersion"] = "2.0";
+        await WithDataAsync("Settings", settings, async () =>
+        {
+            await ResumeAsync();
+
+            Assert.Contains(Text("AppShell_AlertObsoleteApp_Message"), app.Device.Render());
+            Assert.StartsWith("//AuthPage", app.Route);
+            await Popups.CloseTopAsync();
+            await app.Host.SettleAsync();
+        });
+
+        lock (Essentials.Opened) Assert.Contains(Essentials.Opened, o => o.StartsWith("browser"));
+    }
+}
