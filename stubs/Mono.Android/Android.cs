@@ -118,19 +118,20 @@ namespace Android.Content
 
 	public class Intent : Java.Lang.Object
 	{
-		// The extras an intent carries (string values only); no system reads them here.
-		readonly System.Collections.Generic.Dictionary<string, string> extras = new ();
+		// The extras an intent carries (text and serializable values); no system reads them here.
+		readonly System.Collections.Generic.Dictionary<string, object> extras = new ();
 
-		public Bundle Extras => null;
+		public Bundle Extras => extras.Count == 0 ? null : new Bundle ();
 		public string ClassName { get; private set; }
 
 		public Intent AddFlags (ActivityFlags flags) => this;
 		public Intent SetClassName (Context packageContext, string className) { ClassName = className; return this; }
 		public Intent PutExtra (string name, string value) { extras [name] = value; return this; }
+		public Intent PutExtra (string name, Java.IO.ISerializable value) { extras [name] = value; return this; }
 
 		public bool HasExtra (string name) => extras.ContainsKey (name);
-		public string GetStringExtra (string name) => extras.TryGetValue (name, out var value) ? value : null;
-		public Java.IO.ISerializable GetSerializableExtra (string name) => null;
+		public string GetStringExtra (string name) => extras.TryGetValue (name, out var value) ? value as string : null;
+		public Java.IO.ISerializable GetSerializableExtra (string name) => extras.TryGetValue (name, out var value) ? value as Java.IO.ISerializable : null;
 	}
 
 	public abstract class BroadcastReceiver : Java.Lang.Object

@@ -107,7 +107,8 @@ namespace Java.Interop
 
 		public sealed class JniStaticFields
 		{
-			public JniObjectReference GetObjectValue (string encodedMember) => default;
+			// Each static object field reads back as one stable peer, as the same Java object would.
+			public JniObjectReference GetObjectValue (string encodedMember) => new (Java.Lang.Object.StaticFieldHandle (encodedMember));
 			public bool GetBooleanValue (string encodedMember) => false;
 			public void SetValue (string encodedMember, bool value) { }
 		}

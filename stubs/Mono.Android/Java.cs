@@ -1,6 +1,7 @@
 // Stands in for Mono.Android's Java.* (java.lang, java.io, java.net, java.nio, java.util), Javax.*
 // and Org.Json bindings. Java.Lang.Object and Throwable carry a handle that stays IntPtr.Zero here,
-// since no Java VM creates peers; GetObject therefore yields null.
+// since no Java VM creates peers; GetObject therefore yields null, except for static object fields,
+// which read back as one stable peer each.
 using System;
 using Android.Runtime;
 using Java.Interop;
@@ -22,8 +23,31 @@ namespace Java.Lang
 
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer) { Handle = value; }
 
-		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
-		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
+		static readonly System.Collections.Generic.Dictionary<string, IntPtr> staticFields = new ();
+		static readonly System.Collections.Generic.Dictionary<IntPtr, object> peers = new ();
+
+		internal static IntPtr StaticFieldHandle (string encodedMember)
+		{
+			lock (staticFields) {
+				if (!staticFields.TryGetValue (encodedMember, out var handle))
+					staticFields [encodedMember] = handle = new IntPtr (staticFields.Count + 1);
+				return handle;
+			}
+		}
+
+		// Wraps a handle in its one peer; no handle (what every JNI call returns here) gives null.
+		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+		{
+			if (handle == IntPtr.Zero)
+				return null;
+			lock (peers) {
+				if (!peers.TryGetValue (handle, out var peer))
+					peers [handle] = peer = Activator.CreateInstance (typeof (T), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, new object [] { handle, transfer }, null);
+				return peer as T;
+			}
+		}
+
+		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => GetObject<T> (handle, transfer);
 
 		public void Dispose ()
 		{
