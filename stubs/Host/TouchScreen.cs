@@ -20,6 +20,8 @@ public sealed class TouchScreen(HostApp host)
     {
         _actions.Clear();
         var lines = new List<string> { $"== {host.Shell.CurrentState?.Location} ({Top.GetType().Name})" };
+        if (host.Shell.CurrentItem is TabBar tabs && tabs.Items.Count > 1)
+            lines.Add("tabs (go //<route>): " + string.Join(" | ", tabs.Items.Select(t => $"{t.Title} = {t.CurrentItem?.Route}")));
         Walk(Top, null, lines, 0);
         return string.Join(Environment.NewLine, lines);
     }
@@ -73,16 +75,24 @@ public sealed class TouchScreen(HostApp host)
         if (itemsView.ItemsSource is not IEnumerable items) return;
         foreach (var item in items)
         {
-            var template = itemsView.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, itemsView) : itemsView.ItemTemplate;
-            if (template?.CreateContent() is not View content)
+            try
             {
-                lines.Add($"{new string(' ', depth)}[{Add(itemsView, item, item?.ToString() ?? "")}] {item}");
-                continue;
+                var template = itemsView.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, itemsView) : itemsView.ItemTemplate;
+                if (template?.CreateContent() is not View content)
+                {
+                    lines.Add($"{new string(' ', depth)}[{Add(itemsView, item, item?.ToString() ?? "")}] {item}");
+                    continue;
+                }
+                content.BindingContext = item;
+                content.Parent = itemsView;
+                lines.Add($"{new string(' ', depth)}[{Add(itemsView, item, FirstText(content))}] item");
+                Walk(content, item, lines, depth + 1);
             }
-            content.BindingContext = item;
-            content.Parent = itemsView;
-            lines.Add($"{new string(' ', depth)}[{Add(itemsView, item, FirstText(content))}] item");
-            Walk(content, item, lines, depth + 1);
+            catch (Exception ex)
+            {
+                // A template the app can't fill for this item shows as a line, as a blank cell would.
+                lines.Add($"{new string(' ', depth)}(item not shown: {ex.GetBaseException().Message})");
+            }
         }
     }
 
@@ -188,8 +198,10 @@ public sealed class TouchScreen(HostApp host)
 
     private (Element Element, object? Item, string Text) Find(string target)
     {
-        if (_actions.Count == 0) Render();
-        if (int.TryParse(target, out var number) && number >= 1 && number <= _actions.Count) return _actions[number - 1];
+        // A number names an item of the screen last printed; a text is looked up on the screen as it is now.
+        var numbered = int.TryParse(target, out var number);
+        if (_actions.Count == 0 || !numbered) Render();
+        if (numbered && number >= 1 && number <= _actions.Count) return _actions[number - 1];
         return _actions.FirstOrDefault(a => a.Text.Contains(target, StringComparison.OrdinalIgnoreCase)) is { Element: not null } found
             ? found
             : throw new InvalidOperationException($"nothing to tap shows \"{target}\"");

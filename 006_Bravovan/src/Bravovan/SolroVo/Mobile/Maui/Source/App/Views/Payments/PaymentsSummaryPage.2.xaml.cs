@@ -67,12 +67,7 @@ public partial class PaymentsSummaryPage : ContentPage
     /// </summary>
     private void InitializeComponent()
     {
-        var stylesDictionary = new ResourceDictionary();
-        stylesDictionary.SetAndLoadSource(
-            new Uri("PaymentsSummaryStyles.xaml;assembly=Bravovan.SolroVo.Mobile.Maui", UriKind.RelativeOrAbsolute),
-            "Source/App/Views/Payments/PaymentsSummaryStyles.xaml",
-            typeof(PaymentsSummaryPage).Assembly,
-            null);
+        var stylesDictionary = new PaymentsSummaryStyles();
         stylesDictionary.Add("SimpleCurrencyConverter", new SimpleCurrencyConverter());
         Resources = new ResourceDictionary();
         Resources.MergedDictionaries.Add(stylesDictionary);

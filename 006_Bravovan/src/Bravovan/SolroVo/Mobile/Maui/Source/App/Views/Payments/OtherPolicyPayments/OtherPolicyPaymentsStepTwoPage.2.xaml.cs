@@ -54,12 +54,7 @@ public partial class OtherPolicyPaymentsStepTwoPage : ContentPage
 
     private void InitializeComponent()
     {
-        var styles = new ResourceDictionary();
-        styles.SetAndLoadSource(
-            new Uri("OtherPolicyPaymentsStyles.xaml", UriKind.Relative),
-            "Source/App/Views/Payments/OtherPolicyPayments/OtherPolicyPaymentsStyles.xaml",
-            typeof(OtherPolicyPaymentsStepTwoPage).Assembly,
-            null);
+        var styles = new OtherPolicyPaymentsStyles();
 
         Resources = new ResourceDictionary();
         Resources.MergedDictionaries.Add(styles);
