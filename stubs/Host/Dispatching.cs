@@ -9,6 +9,7 @@ public sealed class HostDispatcher : IDispatcher, IDispatcherProvider
 {
     private readonly BlockingCollection<Action> _queue = new();
     private readonly Thread _thread;
+    private readonly HashSet<string> _reported = new();
 
     public HostDispatcher()
     {
@@ -18,7 +19,11 @@ public sealed class HostDispatcher : IDispatcher, IDispatcherProvider
             foreach (var action in _queue.GetConsumingEnumerable())
             {
                 try { action(); }
-                catch (Exception ex) { Console.Error.WriteLine($"[ui] {ex}"); }
+                catch (Exception ex)
+                {
+                    // Like the phone's log: each distinct failure is reported once.
+                    if (_reported.Add(ex.GetBaseException().Message)) Console.Error.WriteLine($"[ui] {ex}");
+                }
             }
         }) { IsBackground = true, Name = "ui" };
         _thread.Start();

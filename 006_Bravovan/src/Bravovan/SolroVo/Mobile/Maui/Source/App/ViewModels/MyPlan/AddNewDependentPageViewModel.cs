@@ -67,6 +67,10 @@ public partial class AddNewDependentPageViewModel : ViewModelBase
         _dateOfBirthId = "DateOfBirth";
         _genderId = nameof(Genders);
         SocialSecurityId = nameof(SecuritySocialValue);
+        // The entries start empty as their controls do, so binding them raises no text change.
+        _fullNameValue = string.Empty;
+        _securitySocialValue = string.Empty;
+        _genders = [];
     }
 
     public string OtherRelationshipValue

@@ -239,7 +239,7 @@ public class ConfigurationManager
         AppEnvironmentConstants.CacheEthnicityRaceExpirationDays = "1";
         AppEnvironmentConstants.CacheDependentsGendersExpirationHours = "2";
         AppEnvironmentConstants.CacheDependentsRelationshipExpirationHours = "2";
-        AppEnvironmentConstants.MemberGuestTokenSalt = "YOUR_MEMBER_GUEST_TOKEN_SALT";
+        AppEnvironmentConstants.MemberGuestTokenSalt = "YOUR_MEMBER_GUEST_TOKEN_SALT_VALUE";
         AppEnvironmentConstants.HealthInsuranceCertificationInvalidSponsors = "SP0004254";
         AppEnvironmentConstants.RxPaymentMoreInformationUrlMaEn =
             "https://advantage.healthgroup.example/en/medicare-prescription-payment-plan/";
