@@ -21,7 +21,7 @@ public static class RouteConstants
     public const string CostEstimatorPage = "CostEstimatorPage";
     public const string DependentsCard = "DependentsCard";
     public const string EmergencyRoomVisits = "EmergencyRoomVisits";
-    public const string Health = "Health";
+    public const string Health = "HealthPage";
     public const string HomePage = "HomePage";
     public const string HospitalAdmissions = "HospitalAdmissions";
     public const string InactivePolicy = "InactivePolicy";
