@@ -29,7 +29,8 @@ public static partial class ApiHost
     public static JsonObject Data { get; private set; }
     public static object Sync => Gate;
 
-    static JsonObject Load()
+    /// <summary>A fresh copy of data.json.</summary>
+    public static JsonObject Load()
     {
         using var s = typeof(ApiHost).Assembly.GetManifestResourceStream("data.json");
         var data = JsonNode.Parse(s).AsObject();

@@ -1,0 +1,269 @@
+using System.Text.Json.Nodes;
+using Bravovan.Host;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.MyInbox;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Preferences;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.MemberGuest;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.ProviderDirectory.Pages.SelectLob;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
+using Bravovan.Stubs.Api;
+using Microsoft.Extensions.DependencyInjection;
+using Mopups.Services;
+using Xunit;
+
+namespace Bravovan.Tests;
+
+/// <summary>Home, notifications, inbox, connections, More menu, provider directory, acquire a plan and the user's own area.</summary>
+[Collection("app")]
+public sealed class HomeAndUserTests(AppFixture app)
+{
+    private static JsonObject Member(string id) => ApiHost.Data["Members"]!.AsArray().OfType<JsonObject>().First(m => (string?)m["MemberId"] == id);
+
+    private static JsonArray Notifications(string id) => Member(id)["_Notifications"]!.AsArray();
+
+    /// <summary>Other test classes add notifications (a removed dependent, a reimbursement) to this member's inbox: start from data.json's.</summary>
+    private static void FreshInbox(string id)
+    {
+        lock (ApiHost.Sync)
+            Member(id)["_Notifications"] = ApiHost.Load()["Members"]!.AsArray().OfType<JsonObject>().First(m => (string?)m["MemberId"] == id)["_Notifications"]!.DeepClone();
+    }
+
+    private async Task<MyInboxViewModel> OpenInboxAsync(bool readTab = false)
+    {
+        await app.GoToAsync(RouteConstants.MyInboxPage);
+        var inbox = app.ViewModel<MyInboxViewModel>();
+        if (readTab)
+        {
+            await app.Ui(() => ((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)inbox.TabMenuItems[1].OnTapCommand).ExecuteAsync(null));
+        }
+        return inbox;
+    }
+
+    /// <summary>Taps what the screen shows now.</summary>
+    private async Task TapAsync(string text)
+    {
+        Assert.Contains(text, await app.Device.RenderAsync(), StringComparison.OrdinalIgnoreCase);
+        await app.Device.TapAsync(text);
+    }
+
+    /// <summary>Starts a command on the UI thread that waits on a dialog, answers the dialog by tapping, then waits for the command.</summary>
+    private async Task AnswerAsync(Func<Task> command, string answer)
+    {
+        var running = await app.Host.OnUiAsync(command);
+        await app.Host.SettleAsync();
+        await TapAsync(answer);
+        await running;
+        await app.Host.SettleAsync();
+    }
+
+    [Fact]
+    public async Task Home_shows_greeting_name_tiles_and_notifications_and_acts_on_one()
+    {
+        await app.SignInAsync("100100");
+        var home = app.ViewModel<HomeViewModel>();
+
+        Assert.Equal("Ana", home.UserName);
+        Assert.Equal(3, new[] { home.QuickAccessItem1, home.QuickAccessItem2, home.QuickAccessItem3 }.Count(t => !string.IsNullOrEmpty(t?.Title)));
+        Assert.Contains(home.NotificationItems, n => n.Title == "New invoice");
+        Assert.Contains("Good ", await app.Device.RenderAsync());
+
+        await app.Ui(() => home.OnSelectAction(home.NotificationItems.First(n => n.Title == "You have a new message")));
+
+        Assert.Contains(RouteConstants.MyInboxPage, app.Route);
+    }
+
+    [Fact]
+    public async Task Inbox_splits_new_and_read_within_its_history_window_and_opens_a_message()
+    {
+        var members = ApiHost.Data["Members"]!.DeepClone();
+        try
+        {
+            FreshInbox("100100");
+            await app.SignInAsync("100100");
+            var inbox = await OpenInboxAsync();
+            Assert.Equal(new[] { "Claim processed" }, inbox.Notifications.Select(n => n.Title));
+
+            await app.Ui(() => inbox.OpenNotificationCommand.ExecuteAsync(inbox.Notifications[0]));
+
+            Assert.Contains(RouteConstants.MyInboxDetailPage, app.Route);
+            Assert.Equal("Claim processed", app.ViewModel<MyInboxDetailViewModel>().DetailTitle);
+            lock (ApiHost.Sync) Assert.True((bool)Notifications("100100").First(n => (int)n!["NotificationId"]! == 3)!["Read"]!);
+
+            inbox = await OpenInboxAsync(readTab: true);
+            Assert.Contains(inbox.Notifications, n => n.Title == "Welcome to your inbox");
+            Assert.DoesNotContain(inbox.Notifications, n => n.Title == "Last year's plan letter");
+        }
+        finally { lock (ApiHost.Sync) ApiHost.Data["Members"] = members; }
+    }
+
+    [Fact]
+    public async Task Inbox_pages_and_removes_a_message_after_confirming()
+    {
+        var members = ApiHost.Data["Members"]!.DeepClone();
+        try
+        {
+            FreshInbox("100100");
+            lock (ApiHost.Sync)
+                for (var i = 0; i < 12; i++)
+                    Notifications("100100").Add(JsonNode.Parse($$"""{ "NotificationId": {{100 + i}}, "_Box": 3, "Title": "Message {{i}}", "Description": "Text", "CreationDate": "{{DateTime.Today.AddDays(-i):s}}", "NotificationType": 5, "Read": false, "Actions": [] }"""));
+            await app.SignInAsync("100100");
+            var inbox = await OpenInboxAsync();
+
+            Assert.Equal(10, inbox.Notifications.Count);
+            Assert.True(inbox.CanLoadMore);
+            await app.Ui(() => inbox.LoadMoreCommand.ExecuteAsync(null));
+            Assert.Equal(13, inbox.Notifications.Count);
+            Assert.False(inbox.CanLoadMore);
+
+            await AnswerAsync(() => inbox.RemoveNotificationCommand.ExecuteAsync(inbox.Notifications.First(n => n.Title == "Message 0")), "Yes, remove");
+
+            Assert.DoesNotContain(inbox.Notifications, n => n.Title == "Message 0");
+            lock (ApiHost.Sync) Assert.DoesNotContain(Notifications("100100"), n => (int)n!["NotificationId"]! == 100);
+        }
+        finally { lock (ApiHost.Sync) ApiHost.Data["Members"] = members; }
+    }
+
+    [Fact]
+    public async Task Member_guest_switches_to_a_connection_and_an_expired_one_shows_its_message()
+    {
+        await app.SignInAsync("800800");
+        await app.GoToAsync("MemberGuestPopUp");
+        var connections = app.ViewModel<MemberGuestPopUpViewModel>();
+        Assert.Equal(2, connections.MemberConsumptions.Count);
+
+        var expired = connections.MemberConsumptions.First(m => m.MemberId == "200200");
+        var tapped = await app.Host.OnUiAsync(() => connections.MemberItemConnectionTapped(expired));
+        await app.Host.SettleAsync();
+        await TapAsync("Request duplicate card question accept");
+        Assert.Contains("Member guest expired permission", await app.Device.RenderAsync());
+        await AnswerAsync(() => tapped, "I understand");
+
+        await AnswerAsync(() => connections.MemberItemConnectionTapped(connections.MemberConsumptions.First(m => m.MemberId == "100100")), "Request duplicate card question accept");
+
+        Assert.StartsWith("//HomePage", app.Route);
+        var user = await app.Host.Services.GetRequiredService<IStorageManager>().GetCurrentUserInformationAsync();
+        Assert.True(user.IsImpersonated);
+        Assert.Equal("100100", user.MemberId);
+    }
+
+    [Fact]
+    public async Task Guest_picks_a_line_of_business_for_the_provider_directory()
+    {
+        await app.GoToAsync("//AuthPage");
+        await app.Ui(() => app.ViewModel<AuthPageViewModel>().EnterAsGuestCommand.ExecuteAsync(null));
+
+        await app.Ui(() => new Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.MenuMore.MenuMoreBottomSheetViewViewModel()
+            .SelectionAction(new() { MainAplicationId = 5, IsMainApplicationEnabled = true, ApplicationTypeId = AppEnums.MainApplicationApplicationType.Standard, Route = RouteConstants.ProviderDirectory }));
+        Assert.IsType<SelectLobPopUp>(MopupService.Instance.PopupStack.Last());
+
+        await TapAsync("RadioButton");
+        await TapAsync("Continue");
+
+        lock (Essentials.Opened) Assert.Contains(Essentials.Opened, o => o.StartsWith("browser http"));
+    }
+
+    [Fact]
+    public async Task A_disabled_menu_item_shows_why()
+    {
+        await app.SignInAsync("100100");
+
+        var select = new Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.MenuMore.MenuMoreBottomSheetViewViewModel()
+            .SelectionAction(new() { MainAplicationId = 13, IsMainApplicationEnabled = false, ReasonDisabledTitle = "Payments are off", ReasonDisabledMessage = "Try later" });
+        await app.Host.SettleAsync();
+
+        Assert.Contains("Try later", app.Device.Render());
+        await app.Device.BackAsync();
+        await select;
+    }
+
+    [Theory]
+    [InlineData("100100", 8)]
+    [InlineData(null, 5)]
+    public async Task User_options_list_what_the_role_may_open(string? memberId, int options)
+    {
+        if (memberId is null)
+        {
+            await app.GoToAsync("//AuthPage");
+            await app.ViewModel<AuthPageViewModel>().EnterAsGuestCommand.ExecuteAsync(null);
+            await app.Host.SettleAsync();
+        }
+        else
+        {
+            await app.SignInAsync(memberId);
+        }
+
+        await app.GoToAsync(RouteConstants.UserOptions);
+
+        Assert.Equal(options, app.ViewModel<UserOptionsViewModel>().MenuOptions.Count);
+    }
+
+    [Fact]
+    public async Task My_information_shows_race_and_ethnicity_from_the_api()
+    {
+        await app.SignInAsync("200200");
+        await app.GoToAsync(RouteConstants.UserInformation);
+        var info = app.ViewModel<UserInformationViewModel>();
+
+        Assert.Equal("José Ortiz", info.FullName);
+        Assert.True(info.IsVisibleEthnicityAndRace);
+        Assert.False(string.IsNullOrEmpty(info.User.RaceName));
+    }
+
+    [Fact]
+    public async Task Preferences_switch_the_language_and_security_reports_no_biometrics()
+    {
+        await app.SignInAsync("100100");
+        await app.GoToAsync(RouteConstants.MyPreferences);
+        var preferences = app.ViewModel<MyPreferenceViewModel>();
+        var text = app.Host.Services.GetRequiredService<ITextResourceManager>();
+
+        preferences.IsSpanishOptionToggled = true;
+        await preferences.SwitchLanguagePreferenceCommand.ExecuteAsync(null);
+        Assert.Equal("es", text.GetCulture().TwoLetterISOLanguageName);
+
+        preferences.IsEnglishOptionToggled = true;
+        await preferences.SwitchLanguagePreferenceCommand.ExecuteAsync(null);
+        Assert.Equal("en", text.GetCulture().TwoLetterISOLanguageName);
+
+        await app.GoToAsync(RouteConstants.Security);
+        Assert.False(app.ViewModel<SecurityViewModel>().IsBiometricEnabled);
+    }
+
+    [Fact]
+    public async Task Profile_picture_is_saved_to_the_api()
+    {
+        await app.SignInAsync("300300");
+        await app.GoToAsync(RouteConstants.ManageProfilePicture);
+        var picture = app.ViewModel<ManageProfilePictureViewModel>();
+        picture.ImageContent = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
+        picture.FileName = "me.png";
+
+        await picture.SavePictureCommand.ExecuteAsync(null);
+
+        lock (ApiHost.Sync) Assert.NotNull(Member("300300")["_Photo"]);
+    }
+
+    [Fact]
+    public async Task Remove_account_confirms_then_shows_success()
+    {
+        var members = ApiHost.Data["Members"]!.DeepClone();
+        try
+        {
+            FreshInbox("100100");
+            await app.SignInAsync("300300");
+            await app.GoToAsync(RouteConstants.UserInformation);
+
+            await AnswerAsync(() => app.ViewModel<UserInformationViewModel>().RemoveAccountCommand.ExecuteAsync(null), "Modal yes");
+            var remove = app.ViewModel<RemoveAccountViewModel>();
+            remove.IsSubmitButtonEnabled = true;
+            await app.Ui(() => remove.RemoveAccountCommand.ExecuteAsync(null));
+
+            Assert.Contains(RouteConstants.RemoveAccountSuccess, app.Route);
+            lock (ApiHost.Sync) Assert.True((bool)Member("300300")["_Removed"]!);
+        }
+        finally { lock (ApiHost.Sync) ApiHost.Data["Members"] = members; }
+    }
+}
