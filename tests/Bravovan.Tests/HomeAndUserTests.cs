@@ -10,6 +10,8 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.Stubs.Api;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Controls;
 using Microsoft.Extensions.DependencyInjection;
 using Mopups.Services;
 using Xunit;
@@ -127,7 +129,7 @@ public sealed class HomeAndUserTests(AppFixture app)
     }
 
     [Fact]
-    public async Task Member_guest_switches_to_a_connection_and_an_expired_one_shows_its_message()
+    public async Task Member_guest_switches_to_a_connection_and_back_and_an_expired_one_shows_its_message()
     {
         await app.SignInAsync("800800");
         await app.GoToAsync("MemberGuestPopUp");
@@ -147,6 +149,13 @@ public sealed class HomeAndUserTests(AppFixture app)
         var user = await app.Host.Services.GetRequiredService<IStorageManager>().GetCurrentUserInformationAsync();
         Assert.True(user.IsImpersonated);
         Assert.Equal("100100", user.MemberId);
+
+        await app.GoToAsync("MemberGuestPopUp");
+        await app.Ui(() => app.ViewModel<MemberGuestPopUpViewModel>().MemberItemTappedCommand.ExecuteAsync(null));
+
+        user = await app.Host.Services.GetRequiredService<IStorageManager>().GetCurrentUserInformationAsync();
+        Assert.False(user.IsImpersonated);
+        Assert.Equal("Laura", user.FirstName);
     }
 
     [Fact]
@@ -213,7 +222,52 @@ public sealed class HomeAndUserTests(AppFixture app)
     }
 
     [Fact]
-    public async Task Preferences_switch_the_language_and_security_reports_no_biometrics()
+    public async Task Edit_information_needs_both_race_and_ethnicity_then_saves_them_with_the_phone()
+    {
+        var members = ApiHost.Data["Members"]!.DeepClone();
+        try
+        {
+            await app.SignInAsync("300300");
+            await app.GoToAsync(RouteConstants.UserInformation);
+            var editing = await app.Host.OnUiAsync(() => app.ViewModel<UserInformationViewModel>().EditCellphoneCommand.ExecuteAsync(null));
+            await app.Host.SettleAsync();
+            var popup = Assert.IsType<Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.EditInformation.EditInformationPopup>(app.Host.Shell.Navigation.ModalStack.Last());
+            var edit = (EditInformationPopUpViewModel)popup.BindingContext;
+            Assert.True(edit.IsVisibleRaceField);
+
+            edit.CellphoneValue = "(787) 555-0999";
+            edit.SelectedRace = edit.RaceList[0];
+            edit.ValidateRace();
+            await app.Ui(() => edit.SubmitNewInformationCommand.ExecuteAsync(null));
+            Assert.False(edit.IsSubmitButtonEnabled);
+
+            edit.SelectedEthnicity = edit.EthnicityList[0];
+            edit.ValidateEthnicity();
+            await app.Ui(() => edit.SubmitNewInformationCommand.ExecuteAsync(null));
+            await editing;
+
+            Assert.Empty(app.Host.Shell.Navigation.ModalStack);
+            lock (ApiHost.Sync)
+            {
+                Assert.Equal("(787) 555-0999", (string?)Member("300300")["Cellphone"]);
+                Assert.Equal((long)edit.RaceList[0].Id, (long)Member("300300")["_Race"]!);
+            }
+        }
+        finally { lock (ApiHost.Sync) ApiHost.Data["Members"] = members; }
+    }
+
+    [Fact]
+    public async Task Acquire_a_plan_opens_the_plans_site_in_the_members_language()
+    {
+        await app.SignInAsync("100100");
+        await app.GoToAsync(RouteConstants.AcquirePlan);
+
+        var web = app.Host.CurrentPage.GetVisualTreeDescendants().OfType<Microsoft.Maui.Controls.WebView>().Single();
+        Assert.Equal(Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration.ConfigurationManager.Settings.MedicalPlansUrlEn, ((Microsoft.Maui.Controls.UrlWebViewSource)web.Source).Url);
+    }
+
+    [Fact]
+    public async Task Preferences_switch_the_language_and_theme_and_security_reports_no_biometrics()
     {
         await app.SignInAsync("100100");
         await app.GoToAsync(RouteConstants.MyPreferences);
@@ -227,6 +281,14 @@ public sealed class HomeAndUserTests(AppFixture app)
         preferences.IsEnglishOptionToggled = true;
         await preferences.SwitchLanguagePreferenceCommand.ExecuteAsync(null);
         Assert.Equal("en", text.GetCulture().TwoLetterISOLanguageName);
+
+        preferences.IsDarkModeToggled = true;
+        await app.Ui(() => preferences.SwitchDarkModePreferenceCommand.ExecuteAsync(null));
+        Assert.Equal(AppTheme.Dark, Application.Current!.UserAppTheme);
+        Assert.Equal(AppEnums.AppThemeOption.Dark, app.Host.Services.GetRequiredService<Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.DarkMode.IThemeService>().LoadThemePreference());
+        preferences.IsLightModeToggled = true;
+        await app.Ui(() => preferences.SwitchLightModePreferenceCommand.ExecuteAsync(null));
+        Assert.Equal(AppTheme.Light, Application.Current!.UserAppTheme);
 
         await app.GoToAsync(RouteConstants.Security);
         Assert.False(app.ViewModel<SecurityViewModel>().IsBiometricEnabled);
@@ -252,7 +314,6 @@ public sealed class HomeAndUserTests(AppFixture app)
         var members = ApiHost.Data["Members"]!.DeepClone();
         try
         {
-            FreshInbox("100100");
             await app.SignInAsync("300300");
             await app.GoToAsync(RouteConstants.UserInformation);
 
