@@ -3,6 +3,7 @@
 using System.Collections;
 using System.Reflection;
 using Microsoft.Maui;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls;
 using Microsoft.Maui.Controls;
 
 namespace Bravovan.Host;
@@ -22,6 +23,8 @@ public sealed class TouchScreen(HostApp host)
         var lines = new List<string> { $"== {host.Shell.CurrentState?.Location} ({Top.GetType().Name})" };
         if (host.Shell.CurrentItem is TabBar tabs && tabs.Items.Count > 1)
             lines.Add("tabs (go //<route>): " + string.Join(" | ", tabs.Items.Select(t => $"{t.Title} = {t.CurrentItem?.Route}")));
+        if (host.Shell.CurrentItem is CustomTabBar { IsCenterViewShown: true } bar && Popups.Top() == null)
+            lines.Add($"[{Add(bar, null, "assistant")}] (tap) assistant: the tab bar's middle button");
         Walk(Top, null, lines, 0);
         return string.Join(Environment.NewLine, lines);
     }
@@ -135,6 +138,7 @@ public sealed class TouchScreen(HostApp host)
             case CheckBox checkBox: checkBox.IsChecked = !checkBox.IsChecked; break;
             case Switch toggle: toggle.IsToggled = !toggle.IsToggled; break;
             case RadioButton radio: radio.IsChecked = true; break;
+            case CustomTabBar bar: bar.TapCenterView(); break;
             case SelectableItemsView list when item != null:
                 list.SelectedItem = item;
                 if (list.SelectionChangedCommand?.CanExecute(list.SelectionChangedCommandParameter ?? item) == true)

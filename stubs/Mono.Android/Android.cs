@@ -54,7 +54,6 @@ namespace Android.App
 		public void PerformCreate (Bundle savedInstanceState) => OnCreate (savedInstanceState);
 		public void PerformStart () => OnStart ();
 		public void PerformResume () => OnResume ();
-		public void PerformPause () => OnPause ();
 		public void PerformNewIntent (Intent intent) => OnNewIntent (intent);
 		public void DispatchActivityResult (int requestCode, Result resultCode, Intent data) => OnActivityResult (requestCode, resultCode, data);
 
@@ -181,11 +180,7 @@ namespace Android.Content.Res
 
 	public class ColorStateList : Java.Lang.Object
 	{
-		ColorStateList (Android.Graphics.Color color) { DefaultColor = color.ToArgb (); }
-
-		public int DefaultColor { get; }
-
-		public static ColorStateList ValueOf (Android.Graphics.Color color) => new ColorStateList (color);
+		public static ColorStateList ValueOf (Android.Graphics.Color color) => new ColorStateList ();
 	}
 }
 

@@ -31,21 +31,8 @@ namespace AndroidX.Activity
 
 	public sealed class OnBackPressedDispatcher : Java.Lang.Object
 	{
-		readonly List<OnBackPressedCallback> callbacks = new List<OnBackPressedCallback> ();
-
-		public void AddCallback (AndroidX.Lifecycle.ILifecycleOwner owner, OnBackPressedCallback onBackPressedCallback)
-			=> callbacks.Add (onBackPressedCallback);
-
-		// The back key: the most recently added enabled callback handles it.
-		public void OnBackPressed ()
-		{
-			for (int i = callbacks.Count - 1; i >= 0; i--) {
-				if (callbacks [i].Enabled) {
-					callbacks [i].HandleOnBackPressed ();
-					return;
-				}
-			}
-		}
+		// No back key on this machine: the device prompt's Back goes through Shell.
+		public void AddCallback (AndroidX.Lifecycle.ILifecycleOwner owner, OnBackPressedCallback onBackPressedCallback) { }
 	}
 
 	public class ComponentActivity : Android.App.Activity, AndroidX.Lifecycle.ILifecycleOwner

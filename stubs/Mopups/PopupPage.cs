@@ -1,6 +1,5 @@
 // Stands in for Mopups' PopupPage: a page shown over the app through MopupService.
 using Mopups.Animations;
-using Mopups.Services;
 
 namespace Mopups.Pages;
 
@@ -18,19 +17,6 @@ public class PopupPage : ContentPage
 
     /// <summary>How the popup comes in and goes out (not drawn on this machine).</summary>
     public ScaleAnimation Animation { get; set; }
-
-    /// <summary>
-    /// The device's tap on the background: the page may refuse it (OnBackgroundClicked returning
-    /// false); otherwise the popup closes when CloseWhenBackgroundIsClicked is set and it is on top.
-    /// </summary>
-    public async Task SendBackgroundClick()
-    {
-        if (OnBackgroundClicked() && CloseWhenBackgroundIsClicked
-            && MopupService.Instance.PopupStack.LastOrDefault() == this)
-        {
-            await MopupService.Instance.PopAsync();
-        }
-    }
 
     /// <summary>Called on a tap on the background; false keeps the popup open.</summary>
     protected virtual bool OnBackgroundClicked() => CloseWhenBackgroundIsClicked;

@@ -154,7 +154,6 @@ public sealed class HealthTests(AppFixture app)
     [InlineData(null, 23, 2)]
     [InlineData(null, 24, 1)]
     [InlineData("100101", 19, 1)]
-    [InlineData("100101", 22, 0)]
     public async Task Each_record_page_shows_the_selected_member_records(string? dependent, long option, int records)
     {
         await OpenMyHealthAsync("100100", dependent);

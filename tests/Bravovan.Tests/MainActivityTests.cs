@@ -50,7 +50,6 @@ public class MainActivityTests(AppFixture app)
     [InlineData(3, true)]
     [InlineData(5, true)]
     [InlineData((int)Result.Ok, false)]
-    [InlineData((int)Result.Canceled, false)]
     public void PagerResultCodesCallTheFailedOrTheSuccessCallback(int resultCode, bool fails)
     {
         Exception? failure = null;

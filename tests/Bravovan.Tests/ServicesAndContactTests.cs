@@ -203,7 +203,9 @@ public sealed class ServicesAndContactTests(AppFixture app)
     [Fact]
     public async Task Assistant_lists_the_plans_options_and_runs_their_actions()
     {
-        var assistant = await OpenAsync<AssistantViewModel>("100100", "//" + RouteConstants.Lisa);
+        await app.SignInAsync("100100");
+        await app.Device.TapAsync("assistant");
+        var assistant = app.ViewModel<AssistantViewModel>();
         Assert.Contains("Ana", assistant.TitleDialogAssistant);
         Assert.Contains(assistant.Items, i => i.ActionType == AssistantActionType.Chat);
 
