@@ -12,4 +12,7 @@ public interface IPopupNavigation
 
     /// <summary>Closes the top popup.</summary>
     Task PopAsync(bool animate = true);
+
+    /// <summary>Closes the given popup wherever it stands in the stack.</summary>
+    Task RemovePageAsync(PopupPage page, bool animate = true);
 }

@@ -51,7 +51,16 @@ public class MopupService : IPopupNavigation
             if (stack.Count == 0)
                 throw new InvalidOperationException("There is no page in the popup stack.");
             page = stack[^1];
-            stack.RemoveAt(stack.Count - 1);
+        }
+        return RemovePageAsync(page, animate);
+    }
+
+    public Task RemovePageAsync(PopupPage page, bool animate = true)
+    {
+        lock (stack)
+        {
+            if (!stack.Remove(page))
+                throw new InvalidOperationException("The page is not in the popup stack.");
         }
 
         PopupStackChanged?.Invoke(page, EventArgs.Empty);

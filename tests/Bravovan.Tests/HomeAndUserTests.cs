@@ -309,6 +309,23 @@ public sealed class HomeAndUserTests(AppFixture app)
     }
 
     [Fact]
+    public async Task A_notification_closes_itself_and_not_a_dialog_shown_over_it()
+    {
+        await app.SignInAsync("100100");
+        var dialogs = app.Host.Services.GetRequiredService<Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.IDialogManager>();
+
+        await app.Ui(() => dialogs.ShowNotificationAsync("Saved", "success.png", 1500));
+        var message = await app.Host.OnUiAsync(() => dialogs.ShowMessageAsync(new Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters.ShowMessageParametersWithButton { Title = "Notice", Message = "Still here", ButtonText = "OK" }));
+        await Task.Delay(1500);
+        await app.Host.SettleAsync();
+
+        var screen = await app.Device.RenderAsync();
+        Assert.Contains("Still here", screen);
+        Assert.DoesNotContain("Saved", screen);
+        await AnswerAsync(() => message, "OK");
+    }
+
+    [Fact]
     public async Task Remove_account_confirms_then_shows_success()
     {
         var members = ApiHost.Data["Members"]!.DeepClone();

@@ -56,9 +56,9 @@ public partial class AlertNotificationPopUp : PopUp
 			{
 				Timer.Stop();
 				Timer.Dispose();
-				if (MopupService.Instance.PopupStack.Any())
+				if (MopupService.Instance.PopupStack.Contains(this))
 				{
-					MopupService.Instance.PopAsync();
+					MopupService.Instance.RemovePageAsync(this);
 				}
 			});
 		}
