@@ -114,7 +114,10 @@ public sealed class HealthTests(AppFixture app)
 
             Assert.Equal(alertsAfter, viewModel.AlertItems.Count);
             if (alertStillThere)
+            {
                 Assert.Equal("501", mammogram["_ReadBy"]![0]!.ToString());
+                Assert.True(Health.IsAlertsViewSelected); // the sheet closed over the page, which stays as it was
+            }
             else
             {
                 Assert.Contains("Request alert error", await app.Device.RenderAsync());

@@ -78,6 +78,17 @@ public sealed class HomeAndUserTests(AppFixture app)
     }
 
     [Fact]
+    public async Task A_home_tile_of_an_external_application_opens_its_address()
+    {
+        await app.SignInAsync("800800");
+        lock (Essentials.Opened) Essentials.Opened.Clear();
+
+        await TapAsync("Purchase a plan");
+
+        lock (Essentials.Opened) Assert.Contains("browser https://plans.healthplan.example/en/", Essentials.Opened);
+    }
+
+    [Fact]
     public async Task Inbox_splits_new_and_read_within_its_history_window_and_opens_a_message()
     {
         var members = ApiHost.Data["Members"]!.DeepClone();
@@ -231,7 +242,7 @@ public sealed class HomeAndUserTests(AppFixture app)
             await app.GoToAsync(RouteConstants.UserInformation);
             var editing = await app.Host.OnUiAsync(() => app.ViewModel<UserInformationViewModel>().EditCellphoneCommand.ExecuteAsync(null));
             await app.Host.SettleAsync();
-            var popup = Assert.IsType<Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.EditInformation.EditInformationPopup>(app.Host.Shell.Navigation.ModalStack.Last());
+            var popup = Assert.IsType<Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.EditInformation.EditInformationPopup>(Popups.Top());
             var edit = (EditInformationPopUpViewModel)popup.BindingContext;
             Assert.True(edit.IsVisibleRaceField);
 
@@ -246,7 +257,7 @@ public sealed class HomeAndUserTests(AppFixture app)
             await app.Ui(() => edit.SubmitNewInformationCommand.ExecuteAsync(null));
             await editing;
 
-            Assert.Empty(app.Host.Shell.Navigation.ModalStack);
+            Assert.DoesNotContain(popup, Mopups.Services.MopupService.Instance.PopupStack);
             lock (ApiHost.Sync)
             {
                 Assert.Equal("(787) 555-0999", (string?)Member("300300")["Cellphone"]);

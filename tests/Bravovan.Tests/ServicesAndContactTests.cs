@@ -133,10 +133,13 @@ public sealed class ServicesAndContactTests(AppFixture app)
     [Fact]
     public async Task Offices_list_the_main_office_and_an_office_shows_hours_pin_and_call()
     {
-        var offices = await OpenAsync<OfficesViewModel>("100100", RouteConstants.Offices);
+        await app.SignInAsync("100100");
+        await app.GoToAsync(RouteConstants.Offices); // on the UI thread, as a tap goes there
+        var offices = app.ViewModel<OfficesViewModel>();
         Assert.Equal("Main offices, San Juan", offices.MainOffice.Name);
         Assert.NotNull(offices.MainOffice.Image);
         Assert.DoesNotContain(offices.Offices, o => o.Id == offices.MainOffice.Id);
+        Assert.Contains("Service center, Ponce", await app.Device.RenderAsync()); // the page lists the other offices
 
         var detail = await AfterAsync<OfficeDetailViewModel>(() => offices.OfficeItemTappedCommand.ExecuteAsync(1L));
         Assert.Equal(2, detail.WorkHoursList.Count);

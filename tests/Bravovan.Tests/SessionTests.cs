@@ -200,14 +200,50 @@ public sealed class SessionTests(AppFixture app)
     [Fact]
     public async Task Sign_out_forgets_the_member_and_returns_to_sign_in()
     {
+        Directory.Delete(app.DataDirectory, true); // a new install: sign-out in the app's first run
+        await app.StartAsync();
         await app.SignInAsync("500500");
 
         await app.ViewModel<InactivePolicyViewModel>().SignOutCommand.ExecuteAsync(null);
         await app.Host.SettleAsync();
 
-        Assert.DoesNotContain(RouteConstants.InactivePolicy, app.Route);
+        Assert.Equal("//AuthPage", app.Route);
         Assert.False(await Storage.IsMemberLoggedAsync());
         Assert.Empty(await app.Host.Services.GetRequiredService<IAuthenticationManager>().GetAccounts());
+
+        await app.SignInAsync("800800");
+        Assert.StartsWith("//HomePage", app.Route);
+    }
+
+    [Fact]
+    public async Task Pending_terms_left_unaccepted_lead_to_sign_in_on_the_next_start()
+    {
+        await app.SignInAsync("400400");
+        Assert.Contains("TermsAndConditions", app.Route);
+
+        await app.StartAsync();
+
+        app.Page<AuthPage>();
+    }
+
+    [Theory]
+    [InlineData("Settings", "MinimumAppVersion", "\"2.0\"", "//AuthPage")]
+    [InlineData("Terms", "Id", "3", "TermsAndConditions")]
+    [InlineData("MainApplications", "IsEnabled", "false", "//HomePage")]
+    public async Task Version_terms_and_feature_answers_of_the_api_lead_to_the_update_terms_or_home(string key, string field, string value, string route)
+    {
+        await app.SignInAsync("100100");
+        var data = ApiHost.Data[key]!.DeepClone();
+        foreach (var node in data is JsonArray apps ? apps.Where(a => (int)a!["MainApplicationId"]! == 8) : [data])
+            node![field] = JsonNode.Parse(value);
+        await WithDataAsync(key, data, async () =>
+        {
+            await app.GoToAsync(RouteConstants.Offices); // its offices come from the contact feature
+
+            Assert.EndsWith(route, app.Route);
+            await Popups.CloseTopAsync(); // the update dialog
+            await app.Host.SettleAsync();
+        });
     }
 
     [Theory]

@@ -213,7 +213,7 @@ public partial class App : Application, IThemeService
         return false;
     }
 
-    private async Task CheckStoreUpdate()
+    internal async Task CheckStoreUpdate()
     {
         try
         {

@@ -98,8 +98,9 @@ public abstract partial class ViewModelBase : ObservableObject, IViewModelBase
     /// <summary>
     /// Runs a service call for the page. The page shows "Loading" while it runs and "Success" after,
     /// unless the caller handles its own state. No connection opens the connectivity page; the app
-    /// under maintenance opens the maintenance page; any other failure is logged and shown as the
-    /// service error page or an alert, as the flags ask.
+    /// under maintenance opens the maintenance page; an obsolete app version starts the update flow;
+    /// new or never accepted terms open the terms page; a feature turned off goes home; any other
+    /// failure is logged and shown as the service error page or an alert, as the flags ask.
     /// </summary>
     protected async Task ExecuteServiceCallOnPageAsync(Func<Task> ExecuteServiceCall, bool showLoader = true,
         bool showErrorView = true, bool showInternetErrorView = true, bool useCacheFound = true,
@@ -155,6 +156,19 @@ public abstract partial class ViewModelBase : ObservableObject, IViewModelBase
         catch (UnauthorizedException) when (raiseExceptionLogout)
         {
             await Logout();
+        }
+        catch (ObsoleteAppVersionException)
+        {
+            await ((Maui.App)Application.Current!).CheckStoreUpdate();
+        }
+        catch (Exception ex) when (ex is TermsAndConditionsChangeException or NeverAcceptedTermsAndConditionsException)
+        {
+            await NavigationService.NavigateToAsync(RouteConstants.TermsAndConditions);
+        }
+        catch (InactiveFeatureApplicationException)
+        {
+            await RefreshApplications();
+            await NavigationService.NavigateToAsync(RouteConstants.RootRoute + RouteConstants.HomePage);
         }
         catch (Exception ex)
         {

@@ -80,12 +80,14 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.OurOffices
                 officeListModels.Last().ShowSeparator = false;
             }
 
-            Offices = new List<OfficeModel>();
+            var offices = new List<OfficeModel>();
 
             foreach (OfficeModel officeList in officeListModels)
             {
-                Offices.Add(officeList);
+                offices.Add(officeList);
             }
+
+            Offices = offices;
         }
 
         private async Task<ImageSource?> GetOfficeImage(Office officeResource)

@@ -57,6 +57,14 @@ public partial class HomePage : ContentPage
         }
 
         await ApplicationLogHelper.LogById(item.AppID, AppEnums.ApplicationAccessOrigin.FromQuickAccess);
+
+        // An external application's tile holds its address, which opens as the More sheet opens it.
+        if (Uri.IsWellFormedUriString(item.Route, UriKind.Absolute))
+        {
+            await _viewModel.NavigationService.NavigateExternalToAsync(item.Route, item.AppID);
+            return;
+        }
+
         await _viewModel.NavigationService.NavigateToAsync(item.Route, null, (long)item.AccessTypeId);
     }
 

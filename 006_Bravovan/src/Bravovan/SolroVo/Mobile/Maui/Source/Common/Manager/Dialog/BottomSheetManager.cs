@@ -1,10 +1,11 @@
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.PopUp;
+using Mopups.Services;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog
 {
     /// <summary>
     /// Shows bottom sheet views (ActionListBottomSheetView, MenuMoreBottomSheetView...) inside a
-    /// BottomSheetPopupPage, pushed as a modal page over the current one. ShowAsync returns once the
+    /// BottomSheetPopupPage, shown as a popup over the current page. ShowAsync returns once the
     /// sheet is up; the sheets close themselves through DismissTopAsync.
     /// </summary>
     public class BottomSheetManager : IBottomSheetManager
@@ -29,7 +30,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog
                 }
             }, TaskScheduler.Default);
 
-            await MainThread.InvokeOnMainThreadAsync(() => Shell.Current.Navigation.PushModalAsync(page, false));
+            await MainThread.InvokeOnMainThreadAsync(() => MopupService.Instance.PushAsync(page, false));
         }
 
         public async Task DismissTopAsync()

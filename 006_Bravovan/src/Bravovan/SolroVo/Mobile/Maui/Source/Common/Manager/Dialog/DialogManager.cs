@@ -128,7 +128,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog
             var popup = await MainThread.InvokeOnMainThreadAsync(async () =>
             {
                 var page = new EditInformationPopup(MauiProgram.GetService<EditInformationPopUpViewModel>(), ethnicities, races);
-                await Shell.Current.Navigation.PushModalAsync(page, false);
+                await MopupService.Instance.PushAsync(page, false);
                 return page;
             });
 

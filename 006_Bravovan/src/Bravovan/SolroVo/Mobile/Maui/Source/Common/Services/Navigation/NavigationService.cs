@@ -9,12 +9,14 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 
 /// <summary>
 /// Shell navigation. The first page is the onboarding wizard on the app's first launch, home for a
-/// signed-in member or guest (after loading their tabs), and the sign-in page otherwise.
+/// signed-in member or guest (after loading their tabs) whose terms are accepted, and the sign-in page
+/// otherwise.
 /// </summary>
 public class NavigationService : INavigationService
 {
     private readonly IStorageManager _storageManager;
     private readonly IUserApplication _userApplication;
+    private bool _wizardShown;
 
     public NavigationService(IStorageManager storageManager, IUserApplication userApplication)
     {
@@ -24,8 +26,10 @@ public class NavigationService : INavigationService
 
     public async Task InitializeAsync()
     {
-        if (VersionTracking.Default.IsFirstLaunchEver)
+        // The wizard shows on the app's first start only, not when a sign-out starts navigation over.
+        if (VersionTracking.Default.IsFirstLaunchEver && !_wizardShown)
         {
+            _wizardShown = true;
             await NavigateToAsync(RouteConstants.OnboardingWizardPage);
             return;
         }
@@ -35,7 +39,8 @@ public class NavigationService : INavigationService
         {
             await MainApplicationHelper.GetMainApplicationsRoleGuest();
         }
-        else if (await _storageManager.IsMemberLoggedAsync() && await MainApplicationHelper.GetMainApplications())
+        else if (await _storageManager.IsMemberLoggedAsync() && user.AcceptedTermsAndConditions &&
+                 !user.PendingUpdateTermsAndConditions && await MainApplicationHelper.GetMainApplications())
         {
             await NavigateToAsync(RouteConstants.RootRoute + RouteConstants.HomePage);
         }

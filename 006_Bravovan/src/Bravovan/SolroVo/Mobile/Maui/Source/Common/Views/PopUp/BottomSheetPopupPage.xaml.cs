@@ -9,10 +9,11 @@ using Bravovan.SolroVo.Mobile.Maui.Source.Common.Messages;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers.SnackBar;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Device;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
+using Mopups.Services;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.PopUp;
 
-public partial class BottomSheetPopupPage : ContentPage
+public partial class BottomSheetPopupPage : CustomElements.PopUp
 {
     private double _originalPadding;
 
@@ -91,7 +92,7 @@ public partial class BottomSheetPopupPage : ContentPage
     protected async Task Close(object? returnObject)
     {
         if (!TaskCompletionSource.TrySetResult(returnObject)) return;
-        await Navigation.PopModalAsync();
+        await MopupService.Instance.RemovePageAsync(this);
     }
 
     public Task<object?> PopupClosedTask => TaskCompletionSource.Task;
