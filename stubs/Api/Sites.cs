@@ -1,6 +1,7 @@
 // Part of the stand-ins: the web pages the app opens. /payments stands in for the payment provider's token
 // route and payment site (billing: no card is charged, every attempt is declined, so balances stay unpaid);
-// /portal serves the cost-estimator and Rx-payment-plan pages whose addresses the member API hands out.
+// /portal serves the cost-estimator and Rx-payment-plan pages whose addresses the member API hands out;
+// /sites stands in for the outside sites the app names (the plans site, the pharmacy calculators) with a plain page each.
 using System.Net;
 using System.Text.Json.Nodes;
 
@@ -10,6 +11,7 @@ public static partial class ApiHost
 {
     static void MapSites(WebApplication app)
     {
+        MapOutsideSites(app);
         app.MapPost("/payments/oauth/paymenttoken", async c =>
         {
             var f = await Fields(c);
@@ -66,6 +68,19 @@ public static partial class ApiHost
         app.MapGet("/portal/rx-payment", c => Portal(c, Tr("Rx payment plan", "Plan de pago Rx"), (m, lang) => m["_RxPayment"] is { } rx && B(rx["Enrolled"])
             ? $"<p>{(lang == "es" ? "Pago mensual" : "Monthly payment")}: ${Dec(rx["MonthlyAmount"]):0.00}</p><p>{(lang == "es" ? "Pagado este año" : "Paid this year")}: ${Dec(rx["YearToDate"]):0.00}</p>"
             : $"<p>{(lang == "es" ? "No está inscrito." : "You are not enrolled.")}</p>"));
+    }
+
+    static void MapOutsideSites(WebApplication app)
+    {
+        app.MapGet("/sites/plans", c =>
+        {
+            var lang = c.Request.Query["language"] == "es" ? "es" : "en";
+            string lobs;
+            lock (Gate) lobs = string.Concat(((JsonObject)Data["Lobs"]).Select(l => S(l.Value)).Where(l => l != "MemberGuest").Select(l => $"<li>{H(l)}</li>"));
+            return Html(c, lang == "es" ? "Planes médicos" : "Health insurance plans", $"<ul>{lobs}</ul>");
+        });
+        app.MapGet("/sites/caremark", c => Html(c, "CareMark: check drug cost", "<p>Stand-in for the pharmacy benefit manager's drug cost calculator.</p>"));
+        app.MapGet("/sites/abarca", c => Html(c, "Abarca: copay calculator", "<p>Stand-in for the pharmacy benefit manager's copay calculator.</p>"));
     }
 
     static Task Portal(HttpContext c, JsonNode title, Func<JsonObject, string, string> body)

@@ -1,5 +1,5 @@
 // Stand-in for the phone's platform services (MAUI Essentials on Android): preferences and secure
-// storage in files, an online connection, app and device facts, and the browser, launcher, dialer
+// storage in files, a connection that the person can turn off and on, app and device facts, and the browser, launcher, dialer
 // and share sheet, which here only record what the app asked them to open.
 using System.Reflection;
 using Microsoft.Maui.ApplicationModel;
@@ -17,12 +17,17 @@ public static class Essentials
     /// <summary>What the app asked the device to open (browser, launcher, dialer, share), newest last.</summary>
     public static List<string> Opened { get; } = new();
 
+    private static readonly HostConnectivity connectivity = new();
+
+    /// <summary>Turns the phone's connection off or on (airplane mode), as the app then reads it.</summary>
+    public static void SetOnline(bool online) => connectivity.Set(online);
+
     public static void Install(string dataDirectory, HostDispatcher dispatcher)
     {
         Directory.CreateDirectory(dataDirectory);
         Set(typeof(Preferences), "SetDefault", new FilePreferences(Path.Combine(dataDirectory, "preferences.json")));
         Set(typeof(SecureStorage), "SetDefault", new FileSecureStorage(Path.Combine(dataDirectory, "secure.json")));
-        Set(typeof(Connectivity), "SetCurrent", new HostConnectivity());
+        Set(typeof(Connectivity), "SetCurrent", connectivity);
         Set(typeof(AppInfo), "SetCurrent", new HostAppInfo());
         Set(typeof(DeviceInfo), "SetCurrent", new HostDeviceInfo());
         Set(typeof(FileSystem), "SetCurrent", new HostFileSystem(dataDirectory));
@@ -88,9 +93,17 @@ public static class Essentials
 
     private sealed class HostConnectivity : IConnectivity
     {
-        public IEnumerable<ConnectionProfile> ConnectionProfiles => new[] { ConnectionProfile.WiFi };
-        public NetworkAccess NetworkAccess => NetworkAccess.Internet;
-        public event EventHandler<ConnectivityChangedEventArgs>? ConnectivityChanged { add { } remove { } }
+        private bool _online = true;
+        public IEnumerable<ConnectionProfile> ConnectionProfiles => _online ? new[] { ConnectionProfile.WiFi } : Array.Empty<ConnectionProfile>();
+        public NetworkAccess NetworkAccess => _online ? NetworkAccess.Internet : NetworkAccess.None;
+        public event EventHandler<ConnectivityChangedEventArgs>? ConnectivityChanged;
+
+        public void Set(bool online)
+        {
+            if (_online == online) return;
+            _online = online;
+            ConnectivityChanged?.Invoke(this, new ConnectivityChangedEventArgs(NetworkAccess, ConnectionProfiles));
+        }
     }
 
     private sealed class HostAppInfo : IAppInfo

@@ -1,13 +1,16 @@
 // Stand-in for Android's part of the start: it creates MainApplication and MainActivity and runs
 // their lifecycle on the UI thread, then gives MAUI the window that the phone's platform layer
-// would (a window handler with the app's MauiContext and an animation ticker, and the Shell pages
-// created as they are shown).
+// would (a window handler with the app's MauiContext and an animation ticker, the web view engine
+// for its web views, and the Shell pages created as they are shown); the member may leave the app
+// and come back (sleep, wake).
 using Android.Runtime;
 using Bravovan.SolroVo.Mobile.Maui;
+using Bravovan.Stubs.WebView;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui;
 using Microsoft.Maui.Animations;
 using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Handlers;
 
@@ -21,10 +24,12 @@ public sealed class HostApp
     public required Window Window { get; init; }
     public required MainActivity Activity { get; init; }
 
-    public Shell Shell => (Shell)Window.Page!;
+    /// <summary>The app's Shell, also while another page replaces it in the window.</summary>
+    public Shell Shell => Window.Page as Shell ?? _shell;
+    private Shell _shell = null!;
 
-    /// <summary>The page on top: a pushed page, or the current Shell content.</summary>
-    public Page CurrentPage => Shell.CurrentPage;
+    /// <summary>The page on top: a pushed page, the current Shell content, or a page that replaced the Shell.</summary>
+    public Page CurrentPage => Window.Page is Shell shell ? shell.CurrentPage : Window.Page!;
 
     /// <summary>
     /// Starts the app as a phone would. The data directory keeps preferences, secure storage and
@@ -35,6 +40,7 @@ public sealed class HostApp
         Environment.SetEnvironmentVariable("BRAVOVAN_API_BASE_URL", apiBaseUrl);
         Environment.SetEnvironmentVariable("BRAVOVAN_DATA_DIR", dataDirectory);
         Environment.SetEnvironmentVariable("BRAVOVAN_PAYMENTS_URL", new Uri(new Uri(apiBaseUrl), "/payments").ToString().TrimEnd('/'));
+        Environment.SetEnvironmentVariable("BRAVOVAN_SITES_URL", new Uri(new Uri(apiBaseUrl), "/sites").ToString());
         DispatcherProvider.SetCurrent(Dispatcher);
         Essentials.Install(dataDirectory, Dispatcher);
 
@@ -53,7 +59,12 @@ public sealed class HostApp
             var handler = new StandInHandler();
             handler.SetMauiContext(context);
             window.Handler = handler;
-            host = new HostApp { Services = services, Window = window, Activity = activity };
+            // The application carries the app's context too: animations of views not (yet) on a page find it there.
+            var applicationHandler = new StandInHandler();
+            applicationHandler.SetMauiContext(context);
+            ((Application)services.GetRequiredService<IApplication>()).Handler = applicationHandler;
+            host = new HostApp { Services = services, Window = window, Activity = activity, _shell = (Shell)window.Page! };
+            WebViewStandIn.Attach(window);
             host.Shell.Navigated += (_, _) => host.CreateCurrentContent();
             host.Shell.PropertyChanged += (_, e) =>
             {
@@ -68,7 +79,6 @@ public sealed class HostApp
             activity.PerformStart();
             ((IWindow)window).Activated();
             activity.PerformResume();
-            ((IWindow)window).Resumed();
             host.CreateCurrentContent();
             return Task.CompletedTask;
         });
@@ -79,7 +89,7 @@ public sealed class HostApp
     /// <summary>Creates the page of the Shell content being shown, as the platform does.</summary>
     public void CreateCurrentContent()
     {
-        if (Shell.CurrentItem?.CurrentItem?.CurrentItem is IShellContentController content)
+        if (Window.Page is Shell shell && shell.CurrentItem?.CurrentItem?.CurrentItem is IShellContentController content)
         {
             content.GetOrCreateContent();
         }
@@ -113,15 +123,54 @@ public sealed class HostApp
         return result;
     }
 
-    public Task GoToAsync(string route) => UiAsync(() => Shell.GoToAsync(route));
+    /// <summary>Goes to a route. A route that names another tab of the tab bar (//MyPlan) switches to that tab as
+    /// the phone's tab tap does: the tab bar proposes its section, and the Shell's Navigating sees that tab's location.</summary>
+    public Task GoToAsync(string route) => UiAsync(() =>
+    {
+        if (Shell.CurrentItem is TabBar tabs && tabs.Items.FirstOrDefault(t => route == "//" + t.CurrentItem?.Route) is { } tab && tab != tabs.CurrentItem)
+        {
+            ((IShellItemController)tabs).ProposeSection(tab);
+            return Task.CompletedTask;
+        }
+        return Shell.GoToAsync(route);
+    });
 
-    /// <summary>What the phone's platform layer adds to the app's services: the animation ticker.</summary>
-    private sealed class PlatformServices(IServiceProvider services) : IServiceProvider
+    /// <summary>The member leaves the app (home key): Android pauses and stops the activity, MAUI puts the app to sleep.</summary>
+    public Task SleepAsync() => UiAsync(() =>
+    {
+        Activity.PerformPause();
+        ((IWindow)Window).Deactivated();
+        ((IWindow)Window).Stopped();
+        return Task.CompletedTask;
+    });
+
+    /// <summary>The member comes back: Android restarts and resumes the activity, MAUI resumes the app.</summary>
+    public Task WakeAsync() => UiAsync(() =>
+    {
+        ((IWindow)Window).Resumed();
+        Activity.PerformStart();
+        Activity.PerformResume();
+        ((IWindow)Window).Activated();
+        return Task.CompletedTask;
+    });
+
+    /// <summary>What the phone's platform layer adds to the app's services: the animation ticker and the dialogs.</summary>
+    private sealed class PlatformServices(IServiceProvider services) : IKeyedServiceProvider
     {
         private readonly IAnimationManager _animations = new AnimationManager(new Ticker());
 
         public object? GetService(Type serviceType) =>
             serviceType == typeof(IAnimationManager) ? _animations : services.GetService(serviceType);
+
+        public object? GetKeyedService(Type serviceType, object? serviceKey) => serviceKey switch
+        {
+            Dialogs.AlertKey => new Func<Page, AlertArguments, Task<bool>>(Dialogs.AlertAsync),
+            Dialogs.ActionSheetKey => new Func<Page, ActionSheetArguments, Task<string>>(Dialogs.ActionSheetAsync),
+            _ => (services as IKeyedServiceProvider)?.GetKeyedService(serviceType, serviceKey),
+        };
+
+        public object GetRequiredKeyedService(Type serviceType, object? serviceKey) =>
+            GetKeyedService(serviceType, serviceKey) ?? throw new InvalidOperationException($"no {serviceType} for {serviceKey}");
     }
 
     private sealed class StandInHandler() : ElementHandler<IElement, object>(new PropertyMapper<IElement, StandInHandler>())

@@ -1,5 +1,5 @@
-// Stand-in for the phone's popup layer: which popup (Mopups page or toolkit popup) is on top, in
-// the order they opened, and closing it as the back key does.
+// Stand-in for the phone's popup layer: which popup (a dialog, a Mopups page or a toolkit popup) is on
+// top, in the order they opened, and closing it as the back key does.
 using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Controls;
 using Mopups.Pages;
@@ -30,11 +30,12 @@ public static class Popups
     public static Element? Top()
     {
         Sync();
-        lock (open) return open.LastOrDefault();
+        lock (open) return Dialogs.Top() ?? open.LastOrDefault();
     }
 
     public static async Task<bool> CloseTopAsync()
     {
+        if (Dialogs.CancelTop()) return true;
         switch (Top())
         {
             case PopupPage:

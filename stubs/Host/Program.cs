@@ -1,5 +1,6 @@
 // The device prompt: starts the app (stubs/Api must be running; see README) and reads one action
-// a line: "tap <n|text>", "type <n|text> = <text>", "go <route>", "back", "show", "quit".
+// a line: "tap <n|text>", "type <n|text> = <text>", "scroll [n|text]", "go <route>", "back", "offline", "online",
+// "sleep", "wake", "show", "quit".
 using Bravovan.Host;
 
 var apiBaseUrl = Environment.GetEnvironmentVariable("BRAVOVAN_API_BASE_URL") ?? "http://127.0.0.1:5080/api/v1";
@@ -9,6 +10,11 @@ Microsoft.Identity.Client.PublicClientApplication.InteractivePrompt = flow =>
 {
     Console.Write($"[{flow}] member id (empty cancels): ");
     return Task.FromResult(Console.ReadLine());
+};
+Plugin.Maui.Biometric.BiometricAuthenticationService.Prompt = title =>
+{
+    Console.Write($"[{title}] accept (y) or refuse (n): ");
+    return Task.FromResult(Console.ReadLine()?.Trim().ToLowerInvariant() is "y" or "yes");
 };
 
 var host = await HostApp.StartAsync(dataDirectory, apiBaseUrl);
@@ -29,8 +35,12 @@ while (Console.ReadLine() is { } line)
                 break;
             case "go": await host.GoToAsync(rest); await host.SettleAsync(); break;
             case "back": await screen.BackAsync(); break;
+            case "scroll": await screen.ScrollAsync(rest.Length > 0 ? rest : "web view"); break;
+            case "offline" or "online": Essentials.SetOnline(verb == "online"); break;
+            case "sleep": await host.SleepAsync(); await host.SettleAsync(); break;
+            case "wake": await host.WakeAsync(); await host.SettleAsync(); break;
             case "show": break;
-            default: Console.WriteLine("tap <n|text> | type <n|text> = <text> | go <route> | back | show | quit"); continue;
+            default: Console.WriteLine("tap <n|text> | type <n|text> = <text> | scroll [n|text] | go <route> | back | offline | online | sleep | wake | show | quit"); continue;
         }
     }
     catch (Exception ex)

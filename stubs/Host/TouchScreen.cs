@@ -5,22 +5,29 @@ using System.Reflection;
 using Microsoft.Maui;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls;
 using Microsoft.Maui.Controls;
+using Bravovan.Stubs.WebView;
 
 namespace Bravovan.Host;
 
-public sealed class TouchScreen(HostApp host)
+public sealed partial class TouchScreen(HostApp host)
 {
     private readonly List<(Element Element, object? Item, string Text)> _actions = new();
 
     /// <summary>What is shown on top: an open popup, else the current page.</summary>
     public Element Top => Popups.Top() ?? (Element)host.CurrentPage;
 
-    public Task<string> RenderAsync() => host.OnUiAsync(Render);
+    public async Task<string> RenderAsync()
+    {
+        await WebViewStandIn.IdleAsync();
+        await host.SettleAsync(100);
+        return await host.OnUiAsync(Render);
+    }
 
     public string Render()
     {
         _actions.Clear();
-        var lines = new List<string> { $"== {host.Shell.CurrentState?.Location} ({Top.GetType().Name})" };
+        if (host.Activity.Started is { } started) return RenderActivity(started.Intent, started.RequestCode);
+        var lines = new List<string> { $"== {(host.Window.Page is Shell ? host.Shell.CurrentState?.Location : null)} ({Top.GetType().Name})" };
         if (host.Shell.CurrentItem is TabBar tabs && tabs.Items.Count > 1)
             lines.Add("tabs (go //<route>): " + string.Join(" | ", tabs.Items.Select(t => $"{t.Title} = {t.CurrentItem?.Route}")));
         if (host.Shell.CurrentItem is CustomTabBar { IsCenterViewShown: true } bar && Popups.Top() == null)
@@ -45,8 +52,15 @@ public sealed class TouchScreen(HostApp host)
                 lines.Add($"{indent}[{Add(editor, item, editor.Placeholder)}] editor ({editor.Placeholder}): {editor.Text}");
                 return;
             case Picker picker:
-                var options = picker.ItemsSource?.Cast<object>().Select(o => DisplayOf(picker, o)) ?? picker.Items;
-                lines.Add($"{indent}[{Add(picker, item, picker.Title)}] picker ({picker.Title}): {DisplayOf(picker, picker.SelectedItem)} | options: {string.Join(" / ", options)}");
+                // The picker's Items hold each option as it displays it (its ItemDisplayBinding applied).
+                lines.Add($"{indent}[{Add(picker, item, picker.Title)}] picker ({picker.Title}): {(picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "")} | options: {string.Join(" / ", picker.Items)}");
+                return;
+            case DatePicker date:
+                lines.Add($"{indent}[{Add(date, item, "date")}] date: {((IDatePicker)date).Date?.ToString(date.Format)}");
+                return;
+            case ImageButton image:
+                var source = (image.Source as FileImageSource)?.File ?? image.Source?.ToString();
+                lines.Add($"{indent}[{Add(image, item, source)}] image button: {source}");
                 return;
             case Label label:
                 var text = label.FormattedText?.ToString() is { Length: > 0 } formatted ? formatted : label.Text;
@@ -59,11 +73,14 @@ public sealed class TouchScreen(HostApp host)
             case ItemsView itemsView:
                 WalkItems(itemsView, lines, depth);
                 return;
+            case WebView web:
+                WalkWeb(web, item, lines, indent);
+                return;
         }
 
         if (element is View view && Tappable(view))
         {
-            lines.Add($"{indent}[{Add(view, item, FirstText(view))}] (tap)");
+            lines.Add($"{indent}[{Add(view, item, Texts(view))}] (tap)");
         }
 
         foreach (var child in ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>())
@@ -76,26 +93,40 @@ public sealed class TouchScreen(HostApp host)
     private void WalkItems(ItemsView itemsView, List<string> lines, int depth)
     {
         if (itemsView.ItemsSource is not IEnumerable items) return;
-        foreach (var item in items)
+        var groupable = itemsView as GroupableItemsView;
+        foreach (var entry in items)
         {
-            try
+            if (groupable?.IsGrouped != true)
             {
-                var template = itemsView.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, itemsView) : itemsView.ItemTemplate;
-                if (template?.CreateContent() is not View content)
-                {
-                    lines.Add($"{new string(' ', depth)}[{Add(itemsView, item, item?.ToString() ?? "")}] {item}");
-                    continue;
-                }
-                content.BindingContext = item;
-                content.Parent = itemsView;
-                lines.Add($"{new string(' ', depth)}[{Add(itemsView, item, FirstText(content))}] item");
-                Walk(content, item, lines, depth + 1);
+                WalkItem(itemsView, itemsView.ItemTemplate, entry, lines, depth);
+                continue;
             }
-            catch (Exception ex)
+            // A grouped list shows each group's header, then the group's rows, each bound to its own item.
+            if (groupable.GroupHeaderTemplate != null) WalkItem(itemsView, groupable.GroupHeaderTemplate, entry, lines, depth, row: false);
+            foreach (var item in entry as IEnumerable ?? Array.Empty<object>())
+                WalkItem(itemsView, itemsView.ItemTemplate, item, lines, depth + 1);
+        }
+    }
+
+    private void WalkItem(ItemsView itemsView, DataTemplate? template, object? item, List<string> lines, int depth, bool row = true)
+    {
+        try
+        {
+            if (template is DataTemplateSelector selector) template = selector.SelectTemplate(item, itemsView);
+            if (template?.CreateContent() is not View content)
             {
-                // A template the app can't fill for this item shows as a line, as a blank cell would.
-                lines.Add($"{new string(' ', depth)}(item not shown: {ex.GetBaseException().Message})");
+                lines.Add($"{new string(' ', depth)}[{Add(itemsView, item, item?.ToString() ?? "")}] {item}");
+                return;
             }
+            content.BindingContext = item;
+            content.Parent = itemsView;
+            if (row) lines.Add($"{new string(' ', depth)}[{Add(itemsView, item, Texts(content))}] item");
+            Walk(content, row ? item : null, lines, depth + 1);
+        }
+        catch (Exception ex)
+        {
+            // A template the app can't fill for this item shows as a line, as a blank cell would.
+            lines.Add($"{new string(' ', depth)}(item not shown: {ex.GetBaseException().Message})");
         }
     }
 
@@ -107,19 +138,18 @@ public sealed class TouchScreen(HostApp host)
 
     private static bool Tappable(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
 
-    private static string FirstText(Element element) => element switch
+    /// <summary>All that a tappable area or a list row shows, so that any of its texts finds it.</summary>
+    private static string Texts(Element element) => element switch
     {
+        VisualElement { IsVisible: false } => "",
         Label l => l.Text ?? l.FormattedText?.ToString() ?? "",
         Button b => b.Text ?? "",
-        _ => ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().Select(FirstText).FirstOrDefault(t => t.Length > 0) ?? "",
+        _ => string.Join(" ", ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().Select(Texts).Where(t => t.Length > 0)),
     };
 
-    private static string DisplayOf(Picker picker, object? value) =>
-        value == null ? "" : picker.ItemDisplayBinding is Binding b && b.Path is { Length: > 0 } path
-            ? value.GetType().GetProperty(path)?.GetValue(value)?.ToString() ?? value.ToString()!
-            : value.ToString()!;
-
-    /// <summary>Taps what is numbered <paramref name="target"/>, or the first thing showing that text.</summary>
+    /// <summary>Taps what is numbered <paramref name="target"/>, or the thing showing just that text, else the one
+    /// showing the least text besides it (a button before the row that holds it, a row's tappable
+    /// area before the row).</summary>
     public async Task TapAsync(string target)
     {
         await host.UiAsync(() => Tap(target));
@@ -139,16 +169,16 @@ public sealed class TouchScreen(HostApp host)
             case Switch toggle: toggle.IsToggled = !toggle.IsToggled; break;
             case RadioButton radio: radio.IsChecked = true; break;
             case CustomTabBar bar: bar.TapCenterView(); break;
+            case WebView web: await TapWebAsync(web, item); break;
+            case ImageButton image: ((IButtonController)image).SendClicked(); break;
             case SelectableItemsView list when item != null:
+                // Selecting the row raises the list's SelectionChanged and runs its SelectionChangedCommand.
                 list.SelectedItem = item;
-                if (list.SelectionChangedCommand?.CanExecute(list.SelectionChangedCommandParameter ?? item) == true)
-                    list.SelectionChangedCommand.Execute(list.SelectionChangedCommandParameter ?? item);
                 break;
             case View view:
+                // SendTapped runs the recognizer's command and raises Tapped, as a touch does.
                 foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>())
                 {
-                    var parameter = tap.CommandParameter;
-                    if (tap.Command?.CanExecute(parameter) == true) tap.Command.Execute(parameter);
                     typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic)
                         ?.Invoke(tap, tap.GetType().GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic)!.GetParameters().Length == 2
                             ? new object?[] { view, null } : new object?[] { view });
@@ -165,8 +195,12 @@ public sealed class TouchScreen(HostApp host)
 
     private void Type(string target, string text)
     {
-        switch (Find(target).Element)
+        var (element, item, _) = Find(target);
+        switch (element)
         {
+            case WebView web when item is WebField field:
+                ((WebViewStandIn)web.Handler!).Type(field.Name, text);
+                break;
             case Entry entry:
                 ((IView)entry).IsFocused = true;
                 entry.Text = text;
@@ -179,9 +213,19 @@ public sealed class TouchScreen(HostApp host)
                 ((IView)editor).IsFocused = false;
                 break;
             case Picker picker:
-                var index = (picker.ItemsSource?.Cast<object>() ?? picker.Items).Select((o, i) => (o, i))
-                    .First(x => DisplayOf(picker, x.o).Contains(text, StringComparison.OrdinalIgnoreCase)).i;
+                var options = picker.Items.ToList();
+                var index = options.FindIndex(o => o.Equals(text, StringComparison.OrdinalIgnoreCase)) is >= 0 and var exact
+                    ? exact : options.FindIndex(o => o.Contains(text, StringComparison.OrdinalIgnoreCase));
+                if (index < 0) throw new InvalidOperationException($"{target} has no option \"{text}\"");
+                ((IView)picker).IsFocused = true;
                 picker.SelectedIndex = index;
+                ((IView)picker).IsFocused = false;
+                break;
+            case DatePicker date:
+                var picked = DateTime.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+                ((IView)date).IsFocused = true;
+                ((IDatePicker)date).Date = picked;
+                ((IView)date).IsFocused = false;
                 break;
             default:
                 throw new InvalidOperationException($"{target} can't be typed into");
@@ -192,7 +236,12 @@ public sealed class TouchScreen(HostApp host)
     {
         await host.UiAsync(async () =>
         {
-            if (!await Popups.CloseTopAsync())
+            if (host.Activity.Started != null)
+            {
+                // The started activity's back key ends it: the app gets a canceled result.
+                host.Activity.FinishStarted(Android.App.Result.Canceled, null!);
+            }
+            else if (!await Popups.CloseTopAsync())
             {
                 await host.Shell.GoToAsync("..");
             }
@@ -206,7 +255,9 @@ public sealed class TouchScreen(HostApp host)
         var numbered = int.TryParse(target, out var number);
         if (_actions.Count == 0 || !numbered) Render();
         if (numbered && number >= 1 && number <= _actions.Count) return _actions[number - 1];
-        return _actions.FirstOrDefault(a => a.Text.Contains(target, StringComparison.OrdinalIgnoreCase)) is { Element: not null } found
+        return (_actions.FirstOrDefault(a => a.Text.Trim().Equals(target, StringComparison.OrdinalIgnoreCase)) is { Element: not null } exact ? exact
+                : _actions.Select((a, i) => (a, i)).Where(x => x.a.Text.Contains(target, StringComparison.OrdinalIgnoreCase))
+                    .OrderBy(x => x.a.Text.Length).ThenByDescending(x => x.i).Select(x => x.a).FirstOrDefault()) is { Element: not null } found
             ? found
             : throw new InvalidOperationException($"nothing to tap shows \"{target}\"");
     }

@@ -1,5 +1,6 @@
 // Stands in for banditoth.MAUI.JailbreakDetector's detector: a device is taken as rooted or
-// jailbroken when a superuser binary or a jailbreak app is found where those tools install themselves.
+// jailbroken when a superuser binary or a jailbreak app is found where those tools install themselves,
+// on the device's file system (this machine's, or the folder BRAVOVAN_DEVICE_ROOT names).
 using banditoth.MAUI.JailbreakDetector.Interfaces;
 
 namespace banditoth.MAUI.JailbreakDetector;
@@ -26,5 +27,7 @@ public class JailbreakDetector : IJailbreakDetector
     public bool IsSupported() => true;
 
     public Task<bool> IsRootedOrJailbrokenAsync() =>
-        Task.Run(() => CompromisePaths.Any(path => File.Exists(path) || Directory.Exists(path)));
+        Task.Run(() => CompromisePaths
+            .Select(path => Path.Combine(Environment.GetEnvironmentVariable("BRAVOVAN_DEVICE_ROOT") ?? "/", path.TrimStart('/')))
+            .Any(path => File.Exists(path) || Directory.Exists(path)));
 }

@@ -54,8 +54,14 @@ namespace Android.App
 		public void PerformCreate (Bundle savedInstanceState) => OnCreate (savedInstanceState);
 		public void PerformStart () => OnStart ();
 		public void PerformResume () => OnResume ();
+		public void PerformPause () => OnPause ();
 		public void PerformNewIntent (Intent intent) => OnNewIntent (intent);
-		public void DispatchActivityResult (int requestCode, Result resultCode, Intent data) => OnActivityResult (requestCode, resultCode, data);
+		public void DispatchActivityResult (int requestCode, Result resultCode, Intent data)
+		{
+			if (Started?.RequestCode == requestCode)
+				Started = null;
+			OnActivityResult (requestCode, resultCode, data);
+		}
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
 		protected virtual void OnStart () { }
@@ -71,7 +77,21 @@ namespace Android.App
 		// The activities asked for, in order: the host (the system) may answer one with
 		// DispatchActivityResult, as the started activity would when it finishes.
 		public System.Collections.Generic.List<(Intent Intent, int RequestCode)> StartedActivities { get; } = new ();
-		public virtual void StartActivityForResult (Intent intent, int requestCode) => StartedActivities.Add ((intent, requestCode));
+		public virtual void StartActivityForResult (Intent intent, int requestCode)
+		{
+			StartedActivities.Add ((intent, requestCode));
+			Started = (intent, requestCode);
+		}
+
+		// The started activity in front of this one until it finishes (the host's back key).
+		public (Intent Intent, int RequestCode)? Started { get; private set; }
+
+		// The started activity finishes: its result comes back to this one, as on a phone.
+		public void FinishStarted (Result resultCode, Intent data)
+		{
+			if (Started is { } started)
+				DispatchActivityResult (started.RequestCode, resultCode, data);
+		}
 	}
 
 	public enum NotificationImportance
@@ -128,6 +148,7 @@ namespace Android.Content
 		public Intent PutExtra (string name, string value) { extras [name] = value; return this; }
 		public Intent PutExtra (string name, Java.IO.ISerializable value) { extras [name] = value; return this; }
 
+		public System.Collections.Generic.IReadOnlyDictionary<string, object> ExtraValues => extras;
 		public bool HasExtra (string name) => extras.ContainsKey (name);
 		public string GetStringExtra (string name) => extras.TryGetValue (name, out var value) ? value as string : null;
 		public Java.IO.ISerializable GetSerializableExtra (string name) => extras.TryGetValue (name, out var value) ? value as Java.IO.ISerializable : null;
@@ -307,7 +328,25 @@ namespace Android.Views
 
 	public class View : Java.Lang.Object
 	{
-		public int Height { get; }
+		public int Height { get; protected set; }
+		public int ScrollY { get; private set; }
+		public event EventHandler<ScrollChangeEventArgs> ScrollChange;
+
+		public void ScrollTo (int x, int y)
+		{
+			var old = ScrollY;
+			ScrollY = y;
+			ScrollChange?.Invoke (this, new ScrollChangeEventArgs (this, x, y, 0, old));
+		}
+
+		public sealed class ScrollChangeEventArgs (View v, int scrollX, int scrollY, int oldScrollX, int oldScrollY) : EventArgs
+		{
+			public View V { get; } = v;
+			public int ScrollX { get; } = scrollX;
+			public int ScrollY { get; } = scrollY;
+			public int OldScrollX { get; } = oldScrollX;
+			public int OldScrollY { get; } = oldScrollY;
+		}
 		public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver ();
 
 		// The visible frame is the whole view: no keyboard or system bar covers any part of it.
@@ -350,5 +389,18 @@ namespace Android.Hardware.Camera2
 	public sealed class CaptureRequest : Java.Lang.Object
 	{
 		public sealed class Builder : Java.Lang.Object { }
+	}
+}
+
+namespace Android.Webkit
+{
+	// The platform view behind MAUI's WebView: its engine (stubs/WebView) sets the page's height,
+	// and scrolling it raises ScrollChange.
+	public class WebView : Android.Views.View
+	{
+		public WebView (int height) => Height = height;
+
+		public int ContentHeight { get; set; }
+		public float Scale { get; set; } = 1;
 	}
 }

@@ -51,8 +51,8 @@ public sealed class ReimbursementsTests(AppFixture app)
     {
         var list = await OpenListAsync();
 
-        // Ana has requests 45, 150 and 500 days old: the last is outside the 12-month window.
-        Assert.Equal([1, 2], list.ReimbursementsFull.Select(r => r.Id).Order());
+        // Ana has requests 45 and 500 days old: the last is outside the 12-month window.
+        Assert.Equal([1], list.ReimbursementsFull.Select(r => r.Id).Order());
         Assert.Equal(list.ReimbursementsFull.Select(r => r.ApplicationDate.Year).Distinct().OrderDescending(),
             list.ReimbursementsCollection.Select(g => g.ReimbursementDate.Year));
         Assert.All(list.ReimbursementsCollection, g => Assert.False(g.Items.Last().ShowSeparator));
@@ -72,10 +72,10 @@ public sealed class ReimbursementsTests(AppFixture app)
             var list = await OpenListAsync();
             await SelectAsync(list, "100101");
             Assert.Equal(10, list.ReimbursementsFull.Count);
-            Assert.Equal(12, list.TotalItems);
+            Assert.Equal(13, list.TotalItems); // with Mateo's own request 2
 
             await list.LoadMoreItemsCommand.ExecuteAsync(null);
-            Assert.Equal(Enumerable.Range(900, 12), list.ReimbursementsFull.Select(r => r.Id).Order());
+            Assert.Equal([2, .. Enumerable.Range(900, 12)], list.ReimbursementsFull.Select(r => r.Id).Order());
 
             await SelectAsync(list, "100102");
             Assert.Empty(list.ReimbursementsCollection);
@@ -84,7 +84,7 @@ public sealed class ReimbursementsTests(AppFixture app)
         }
         finally
         {
-            lock (ApiHost.Sync) Reimbursements("100101").Clear();
+            lock (ApiHost.Sync) Reimbursements("100101").RemoveAll(r => (int)r!["Id"]! >= 900);
         }
     }
 
@@ -114,9 +114,8 @@ public sealed class ReimbursementsTests(AppFixture app)
         var filter = app.ViewModel<ReimbursementsFilterViewModel>();
         Assert.Equal(["Medical service", "Dental", "Medical equipment", "Pharmacy", "Others"], filter.Categories.Select(c => c.NameCategory));
 
-        filter.FromDateSelected = DateTime.Today;
-        filter.ToDateSelected = DateTime.Today.AddDays(-1);
-        filter.EnableFilterButton();
+        await PickDateAsync(0, DateTime.Today);
+        await PickDateAsync(1, DateTime.Today.AddDays(-1));
         Assert.True(filter.IsErrorDatesVisible);
         Assert.Equal(Text("Reimbursement_FilterDate_InvalidPreviousDate"), filter.ErrorMessageInvalidDate);
         Assert.False(filter.IsFilterButtonEnabled);
@@ -125,15 +124,25 @@ public sealed class ReimbursementsTests(AppFixture app)
         filter.EnableFilterButton();
         Assert.Equal(Text("CancelPolicy_CancelationDate_InvalidMessage"), filter.ErrorMessageInvalidDate);
 
-        filter.FromDateSelected = DateTime.Today.AddDays(-600);
-        filter.ToDateSelected = DateTime.Today;
-        filter.SelectCategoryCommand.Execute(filter.Categories.Single(c => c.NameCategory == "Pharmacy"));
+        await PickDateAsync(0, DateTime.Today.AddDays(-600));
+        await PickDateAsync(1, DateTime.Today);
+        await app.Device.TapAsync("Pharmacy");
         Assert.True(filter.IsFilterButtonEnabled);
         await filter.SearchCommand.ExecuteAsync(null);
         await app.Host.SettleAsync();
 
         Assert.IsType<ReimbursementsViewModel>(app.Host.CurrentPage.BindingContext);
         Assert.Equal([3], list.ReimbursementsFull.Select(r => r.Id));
+
+        await SelectAsync(list, "100100"); // the plain list again: its own reply, not the filter's
+        Assert.Equal([1], list.ReimbursementsFull.Select(r => r.Id));
+    }
+
+    /// <summary>Picks a date in the page's date picker of that order (0 the first), as a member does.</summary>
+    private async Task PickDateAsync(int order, DateTime date)
+    {
+        var line = (await app.Device.RenderAsync()).Split(Environment.NewLine).Where(l => l.Contains("] date:")).ElementAt(order).Trim();
+        await app.Device.TypeAsync(line[1..line.IndexOf(']')], date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture));
     }
 
     [Fact]
@@ -156,11 +165,12 @@ public sealed class ReimbursementsTests(AppFixture app)
         lock (ApiHost.Sync)
         {
             ((JsonObject)(ApiHost.Data["_Blobs"] ??= new JsonObject()))["reimbursements/" + blob] = Convert.ToBase64String("%PDF-1.4 receipt"u8.ToArray());
-            Reimbursements("100100")[1]!["Files"] = new JsonArray(new JsonObject { ["Id"] = 1, ["FileName"] = "receipt.pdf", ["BlobName"] = blob });
+            Reimbursements("100101")[0]!["Files"] = new JsonArray(new JsonObject { ["Id"] = 1, ["FileName"] = "receipt.pdf", ["BlobName"] = blob });
         }
         try
         {
             var list = await OpenListAsync();
+            await SelectAsync(list, "100101");
             await list.GoToDetailReimbursementCommand.ExecuteAsync(list.ReimbursementsFull.Single(r => r.Id == 2));
             await app.Host.SettleAsync();
             var detail = app.ViewModel<ReimbursementDetailViewModel>();
@@ -177,7 +187,7 @@ public sealed class ReimbursementsTests(AppFixture app)
         }
         finally
         {
-            lock (ApiHost.Sync) Reimbursements("100100")[1]!["Files"] = new JsonArray();
+            lock (ApiHost.Sync) Reimbursements("100101")[0]!["Files"] = new JsonArray();
         }
     }
 

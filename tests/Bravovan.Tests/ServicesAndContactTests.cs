@@ -83,17 +83,24 @@ public sealed class ServicesAndContactTests(AppFixture app)
         Assert.NotEmpty(filter.Claims);
         Assert.All(filter.Claims, c => Assert.Equal("Professional", c.CategoryService));
 
-        filter.FromDate = filter.ToDate.AddDays(1);
+        await PickDateAsync(0, filter.ToDate.AddDays(1));
         await filter.FilterCommand.ExecuteAsync(null);
         Assert.NotEmpty(filter.InvalidDateMessage);
 
-        filter.FromDate = filter.MinimumDate.AddDays(-1);
+        await PickDateAsync(0, filter.MinimumDate.AddDays(-1));
         await filter.FilterCommand.ExecuteAsync(null);
         Assert.NotEmpty(filter.InvalidDateMessage);
     }
 
+    /// <summary>Picks a date in the page's date picker of that order (0 the first), as a member does.</summary>
+    private async Task PickDateAsync(int order, DateTime date)
+    {
+        var line = (await app.Device.RenderAsync()).Split(Environment.NewLine).Where(l => l.Contains("] date:")).ElementAt(order).Trim();
+        await app.Device.TypeAsync(line[1..line.IndexOf(']')], date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture));
+    }
+
     [Theory]
-    [InlineData("100100", "pharmacybenefits")]
+    [InlineData("100100", "abarca")]
     [InlineData("400400", "caremark")]
     public async Task CostEstimator_opens_medical_services_and_the_members_pharmacy_calculator(string member, string pharmacy)
     {
@@ -253,6 +260,7 @@ public sealed class ServicesAndContactTests(AppFixture app)
         await app.Host.SettleAsync();
         Assert.Equal(2, started.Count);
         Assert.Equal("teleconsultation", started[1].Intent.GetStringExtra("com.pager.sdk:ENCOUNTER_REASON"));
+        await app.Device.BackAsync(); // the member leaves the chat
     }
 
     [Theory]
@@ -270,6 +278,7 @@ public sealed class ServicesAndContactTests(AppFixture app)
 
         Assert.Equal(error, failed?.GetType());
         Assert.Equal(error == null ? opened + 1 : opened, app.Host.Activity.StartedActivities.Count);
+        if (app.Host.Activity.Started != null) await app.Device.BackAsync(); // the member leaves the chat
     }
 
     private static JsonNode Member(string id) => ApiHost.Data["Members"]!.AsArray().First(m => m!["MemberId"]?.ToString() == id)!;

@@ -106,18 +106,19 @@ public sealed class SessionTests(AppFixture app)
             Assert.Contains("TermsAndConditions", app.Route);
             var terms = app.ViewModel<TermsAndConditionsViewModel>();
             Assert.True(terms.ShowAcceptButton);
-            Assert.Contains("Version 2", ((HtmlWebViewSource)terms.WebViewSource).Html);
+            Assert.Contains("Version 2", await app.Device.RenderAsync());
 
-            terms.AcceptButtonEnabled = true; // the web view reports the end of the terms was reached
-            await terms.AcceptTermsAndConditionsCommand.ExecuteAsync(null);
-            await app.Host.SettleAsync();
+            // Accept does nothing until the member has scrolled the terms to their end.
+            await app.Device.TapAsync(Text("Menu_TermsAndConditions_Accept"));
+            Assert.Contains("TermsAndConditions", app.Route);
+            await app.Device.ScrollAsync("web view");
+            await app.Device.TapAsync(Text("Menu_TermsAndConditions_Accept"));
 
             Assert.StartsWith("//HomePage", app.Route);
             lock (ApiHost.Sync) Assert.Equal(2, (int)Member("400400")["_Terms"]!);
 
             await app.GoToAsync(RouteConstants.PrivacyPolicies);
-            var privacy = app.ViewModel<PrivacyPoliciesViewModel>();
-            Assert.Contains("Privacy policy", ((HtmlWebViewSource)privacy.PrivacyPoliciesContent).Html);
+            Assert.Contains("We protect your health information", await app.Device.RenderAsync());
         });
     }
 
@@ -277,6 +278,7 @@ public sealed class SessionTests(AppFixture app)
                 }
 
                 Assert.IsType<MaintenanceErrorPage>(app.Host.CurrentPage);
+                Assert.All(app.Host.CurrentPage.GetVisualTreeDescendants().OfType<Label>(), l => Assert.False(string.IsNullOrEmpty(l.Text)));
             }
             finally
             {

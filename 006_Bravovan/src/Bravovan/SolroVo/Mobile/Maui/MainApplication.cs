@@ -4,6 +4,7 @@ using AndroidX.Activity;
 using Microsoft.Maui.Handlers;
 using Android.Content.Res;
 using Android.Graphics;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.ScrollWeb;
 
 namespace Bravovan.SolroVo.Mobile.Maui;
 
@@ -20,6 +21,21 @@ public class MainApplication : MauiApplication
             if (view is Microsoft.Maui.Controls.Entry)
             {
                 handler.PlatformView.BackgroundTintList = ColorStateList.ValueOf(Android.Graphics.Color.Transparent);
+            }
+        });
+
+        // A ScrollWebView reports when the member has scrolled its page to the end (the terms' Accept waits for it).
+        WebViewHandler.Mapper.AppendToMapping(nameof(ScrollWebView), (handler, view) =>
+        {
+            if (view is ScrollWebView scrollWebView && handler.PlatformView is Android.Webkit.WebView webView)
+            {
+                webView.ScrollChange += (_, e) =>
+                {
+                    if (e.ScrollY + webView.Height >= (int)Math.Floor(webView.ContentHeight * webView.Scale))
+                    {
+                        scrollWebView.IsBottomReached = true;
+                    }
+                };
             }
         });
     }

@@ -186,9 +186,11 @@ public class ConfigurationManager
         AppEnvironmentConstants.CommProviderDirectoryUrlEs = "https://service.healthplan-commercial.example/salud/provider/search/";
         AppEnvironmentConstants.VitalProviderDirectoryUrlEn = "https://services.healthplan-vital.example/en/provider/search/";
         AppEnvironmentConstants.VitalProviderDirectoryUrlEs = "https://services.healthplan-vital.example/provider/search/";
-        AppEnvironmentConstants.MedicalPlansUrlEn = "https://salud.healthgroup.example/en/health-insurance-plans/";
-        AppEnvironmentConstants.MedicalPlansUrlEs = "https://salud.healthgroup.example/planes-medicos/";
-        // The payment provider's addresses; BRAVOVAN_PAYMENTS_URL points them at a stand-in.
+        // The outside sites the app shows in web views (plans, pharmacy calculators); BRAVOVAN_SITES_URL points them at a stand-in.
+        var sites = Environment.GetEnvironmentVariable("BRAVOVAN_SITES_URL");
+        AppEnvironmentConstants.MedicalPlansUrlEn = sites != null ? sites + "/plans?language=en" : "https://salud.healthgroup.example/en/health-insurance-plans/";
+        AppEnvironmentConstants.MedicalPlansUrlEs = sites != null ? sites + "/plans?language=es" : "https://salud.healthgroup.example/planes-medicos/";
+        // The payment provider's addresses; BRAVOVAN_PAYMENTS_URL, where set, is their host.
         var payments = Environment.GetEnvironmentVariable("BRAVOVAN_PAYMENTS_URL");
         AppEnvironmentConstants.DynamicsPaymentsPaymentUrlEs =
             (payments ?? "https://sandbox-webpay.agilpay.net") + "/Payment?culture=es";
@@ -249,9 +251,9 @@ public class ConfigurationManager
             "https://salud.healthgroup.example/en/health-insurance-plans/whats-the-medicare-prescription-payment-plan/";
         AppEnvironmentConstants.RxPaymentMoreInformationUrlCommEs =
             "https://salud.healthgroup.example/planes-medicos/que-es-el-plan-de-pago-para-recetas-medicas/";
-        AppEnvironmentConstants.PharmacyCalculatorCareMarkUrl =
+        AppEnvironmentConstants.PharmacyCalculatorCareMarkUrl = sites != null ? sites + "/caremark" :
             "https://www.caremark.com/wps/portal/.cmd/el?id=bc8b5s1_1&cmxtarget=CHECK_DRUG_COST_FAST&newLogin=yes&returnURL=http://www.caremark.com/close.html";
-        AppEnvironmentConstants.PharmacyCalculatorAbarcaUrl =
+        AppEnvironmentConstants.PharmacyCalculatorAbarcaUrl = sites != null ? sites + "/abarca" :
             "https://copay.pharmacybenefits.example/copaycalculator";
         AppEnvironmentConstants.CacheMemberInformationExpirationTimeInMinutes = "30";
         AppEnvironmentConstants.CacheMemberPhotoExpirationTimeInMinutes = "30";
