@@ -159,6 +159,7 @@ public sealed class HomeAndUserTests(AppFixture app)
         Assert.StartsWith("//HomePage", app.Route);
         var user = await app.Host.Services.GetRequiredService<IStorageManager>().GetCurrentUserInformationAsync();
         Assert.True(user.IsImpersonated);
+        Assert.Contains(user.FirstName, app.ViewModel<HomeViewModel>().ImpersonateMember);
         Assert.Equal("100100", user.MemberId);
 
         await app.GoToAsync("MemberGuestPopUp");
@@ -278,7 +279,7 @@ public sealed class HomeAndUserTests(AppFixture app)
     }
 
     [Fact]
-    public async Task Preferences_switch_the_language_and_theme_and_security_reports_no_biometrics()
+    public async Task Preferences_switch_the_language_and_theme_and_security_turns_biometrics_on_at_the_reader()
     {
         await app.SignInAsync("100100");
         await app.GoToAsync(RouteConstants.MyPreferences);
@@ -302,7 +303,14 @@ public sealed class HomeAndUserTests(AppFixture app)
         Assert.Equal(AppTheme.Light, Application.Current!.UserAppTheme);
 
         await app.GoToAsync(RouteConstants.Security);
-        Assert.False(app.ViewModel<SecurityViewModel>().IsBiometricEnabled);
+        Assert.True(app.ViewModel<SecurityViewModel>().IsBiometricEnabled);
+        foreach (var accept in new[] { true, false }) // the reader's prompt accepted, then refused
+        {
+            Plugin.Maui.Biometric.BiometricAuthenticationService.Prompt = _ => Task.FromResult(accept);
+            var toggle = (await app.Device.RenderAsync()).Split(Environment.NewLine).Last(l => l.Contains("(tap)")).Trim();
+            await app.Device.TapAsync(toggle[1..toggle.IndexOf(']')]);
+            Assert.Equal(accept, await app.Host.Services.GetRequiredService<IStorageManager>().GetBiometricPreferenceAsync());
+        }
     }
 
     [Fact]

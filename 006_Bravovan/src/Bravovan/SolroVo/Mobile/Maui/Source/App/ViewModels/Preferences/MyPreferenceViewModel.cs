@@ -3,6 +3,7 @@ using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.AppCenter.Crashes;
+using Plugin.Maui.Biometric;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using static Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;

@@ -1,23 +1,29 @@
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
+using Plugin.Maui.Biometric;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Security.Biometics
 {
     /// <summary>
-    /// Biometric sign-in needs the platform's fingerprint or face reader; no biometric provider is
-    /// registered in this build, so biometrics report NotSupported and a prompt never succeeds
-    /// (the app then keeps the member's biometric preference off).
+    /// Biometric sign-in through the phone's fingerprint or face reader (Plugin.Maui.Biometric).
     /// </summary>
     public class BiometricManager : IBiometricManager
     {
-        public Task<AppEnums.BiometricAuthenticationAvailability> GetBiometricAuthenticationAvailability()
+        public async Task<AppEnums.BiometricAuthenticationAvailability> GetBiometricAuthenticationAvailability()
         {
-            return Task.FromResult(AppEnums.BiometricAuthenticationAvailability.NotSupported);
+            return await BiometricAuthenticationService.Default.GetAuthenticationStatusAsync() switch
+            {
+                BiometricHwStatus.Success => AppEnums.BiometricAuthenticationAvailability.Supported,
+                BiometricHwStatus.NotEnrolled => AppEnums.BiometricAuthenticationAvailability.NotEnrolled,
+                _ => AppEnums.BiometricAuthenticationAvailability.NotSupported,
+            };
         }
 
-        public Task<AppEnums.BiometricAuthenticationResultStatus> BiometricAuthentication(string title, CancellationToken cancellationToken = default)
+        public async Task<AppEnums.BiometricAuthenticationResultStatus> BiometricAuthentication(string title, CancellationToken cancellationToken = default)
         {
-            cancellationToken.ThrowIfCancellationRequested();
-            return Task.FromResult(AppEnums.BiometricAuthenticationResultStatus.Failed);
+            var response = await BiometricAuthenticationService.Default.AuthenticateAsync(new AuthenticationRequest { Title = title }, cancellationToken);
+            return response.Status == BiometricResponseStatus.Success
+                ? AppEnums.BiometricAuthenticationResultStatus.Succeeded
+                : AppEnums.BiometricAuthenticationResultStatus.Failed;
         }
     }
 }

@@ -36,7 +36,7 @@ public class ReimbursementsService : IReimbursementsService
         {
             RequestUri = new Uri(_reimbursementsUri + query),
             UseCache = request.UseCache,
-            CacheKey = $"{CacheConstants.ReimbursementsKey}-{request.MemberId}-{request.PageNumber}",
+            CacheKey = $"{CacheConstants.ReimbursementsKey}-{request.MemberId}{query}",
             CacheExpiration = TimeSpan.FromHours(ConfigurationManager.Settings.ReimbursementsExpirationHours),
             IsAuthenticationRequired = true,
         });
