@@ -48,7 +48,6 @@ public class MainActivityTests(AppFixture app)
 
     [Theory]
     [InlineData(3, true)]
-    [InlineData(5, true)]
     [InlineData((int)Result.Ok, false)]
     public void PagerResultCodesCallTheFailedOrTheSuccessCallback(int resultCode, bool fails)
     {

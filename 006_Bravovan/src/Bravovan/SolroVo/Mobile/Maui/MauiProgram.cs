@@ -149,8 +149,6 @@ public static class MauiProgram
         Api<IDependentsService, DependentsService, DependentsServiceMock>(settings.UseServiceMockDependents);
         Api<IMainApplicationsService, MainApplicationsService, MainApplicationsServiceMock>(settings.UserServiceMockMainApplications);
         Api<ICostEstimatorService, CostEstimatorService, CostEstimatorServiceMock>(settings.UseServiceMockCostEstimator);
-        services.AddSingleton<IReimbursementsService, ReimbursementsServiceMock>();
-        services.AddSingleton<IPreAuthorizationService, PreAuthorizationServiceMock>();
         // area services
         services.AddSingleton<Source.Common.Services.Api.Assistant.IAssistantService, Source.Common.Services.Api.Assistant.Implementations.AssistantService>();
         services.AddSingleton<Source.Common.Services.Pager.IPagerService, Source.Common.Services.Pager.PagerService>();

@@ -1,9 +1,8 @@
 namespace Bravovan.SolroVo.Mobile.Maui.Api.Base;
 
 /// <summary>
-/// Configuration that the API's models read as Application.Configuration; nothing in the app
-/// sets it yet (the settings have no reimbursement images address), so those models show no
-/// status image.
+/// Configuration that the API's models read as Application.Configuration; while it is unset,
+/// those models show no status image.
 /// </summary>
 public class ApplicationConfiguration
 {

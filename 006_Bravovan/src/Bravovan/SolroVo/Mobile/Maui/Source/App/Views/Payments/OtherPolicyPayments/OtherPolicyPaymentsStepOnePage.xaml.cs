@@ -13,6 +13,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Payments.OtherPolicyPaym
         public OtherPolicyPaymentsStepOnePage(OtherPolicyPaymentsStepOneViewModel viewModel, IDialogManager dialogManager)
         {
             InitializeComponent();
+            PresavedPoliciesList.ItemTemplate = OtherPolicySummaryTemplate;
 
             BindingContext = _viewModel = viewModel;
             _dialogManager = dialogManager;

@@ -5,7 +5,7 @@ namespace __XamlGeneratedCode__
     public partial class __TypeEE8AF5AFD07AD717 : global::Microsoft.Maui.Controls.ResourceDictionary
     {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
-        private void InitializeComponent()
+        protected void InitializeComponent()
         {
 			var __w0 = new global::Microsoft.Maui.Controls.Setter();
 			var __w1 = new global::Microsoft.Maui.Controls.Setter();

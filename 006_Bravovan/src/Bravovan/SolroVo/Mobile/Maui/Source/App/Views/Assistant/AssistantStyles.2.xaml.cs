@@ -7,8 +7,16 @@ namespace __XamlGeneratedCode__;
 
 public partial class __Type996C92F420294E07 : global::Microsoft.Maui.Controls.ResourceDictionary
 {
-	private sealed partial class dh
+	public __Type996C92F420294E07()
 	{
+		InitializeComponent();
+	}
+
+	private sealed partial class RadioButtonTemplateContent
+	{
+		internal object[] parentValues;
+		internal __Type996C92F420294E07 root;
+
 		internal object LoadDataTemplate()
 		{
 			var border = new Border();
