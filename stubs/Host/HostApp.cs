@@ -157,7 +157,7 @@ public sealed class HostApp
     /// <summary>What the phone's platform layer adds to the app's services: the animation ticker and the dialogs.</summary>
     private sealed class PlatformServices(IServiceProvider services) : IKeyedServiceProvider
     {
-        private readonly IAnimationManager _animations = new AnimationManager(new Ticker());
+        private readonly IAnimationManager _animations = new AnimationManager(new UiTicker());
 
         public object? GetService(Type serviceType) =>
             serviceType == typeof(IAnimationManager) ? _animations : services.GetService(serviceType);
@@ -171,6 +171,30 @@ public sealed class HostApp
 
         public object GetRequiredKeyedService(Type serviceType, object? serviceKey) =>
             GetKeyedService(serviceType, serviceKey) ?? throw new InvalidOperationException($"no {serviceType} for {serviceKey}");
+    }
+
+    /// <summary>The phone's frame clock: animation frames run on the UI thread, as Android's choreographer runs them.</summary>
+    private sealed class UiTicker : ITicker
+    {
+        private readonly IDispatcherTimer _timer = Dispatcher.CreateTimer();
+
+        public UiTicker()
+        {
+            _timer.Interval = TimeSpan.FromMilliseconds(1000.0 / MaxFps);
+            _timer.Tick += (_, _) => Fire?.Invoke();
+        }
+
+        public bool IsRunning => _timer.IsRunning;
+        public bool SystemEnabled => true;
+        public int MaxFps { get; set; } = 60;
+        public Action? Fire { get; set; }
+
+        public void Start()
+        {
+            if (!_timer.IsRunning) _timer.Start();
+        }
+
+        public void Stop() => _timer.Stop();
     }
 
     private sealed class StandInHandler() : ElementHandler<IElement, object>(new PropertyMapper<IElement, StandInHandler>())

@@ -147,7 +147,7 @@ public sealed partial class TouchScreen(HostApp host)
         _ => string.Join(" ", ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().Select(Texts).Where(t => t.Length > 0)),
     };
 
-    /// <summary>Taps what is numbered <paramref name="target"/>, or the thing showing just that text, else the one
+    /// <summary>Taps what is numbered <paramref name="target"/>, or the thing showing just that text (the innermost of several), else the one
     /// showing the least text besides it (a button before the row that holds it, a row's tappable
     /// area before the row).</summary>
     public async Task TapAsync(string target)
@@ -255,7 +255,7 @@ public sealed partial class TouchScreen(HostApp host)
         var numbered = int.TryParse(target, out var number);
         if (_actions.Count == 0 || !numbered) Render();
         if (numbered && number >= 1 && number <= _actions.Count) return _actions[number - 1];
-        return (_actions.FirstOrDefault(a => a.Text.Trim().Equals(target, StringComparison.OrdinalIgnoreCase)) is { Element: not null } exact ? exact
+        return (_actions.LastOrDefault(a => a.Text.Trim().Equals(target, StringComparison.OrdinalIgnoreCase)) is { Element: not null } exact ? exact
                 : _actions.Select((a, i) => (a, i)).Where(x => x.a.Text.Contains(target, StringComparison.OrdinalIgnoreCase))
                     .OrderBy(x => x.a.Text.Length).ThenByDescending(x => x.i).Select(x => x.a).FirstOrDefault()) is { Element: not null } found
             ? found

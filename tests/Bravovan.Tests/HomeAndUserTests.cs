@@ -51,6 +51,14 @@ public sealed class HomeAndUserTests(AppFixture app)
         await app.Device.TapAsync(text);
     }
 
+    /// <summary>Taps an option of the More sheet, which closes after the tap's animation and then handles the option.</summary>
+    private async Task TapMoreOptionAsync(string option)
+    {
+        await TapAsync(option);
+        for (var i = 0; i < 20 && MopupService.Instance.PopupStack.LastOrDefault()?.GetType().Name == "BottomSheetHostPage"; i++)
+            await app.Host.SettleAsync();
+    }
+
     /// <summary>Starts a command on the UI thread that waits on a dialog, answers the dialog by tapping, then waits for the command.</summary>
     private async Task AnswerAsync(Func<Task> command, string answer)
     {
@@ -171,13 +179,31 @@ public sealed class HomeAndUserTests(AppFixture app)
     }
 
     [Fact]
+    public async Task The_More_tab_opens_the_More_sheet_whose_options_open_in_the_More_tab()
+    {
+        await app.SignInAsync("100100");
+
+        await app.GoToAsync("//MenuMorePage");
+        Assert.Equal("//HomePage", app.Route);
+        await TapMoreOptionAsync("Services");
+        Assert.Equal("//MenuMorePage/ServicePage", app.Route);
+
+        // From another tab, an option pops the pages that the More tab holds, then opens.
+        await app.GoToAsync("//HomePage");
+        await app.GoToAsync("//MenuMorePage");
+        await TapMoreOptionAsync("Payments");
+        Assert.Equal("//MenuMorePage/PaymentsSummaryPage", app.Route);
+    }
+
+    [Fact]
     public async Task Guest_picks_a_line_of_business_for_the_provider_directory()
     {
         await app.GoToAsync("//AuthPage");
         await app.Ui(() => app.ViewModel<AuthPageViewModel>().EnterAsGuestCommand.ExecuteAsync(null));
+        lock (Essentials.Opened) Essentials.Opened.Clear();
 
-        await app.Ui(() => new Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.MenuMore.MenuMoreBottomSheetViewViewModel()
-            .SelectionAction(new() { MainAplicationId = 5, IsMainApplicationEnabled = true, ApplicationTypeId = AppEnums.MainApplicationApplicationType.Standard, Route = RouteConstants.ProviderDirectory }));
+        await app.GoToAsync("//MenuMorePage");
+        await TapMoreOptionAsync("Provider directory");
         Assert.IsType<SelectLobPopUp>(MopupService.Instance.PopupStack.Last());
 
         await TapAsync("RadioButton");
@@ -189,15 +215,31 @@ public sealed class HomeAndUserTests(AppFixture app)
     [Fact]
     public async Task A_disabled_menu_item_shows_why()
     {
-        await app.SignInAsync("100100");
+        var contactUs = ApiHost.Data["MainApplications"]!.AsArray().OfType<JsonObject>().First(a => (int)a["MainApplicationId"]! == 8);
+        try
+        {
+            lock (ApiHost.Sync)
+            {
+                contactUs["IsEnabled"] = false;
+                contactUs["ReasonDisabledMessage"] = "Try later";
+            }
+            await app.SignInAsync("100100");
 
-        var select = new Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.MenuMore.MenuMoreBottomSheetViewViewModel()
-            .SelectionAction(new() { MainAplicationId = 13, IsMainApplicationEnabled = false, ReasonDisabledTitle = "Payments are off", ReasonDisabledMessage = "Try later" });
-        await app.Host.SettleAsync();
+            await app.GoToAsync("//MenuMorePage");
+            await TapMoreOptionAsync("Contact us");
 
-        Assert.Contains("Try later", app.Device.Render());
-        await app.Device.BackAsync();
-        await select;
+            Assert.Contains("Try later", await app.Device.RenderAsync());
+            await app.Device.BackAsync();
+            Assert.Equal("//HomePage", app.Route);
+        }
+        finally
+        {
+            lock (ApiHost.Sync)
+            {
+                contactUs.Remove("IsEnabled");
+                contactUs.Remove("ReasonDisabledMessage");
+            }
+        }
     }
 
     [Theory]

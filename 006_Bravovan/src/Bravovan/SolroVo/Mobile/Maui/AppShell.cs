@@ -4,6 +4,7 @@ using Microsoft.AppCenter.Crashes;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.MainApplicationModel;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.MainApplicationModel.AccessTypes;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.ShellContent;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.MenuMore;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.AcquirePlan;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Assistant;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Auth;
@@ -319,7 +320,7 @@ public partial class AppShell : Shell
                 return;
             }
 
-            if (IsMenuMoreRoute(targetRoute) && !targetRoute.Contains(RouteConstants.RootParentRoute))
+            if (IsMenuMoreRoute(targetRoute) && (!targetRoute.Contains(RouteConstants.RootParentRoute) || IsMoreTabTapped(e)))
             {
                 e.Cancel();
                 await ShowBottomSheet();
@@ -364,6 +365,8 @@ public partial class AppShell : Shell
 
     private static string NormalizeRoute(string route) => route?.Split('?')[0].TrimEnd('/') ?? string.Empty;
     private static bool IsMenuMoreRoute(string route) => route.Contains(RouteConstants.MenuMorePage);
+    // A tab tap and a More option chosen on another tab both change the section to the More tab; only the option's is asked while it is being handled.
+    private static bool IsMoreTabTapped(ShellNavigatingEventArgs e) => e.Source is ShellNavigationSource.ShellSectionChanged && !MauiProgram.GetService<MenuMoreBottomSheetViewViewModel>().IsOptionSelected;
     private static bool IsAuthRoute(string route) => route.Contains(RouteConstants.RootRoute + RouteConstants.AuthPage);
     private static string? ResolveRootRoute(string route)
     {

@@ -166,6 +166,9 @@ public static class MauiProgram
         Api<INotificationsService, NotificationsService, NotificationsServiceMock>(settings.UseServiceMockNotificationsCenter);
         services.AddSingleton<Source.Common.Services.Api.Agreements.IAgreementsService, Source.Common.Services.Api.Agreements.Implementations.AgreementsService>();
 
+        // One More sheet: AppShell asks it whether an option is being handled.
+        services.AddSingleton<Source.App.ViewModels.MenuMore.MenuMoreBottomSheetViewViewModel>();
+
         // Pages and view models: Shell and the pages resolve them by type.
         foreach (var type in typeof(MauiProgram).Assembly.GetTypes().Where(IsPageOrViewModel))
         {

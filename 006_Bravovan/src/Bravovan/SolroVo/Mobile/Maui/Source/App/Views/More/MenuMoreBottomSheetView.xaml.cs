@@ -65,6 +65,7 @@ public partial class MenuMoreBottomSheetView : BottomSheetViewBase
         {
             // Reset in finally, so an exception cannot leave taps blocked.
             _isTapInProgress = false;
+            _viewModel.IsOptionSelected = false;
         }
     }
 }

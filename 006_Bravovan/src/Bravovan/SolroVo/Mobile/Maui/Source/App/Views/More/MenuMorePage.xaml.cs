@@ -23,14 +23,24 @@ public partial class MenuMorePage : ContentPage, IQueryAttributable
         await dialogManager.HideDialogsAsync();
     }
 
-    public async void ApplyQueryAttributes(IDictionary<string, object> query)
+    // The route chosen in the More sheet opens once the navigation to this tab has ended (it pops the tab's pages first).
+    protected override async void OnNavigatedTo(NavigatedToEventArgs args)
+    {
+        base.OnNavigatedTo(args);
+        string route1 = _route;
+        _route = null;
+
+        if (route1 != null)
+            await _navigationService.NavigateToAsync(route1);
+    }
+
+    private string _route;
+
+    public void ApplyQueryAttributes(IDictionary<string, object> query)
     {
         if (query.TryGetValue("Route", out var route))
         {
-            string route1 = route.ToString();
-
-            if (route1 != null)
-                await _navigationService.NavigateToAsync(route1);
+            _route = route.ToString();
         }
 
         query.Clear();
