@@ -51,7 +51,7 @@ public sealed class HealthTests(AppFixture app)
         await OpenHealthAsync(member);
         if (dependent != null)
             await Health.MemberSelectedCommand.ExecuteAsync(Health.DependentsList.First(d => d.MemberId == dependent));
-        await TapAsync("Tab my health");
+        await TapAsync("My health");
     }
 
     private async Task OpenOptionAsync(long id)
@@ -103,14 +103,14 @@ public sealed class HealthTests(AppFixture app)
         try
         {
             await OpenHealthAsync("100100");
-            await TapAsync("Tab alerts");
+            await TapAsync("Alerts");
             var viewModel = View<AlertsViewModel>("AlertsView");
             Assert.Equal(["Your mammogram is due", "Flu vaccine"], viewModel.AlertItems.Select(a => a.Title)); // the A1C alert is past its valid days
 
             await TapViewAsync("Your mammogram is due");
             if (!alertStillThere)
                 lock (ApiHost.Sync) alerts.Remove(mammogram);
-            await TapViewAsync("Healt option read");
+            await TapViewAsync("Mark as read");
 
             Assert.Equal(alertsAfter, viewModel.AlertItems.Count);
             if (alertStillThere)
@@ -120,7 +120,7 @@ public sealed class HealthTests(AppFixture app)
             }
             else
             {
-                Assert.Contains("Request alert error", await app.Device.RenderAsync());
+                Assert.Contains("We couldn't complete your request. Please try again later.", await app.Device.RenderAsync());
                 await TapAsync("1"); // closes the notification before it closes whatever is on top
             }
         }
@@ -248,10 +248,10 @@ public sealed class HealthTests(AppFixture app)
             lock (ApiHost.Sync) careSummary["IsEnabled"] = false; // the API now refuses the feature
             var myHealth = View<MyHealthViewModel>("MyHealthView");
             var running = myHealth.HealthOptionsItemCommand.ExecuteAsync(myHealth.MyHealthOptionItems.First(o => o.Id == 15));
-            for (var i = 0; i < 10 && !(await app.Device.RenderAsync()).Contains("Message PDF viewer"); i++)
+            for (var i = 0; i < 10 && !(await app.Device.RenderAsync()).Contains("The document isn't available right now. Please try again later."); i++)
                 await app.Host.SettleAsync();
-            Assert.Contains("Message PDF viewer", await app.Device.RenderAsync());
-            await TapAsync("service error page button");
+            Assert.Contains("The document isn't available right now. Please try again later.", await app.Device.RenderAsync());
+            await TapAsync("OK");
             await running;
             Assert.IsType<HealthPage>(app.Host.CurrentPage);
         }

@@ -158,11 +158,11 @@ public sealed class HomeAndUserTests(AppFixture app)
         var expired = connections.MemberConsumptions.First(m => m.MemberId == "200200");
         var tapped = await app.Host.OnUiAsync(() => connections.MemberItemConnectionTapped(expired));
         await app.Host.SettleAsync();
-        await TapAsync("Request duplicate card question accept");
-        Assert.Contains("Member guest expired permission", await app.Device.RenderAsync());
+        await TapAsync("Yes");
+        Assert.Contains("Your permission to access this member's information has expired.", await app.Device.RenderAsync());
         await AnswerAsync(() => tapped, "I understand");
 
-        await AnswerAsync(() => connections.MemberItemConnectionTapped(connections.MemberConsumptions.First(m => m.MemberId == "100100")), "Request duplicate card question accept");
+        await AnswerAsync(() => connections.MemberItemConnectionTapped(connections.MemberConsumptions.First(m => m.MemberId == "100100")), "Yes");
 
         Assert.StartsWith("//HomePage", app.Route);
         var user = await app.Host.Services.GetRequiredService<IStorageManager>().GetCurrentUserInformationAsync();
@@ -395,7 +395,7 @@ public sealed class HomeAndUserTests(AppFixture app)
             await app.SignInAsync("300300");
             await app.GoToAsync(RouteConstants.UserInformation);
 
-            await AnswerAsync(() => app.ViewModel<UserInformationViewModel>().RemoveAccountCommand.ExecuteAsync(null), "Modal yes");
+            await AnswerAsync(() => app.ViewModel<UserInformationViewModel>().RemoveAccountCommand.ExecuteAsync(null), "Yes");
             var remove = app.ViewModel<RemoveAccountViewModel>();
             remove.IsSubmitButtonEnabled = true;
             await app.Ui(() => remove.RemoveAccountCommand.ExecuteAsync(null));
