@@ -53,15 +53,27 @@ public sealed class ServicesAndContactTests(AppFixture app)
         Assert.True(services.Claims.Count <= 5);
         Assert.Equal(services.Claims.OrderByDescending(c => c.Date), services.Claims);
         Assert.Equal(categories, services.CategoryGroup.Count);
+        var page = await app.Device.RenderAsync(); // the recent claims list shows each claim, newest first
+        var shown = services.Claims.Select(c => page.IndexOf(c.ProviderName)).ToList();
+        Assert.DoesNotContain(-1, shown);
+        Assert.Equal(shown.Order(), shown);
     }
 
     [Fact]
     public async Task Services_of_a_category_and_a_claims_detail_show_its_payments()
     {
-        var services = await OpenAsync<ServiceViewModel>("100100", RouteConstants.ServicePage);
-        var category = await AfterAsync<ServiceCategoryViewModel>(() => services.CategoryServiceOpenedCommand.ExecuteAsync(services.CategoryGroup.Single(c => c.Id == 4)));
+        await OpenAsync<ServiceViewModel>("100100", RouteConstants.ServicePage);
+        for (var i = 0; i < 2; i++) // a row tapped again, once the member is back, opens again
+        {
+            await app.Device.TapAsync("Farmacia Central"); // the recent claim
+            Assert.Equal(15m, app.ViewModel<ClaimDetailViewModel>().TotalMemberPayment);
+            await app.Device.BackAsync();
+            await app.Device.TapAsync("Pharmacy"); // the category, the last row showing it
+            Assert.Equal("Success", app.ViewModel<ServiceCategoryViewModel>().CurrentState);
+            if (i == 0) await app.Device.BackAsync();
+        }
 
-        Assert.Equal("Success", category.CurrentState);
+        var category = app.ViewModel<ServiceCategoryViewModel>();
         var claim = Assert.Single(category.ClaimsGroup!);
         Assert.Equal("Farmacia Central", claim.ProviderName);
         Assert.Equal(15m, category.MemberPaymentTotal);
@@ -82,6 +94,13 @@ public sealed class ServicesAndContactTests(AppFixture app)
         await filter.FilterCommand.ExecuteAsync(null);
         Assert.NotEmpty(filter.Claims);
         Assert.All(filter.Claims, c => Assert.Equal("Professional", c.CategoryService));
+        var provider = filter.Claims[0].ProviderName;
+        for (var i = 0; i < 2; i++) // a result opens each time it is tapped
+        {
+            await app.Device.TapAsync(provider);
+            Assert.Equal(provider, app.ViewModel<ClaimDetailViewModel>().ClaimService.ProviderName);
+            await app.Device.BackAsync();
+        }
 
         await PickDateAsync(0, filter.ToDate.AddDays(1));
         await filter.FilterCommand.ExecuteAsync(null);
@@ -169,6 +188,7 @@ public sealed class ServicesAndContactTests(AppFixture app)
 
         var line = Assert.Single(Assert.Single(lines.ListCallLines));
         Assert.Equal(number, line.Phone.FirstNumber);
+        Assert.DoesNotContain($"{number} {number}", await app.Device.RenderAsync()); // the button reads its text, then the number
         await lines.PhoneTappedCommand.ExecuteAsync(new object[] { number, line.Phone.Name, "" });
         Assert.Contains(Essentials.Opened, o => o.Contains(number));
     }
@@ -184,6 +204,7 @@ public sealed class ServicesAndContactTests(AppFixture app)
         await app.Device.TypeAsync(Text("WriteUs_Category_Title"), "Billing");
         await app.Device.TypeAsync(Text("WriteUs_Reason_Title"), "Payment not applied");
         await app.Device.TypeAsync(Text("WriteUs_Message_PlaceHolder"), "My payment of May is missing.");
+        Assert.Contains($"{"My payment of May is missing.".Length}/{MessageMaxLength}", await app.Device.RenderAsync()); // the message's counter
         Assert.True(form.ValidateForm());
 
         await form.SubmitCommand.ExecuteAsync(null);
@@ -219,8 +240,15 @@ public sealed class ServicesAndContactTests(AppFixture app)
         Assert.Contains("Ana", assistant.TitleDialogAssistant);
         Assert.Contains(assistant.Items, i => i.ActionType == AssistantActionType.Chat);
 
-        await assistant.ExecutionActionCommand.ExecuteAsync(assistant.Items.Single(i => i.ActionType == AssistantActionType.DownloadPDF));
-        await app.Host.SettleAsync();
+        var chat = assistant.Items.First(i => i.ActionType == AssistantActionType.Chat).Title;
+        for (var i = 0; i < 2; i++) // an option opens each time it is tapped, here after its popup was cancelled
+        {
+            await app.Device.TapAsync(chat);
+            Assert.IsType<LanguagePopUp>(Popups.Top());
+            await app.Device.TapAsync(Text("Pager_LanguagePopUp_CancelButton"));
+        }
+
+        await app.Device.TapAsync(assistant.Items.Single(i => i.ActionType == AssistantActionType.DownloadPDF).Title);
         Assert.Contains("registration", app.Page<PdfDocumentViewer>().FileName);
 
         await app.GoToAsync("//" + RouteConstants.Lisa);

@@ -71,6 +71,29 @@ public sealed class SessionTests(AppFixture app)
         Assert.Equal("200200", (await Storage.GetCurrentUserInformationAsync()).MemberId);
     }
 
+    [Theory]
+    [InlineData("Account_UserOnboarding_SignIn")]
+    [InlineData("Landing_Register_Now")]
+    public async Task Unknown_member_is_told_in_an_alert_whose_button_returns_to_sign_in(string link)
+    {
+        PublicClientApplication.InteractivePrompt = _ => Task.FromResult("999999");
+        await app.GoToAsync("//AuthPage");
+
+        await app.Device.TapAsync(Text(link));
+        var alert = await app.Device.RenderAsync();
+        for (var i = 0; i < 10 && !alert.Contains(Text("UserAccessDenied_Text")); i++) // the sign-up's requests end later
+        {
+            await app.Host.SettleAsync();
+            alert = await app.Device.RenderAsync();
+        }
+        Assert.Contains(Text("UserAccessDenied_Text"), alert);
+        Assert.DoesNotContain(EventConstants.DisplayAlertErrorEvent, alert);
+        await app.Device.TapAsync(Text("UserAccessDenied_ButtonText"));
+
+        Assert.DoesNotContain(Text("UserAccessDenied_Text"), await app.Device.RenderAsync());
+        Assert.Equal("//AuthPage", app.Route);
+    }
+
     [Fact]
     public async Task Guest_reaches_home_with_the_guest_tabs()
     {
@@ -178,6 +201,19 @@ public sealed class SessionTests(AppFixture app)
 
         Assert.True(change.IsVisibleErrorFrame);
         Assert.Equal(Text("ChangePolicy_Error_Response_MemberSSNMismatch"), change.ErrorResponseText);
+    }
+
+    [Fact]
+    public async Task Change_policy_number_fields_keep_only_digits()
+    {
+        await app.SignInAsync("500500");
+        await app.Device.TapAsync(Text("InactivePolicy_AssociatePolicy_Button"));
+
+        await app.Device.TypeAsync(Text("ChangePolicy_RequieredContractNumber"), "6006a");
+        await app.Device.TypeAsync(Text("ChangePolicy_RequieredLastSsn"), "56b");
+
+        var change = app.ViewModel<ChangeInactivePolicyViewModel>();
+        Assert.Equal(("6006", "56"), (change.MemberId, change.LastSsnValue));
     }
 
     private static void Fill(ChangeInactivePolicyViewModel change, string memberId, string ssn, int month, string day, string year)

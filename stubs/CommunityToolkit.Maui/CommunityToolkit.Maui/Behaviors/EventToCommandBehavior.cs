@@ -1,5 +1,5 @@
-// Stands in for CommunityToolkit.Maui's EventToCommandBehavior: runs Command (with the event's
-// arguments) each time the named event of the element it is attached to is raised. Command binds
+// Stands in for CommunityToolkit.Maui's EventToCommandBehavior: runs Command (with CommandParameter, else the
+// event's arguments) each time the named event of the element it is attached to is raised. Command binds
 // against the element's BindingContext.
 using System.Reflection;
 using System.Windows.Input;
@@ -14,6 +14,9 @@ public class EventToCommandBehavior : Behavior<VisualElement>
 
     public static readonly BindableProperty CommandProperty =
         BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(EventToCommandBehavior));
+
+    public static readonly BindableProperty CommandParameterProperty =
+        BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(EventToCommandBehavior));
 
     private static readonly MethodInfo onEventMethod =
         typeof(EventToCommandBehavior).GetMethod(nameof(OnEvent), BindingFlags.Instance | BindingFlags.NonPublic);
@@ -32,6 +35,13 @@ public class EventToCommandBehavior : Behavior<VisualElement>
     {
         get => (ICommand)GetValue(CommandProperty);
         set => SetValue(CommandProperty, value);
+    }
+
+    /// <summary>Passed to the command instead of the event's arguments when set.</summary>
+    public object CommandParameter
+    {
+        get => GetValue(CommandParameterProperty);
+        set => SetValue(CommandParameterProperty, value);
     }
 
     protected override void OnAttachedTo(VisualElement bindable)
@@ -73,7 +83,8 @@ public class EventToCommandBehavior : Behavior<VisualElement>
     private void OnEvent(object sender, object eventArgs)
     {
         var command = Command;
-        if (command != null && command.CanExecute(eventArgs))
-            command.Execute(eventArgs);
+        var parameter = CommandParameter ?? eventArgs;
+        if (command != null && command.CanExecute(parameter))
+            command.Execute(parameter);
     }
 }

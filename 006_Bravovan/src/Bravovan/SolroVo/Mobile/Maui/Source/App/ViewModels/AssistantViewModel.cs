@@ -176,6 +176,9 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels
         [RelayCommand]
         public async Task ExecutionAction(AssistantItem assistantAction)
         {
+            if (assistantAction is null)
+                return;
+
             if(assistantAction.IsEnable)
             {
                 await LogAssistantOption(assistantAction); 

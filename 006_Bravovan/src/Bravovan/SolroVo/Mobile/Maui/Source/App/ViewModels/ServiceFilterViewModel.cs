@@ -140,6 +140,9 @@ public partial class ServiceFilterViewModel : ViewModelBase
     [RelayCommand]
     private async Task ClaimTapped(Claim claim)
     {
+        if (claim is null)
+            return;
+
         await LogManager.Log(AppEnums.LogAction.ViewServiceDetail, null);
         await NavigationService.NavigateToAsync(RouteConstants.ClaimDetailPage, new Dictionary<string, object>
         {

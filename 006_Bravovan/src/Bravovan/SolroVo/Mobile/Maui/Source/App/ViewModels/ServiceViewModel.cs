@@ -297,6 +297,9 @@ public partial class ServiceViewModel : ViewModelBase
     [RelayCommand]
     private async Task NavigateToClaimDetail(Claim claim)
     {
+        if (claim is null)
+            return;
+
         _isWaitingFilter = true;
 
         await LogManager.Log(LogAction.ViewServiceDetailFromRecent, null);

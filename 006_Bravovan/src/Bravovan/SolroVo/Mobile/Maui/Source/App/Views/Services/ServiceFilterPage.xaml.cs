@@ -9,4 +9,12 @@ public partial class ServiceFilterPage : ContentPageBase
     {
         InitializeComponent();
     }
+
+    /// <summary>
+    /// Clearing the selection lets the same row be tapped again.
+    /// </summary>
+    private void OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+    {
+        ((CollectionView)sender).SelectedItem = null;
+    }
 }

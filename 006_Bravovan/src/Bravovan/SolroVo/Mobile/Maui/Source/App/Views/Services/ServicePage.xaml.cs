@@ -17,4 +17,12 @@ public partial class ServicePage : ContentPage
         base.OnAppearing();
         await _viewModel.LoadPageData();
     }
+
+    /// <summary>
+    /// Clearing the selection lets the same row be tapped again.
+    /// </summary>
+    private void OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+    {
+        ((CollectionView)sender).SelectedItem = null;
+    }
 }

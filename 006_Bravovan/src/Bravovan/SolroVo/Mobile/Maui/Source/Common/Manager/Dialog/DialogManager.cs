@@ -6,6 +6,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.MenuMore;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.More;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.EditInformation;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.ApiModels;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.EthnicityRace.ApiResources;
@@ -57,7 +58,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog
                 parameters.Title,
                 parameters.Message,
                 parameters.ButtonText ?? AppResources.DialogManager_OkButton,
-                additionalMessages,
+                additionalMessages == EventConstants.DisplayAlertErrorEvent ? null : additionalMessages,
                 goBackNavigation,
                 colorsDefinition?.BackgroundColorButton,
                 colorsDefinition?.TextColorButton,

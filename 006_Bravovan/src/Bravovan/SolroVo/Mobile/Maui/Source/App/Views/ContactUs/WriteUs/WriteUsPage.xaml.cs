@@ -14,6 +14,7 @@ public partial class WriteUsPage : ContentPage
     public WriteUsPage(WriteUsViewModel vm)
     {
         InitializeComponent();
+        MessageText.MaxLength = ConfigurationManager.Settings.ContactFormConstraintsMessageMaxLength;
 
         _viewModel = vm;
         _viewModel.Files = FileControl;
