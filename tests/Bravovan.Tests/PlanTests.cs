@@ -73,7 +73,7 @@ public sealed class PlanTests(AppFixture app)
         Assert.Contains(Essentials.Opened, o => o.StartsWith("share file") && o.Contains("card_100101_0"));
 
         var duplicate = new CardOption { Title = "duplicate" };
-        await AnswerAsync(() => card.SelectedOptionChangedCommand.ExecuteAsync(duplicate), "accept");
+        await AnswerAsync(() => card.SelectedOptionChangedCommand.ExecuteAsync(duplicate), "yes");
         Assert.Single(Member("100100")["_CardRequests"]!.AsArray());
 
         await AnswerAsync(() => card.SelectedOptionChangedCommand.ExecuteAsync(duplicate), "ok");
