@@ -1,11 +1,14 @@
 // Stand-in for the phone's platform services (MAUI Essentials on Android): preferences and secure
-// storage in files, a connection that the person can turn off and on, app and device facts, and the browser, launcher, dialer
+// storage in files, a connection that the person can turn off and on, app and device facts, the file and
+// photo pickers and the camera (they ask the person for the path of a file on this machine), and the browser, launcher, dialer
 // and share sheet, which here only record what the app asked them to open.
 using System.Reflection;
+using CommunityToolkit.Maui.Storage;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.Communication;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Microsoft.Maui.Devices;
+using Microsoft.Maui.Media;
 using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
 using Newtonsoft.Json;
@@ -22,6 +25,10 @@ public static class Essentials
     /// <summary>Turns the phone's connection off or on (airplane mode), as the app then reads it.</summary>
     public static void SetOnline(bool online) => connectivity.Set(online);
 
+    /// <summary>Asks the person what the picker named picks: the path of a file on this machine (several, split by ';', where
+    /// the picker takes several); an empty answer cancels, as closing the picker does.</summary>
+    public static Func<string, Task<string?>>? PickPrompt { get; set; }
+
     public static void Install(string dataDirectory, HostDispatcher dispatcher)
     {
         Directory.CreateDirectory(dataDirectory);
@@ -31,6 +38,8 @@ public static class Essentials
         Set(typeof(AppInfo), "SetCurrent", new HostAppInfo());
         Set(typeof(DeviceInfo), "SetCurrent", new HostDeviceInfo());
         Set(typeof(FileSystem), "SetCurrent", new HostFileSystem(dataDirectory));
+        Set(typeof(FilePicker), "SetDefault", new HostPickers());
+        Set(typeof(MediaPicker), "SetDefault", new HostPickers());
         Set(typeof(Browser), "SetDefault", new HostOpener());
         Set(typeof(Launcher), "SetDefault", new HostOpener());
         Set(typeof(PhoneDialer), "SetDefault", new HostOpener());
@@ -82,11 +91,12 @@ public static class Essentials
         }
     }
 
+    /// <summary>As Android's, reads and writes complete later, on another thread.</summary>
     private sealed class FileSecureStorage(string path) : ISecureStorage
     {
         private readonly FilePreferences _store = new(path);
-        public Task<string?> GetAsync(string key) => Task.FromResult(_store.Get<string?>(key, null));
-        public Task SetAsync(string key, string value) { _store.Set(key, value); return Task.CompletedTask; }
+        public Task<string?> GetAsync(string key) => Task.Run(() => _store.Get<string?>(key, null));
+        public Task SetAsync(string key, string value) => Task.Run(() => _store.Set(key, value));
         public bool Remove(string key) { var had = _store.ContainsKey(key); _store.Remove(key); return had; }
         public void RemoveAll() => _store.Clear();
     }
@@ -137,6 +147,35 @@ public static class Essentials
         public string AppDataDirectory => Directory.CreateDirectory(Path.Combine(dataDirectory, "data")).FullName;
         public Task<Stream> OpenAppPackageFileAsync(string filename) => Task.FromResult<Stream>(File.OpenRead(filename));
         public Task<bool> AppPackageFileExistsAsync(string filename) => Task.FromResult(File.Exists(filename));
+    }
+
+    private sealed class HostPickers : IFilePicker, IMediaPicker
+    {
+        private static async Task<List<FileResult>> Pick(string picker)
+        {
+            var answer = PickPrompt == null ? null : await PickPrompt(picker);
+            return (answer ?? "").Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
+                .Select(path => File.Exists(path) ? new PickedFile(Path.GetFullPath(path), ContentType(path)) : throw new FileNotFoundException("no such file", path))
+                .ToList<FileResult>();
+        }
+
+        private static string ContentType(string path) => Path.GetExtension(path).ToLowerInvariant() switch
+        {
+            ".pdf" => "application/pdf",
+            ".jpg" or ".jpeg" => "image/jpeg",
+            ".png" => "image/png",
+            _ => "application/octet-stream",
+        };
+
+        public async Task<FileResult?> PickAsync(PickOptions? options = null) => (await Pick("files")).FirstOrDefault();
+        public async Task<IEnumerable<FileResult>?> PickMultipleAsync(PickOptions? options = null) => await Pick("files");
+        public bool IsCaptureSupported => true;
+        public async Task<FileResult?> PickPhotoAsync(MediaPickerOptions? options = null) => (await Pick("photo gallery")).FirstOrDefault();
+        public async Task<FileResult?> CapturePhotoAsync(MediaPickerOptions? options = null) => (await Pick("camera")).FirstOrDefault();
+        public Task<List<FileResult>> PickPhotosAsync(MediaPickerOptions? options = null) => throw new NotSupportedException();
+        public Task<FileResult?> PickVideoAsync(MediaPickerOptions? options = null) => throw new NotSupportedException();
+        public Task<List<FileResult>> PickVideosAsync(MediaPickerOptions? options = null) => throw new NotSupportedException();
+        public Task<FileResult?> CaptureVideoAsync(MediaPickerOptions? options = null) => throw new NotSupportedException();
     }
 
     private sealed class HostOpener : IBrowser, ILauncher, IPhoneDialer, IShare

@@ -1,5 +1,5 @@
 // Stand-in for the phone's popup layer: which popup (a dialog, a Mopups page or a toolkit popup) is on
-// top, in the order they opened, and closing it as the back key does.
+// top, in the order they opened, and the back key on it (which closes it unless the popup keeps itself open).
 using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Controls;
 using Mopups.Pages;
@@ -38,11 +38,13 @@ public static class Popups
         if (Dialogs.CancelTop()) return true;
         switch (Top())
         {
-            case PopupPage:
-                await MopupService.Instance.PopAsync();
+            case PopupPage page:
+                // Mopups closes its page on back unless the page's OnBackButtonPressed keeps it.
+                if (!page.SendBackButtonPressed()) await MopupService.Instance.PopAsync();
                 return true;
             case Popup popup:
-                popup.Close();
+                // A toolkit popup that can't be dismissed by tapping outside it ignores the back key too.
+                if (popup.CanBeDismissedByTappingOutsideOfPopup) popup.Close();
                 return true;
             default:
                 return false;

@@ -11,6 +11,11 @@ Microsoft.Identity.Client.PublicClientApplication.InteractivePrompt = flow =>
     Console.Write($"[{flow}] member id (empty cancels): ");
     return Task.FromResult(Console.ReadLine());
 };
+Essentials.PickPrompt = picker =>
+{
+    Console.Write($"[{picker}] path of a file on this machine (empty cancels): ");
+    return Task.FromResult(Console.ReadLine());
+};
 Plugin.Maui.Biometric.BiometricAuthenticationService.Prompt = title =>
 {
     Console.Write($"[{title}] accept (y) or refuse (n): ");

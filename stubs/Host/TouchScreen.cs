@@ -1,5 +1,5 @@
-// Stand-in for the phone's screen and touch: prints what the current page shows (its route and the
-// text of its labels, entries and buttons, numbered) and carries out taps and typing on it.
+// Stand-in for the phone's screen and touch: prints what the current page shows (its route, its toolbar
+// items and the text of its labels, entries and buttons, numbered) and carries out taps and typing on it.
 using System.Collections;
 using System.Reflection;
 using Microsoft.Maui;
@@ -32,6 +32,12 @@ public sealed partial class TouchScreen(HostApp host)
             lines.Add("tabs (go //<route>): " + string.Join(" | ", tabs.Items.Select(t => $"{t.Title} = {t.CurrentItem?.Route}")));
         if (host.Shell.CurrentItem is CustomTabBar { IsCenterViewShown: true } bar && Popups.Top() == null)
             lines.Add($"[{Add(bar, null, "assistant")}] (tap) assistant: the tab bar's middle button");
+        // The navigation bar's toolbar items of the page, as the phone shows them above it.
+        foreach (var item in Popups.Top() == null ? host.CurrentPage.ToolbarItems : [])
+        {
+            var shown = string.IsNullOrEmpty(item.Text) ? (item.IconImageSource as FileImageSource)?.File : item.Text;
+            lines.Add($"[{Add(item, null, shown)}] toolbar item: {shown}{(item.IsEnabled ? "" : " (disabled)")}");
+        }
         Walk(Top, null, lines, 0);
         return string.Join(Environment.NewLine, lines);
     }
@@ -69,6 +75,10 @@ public sealed partial class TouchScreen(HostApp host)
                 return;
             case CheckBox or Switch or RadioButton:
                 lines.Add($"{indent}[{Add(element, item, element.GetType().Name)}] {element.GetType().Name.ToLowerInvariant()}: {element switch { CheckBox c => c.IsChecked, Switch s => s.IsToggled, RadioButton r => r.IsChecked, _ => false }} {(element as RadioButton)?.Content}");
+                return;
+            case SwitchControl toggle:
+                // The app's own switch: the label beside it and whether it is on; a tap reaches its tappable area.
+                lines.Add($"{indent}[{Add(toggle.Content, item, Beside(toggle))}] switch: {toggle.IsOn} {Beside(toggle)}");
                 return;
             case ItemsView itemsView:
                 WalkItems(itemsView, lines, depth);
@@ -136,6 +146,14 @@ public sealed partial class TouchScreen(HostApp host)
         return _actions.Count;
     }
 
+    /// <summary>The text of the label beside a view: the last label before it in its layout, else before the layout that holds it.</summary>
+    private static string? Beside(Element element)
+    {
+        for (var e = element; e.Parent is Layout layout; e = layout)
+            if (layout.Children.TakeWhile(c => !ReferenceEquals(c, e)).OfType<Label>().LastOrDefault() is { } label) return label.Text;
+        return null;
+    }
+
     private static bool Tappable(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
 
     /// <summary>All that a tappable area or a list row shows, so that any of its texts finds it.</summary>
@@ -169,6 +187,7 @@ public sealed partial class TouchScreen(HostApp host)
             case Switch toggle: toggle.IsToggled = !toggle.IsToggled; break;
             case RadioButton radio: radio.IsChecked = true; break;
             case CustomTabBar bar: bar.TapCenterView(); break;
+            case ToolbarItem toolbarItem: if (toolbarItem.IsEnabled) ((IMenuItemController)toolbarItem).Activate(); break;
             case WebView web: await TapWebAsync(web, item); break;
             case ImageButton image: ((IButtonController)image).SendClicked(); break;
             case SelectableItemsView list when item != null:

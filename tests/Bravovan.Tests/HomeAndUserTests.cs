@@ -57,6 +57,7 @@ public sealed class HomeAndUserTests(AppFixture app)
         await TapAsync(option);
         for (var i = 0; i < 20 && MopupService.Instance.PopupStack.LastOrDefault()?.GetType().Name == "BottomSheetHostPage"; i++)
             await app.Host.SettleAsync();
+        await app.Host.SettleAsync(); // the option, handled once the sheet has animated out
     }
 
     /// <summary>Starts a command on the UI thread that waits on a dialog, answers the dialog by tapping, then waits for the command.</summary>
@@ -349,7 +350,7 @@ public sealed class HomeAndUserTests(AppFixture app)
         foreach (var accept in new[] { true, false }) // the reader's prompt accepted, then refused
         {
             Plugin.Maui.Biometric.BiometricAuthenticationService.Prompt = _ => Task.FromResult(accept);
-            var toggle = (await app.Device.RenderAsync()).Split(Environment.NewLine).Last(l => l.Contains("(tap)")).Trim();
+            var toggle = (await app.Device.RenderAsync()).Split(Environment.NewLine).Last(l => l.Contains("] switch:")).Trim();
             await app.Device.TapAsync(toggle[1..toggle.IndexOf(']')]);
             Assert.Equal(accept, await app.Host.Services.GetRequiredService<IStorageManager>().GetBiometricPreferenceAsync());
         }
