@@ -1,8 +1,6 @@
 // Stands in for Mopups' MopupService. There is no screen here: the popup pages are kept on an
 // in-memory stack (PopupStack, the top one last) that a headless host reads; a push makes the page
-// appear (OnAppearing) and a pop makes it disappear (OnDisappearing), as on the screen, once its
-// out-animation's time has passed when the pop is animated.
-using Mopups.Animations;
+// appear (OnAppearing) and a pop makes it disappear (OnDisappearing), as on the screen.
 using Mopups.Interfaces;
 using Mopups.Pages;
 
@@ -57,26 +55,17 @@ public class MopupService : IPopupNavigation
         return RemovePageAsync(page, animate);
     }
 
-    /// <summary>As on the phone, an animated removal leaves the page on the stack while it animates out
-    /// (DurationOut); a removal without animation meanwhile takes it at once.</summary>
-    public async Task RemovePageAsync(PopupPage page, bool animate = true)
+    public Task RemovePageAsync(PopupPage page, bool animate = true)
     {
         lock (stack)
         {
-            if (!stack.Contains(page))
-                throw new InvalidOperationException("The page is not in the popup stack.");
-        }
-
-        if (animate)
-            await Task.Delay((int)(page.Animation ?? new ScaleAnimation()).DurationOut);
-        lock (stack)
-        {
             if (!stack.Remove(page))
-                return;
+                throw new InvalidOperationException("The page is not in the popup stack.");
         }
 
         PopupStackChanged?.Invoke(page, EventArgs.Empty);
         page.SendDisappearing();
         page.Parent = null;
+        return Task.CompletedTask;
     }
 }

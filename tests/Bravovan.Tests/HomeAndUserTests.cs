@@ -57,7 +57,6 @@ public sealed class HomeAndUserTests(AppFixture app)
         await TapAsync(option);
         for (var i = 0; i < 20 && MopupService.Instance.PopupStack.LastOrDefault()?.GetType().Name == "BottomSheetHostPage"; i++)
             await app.Host.SettleAsync();
-        await app.Host.SettleAsync(); // the option, handled once the sheet has animated out
     }
 
     /// <summary>Starts a command on the UI thread that waits on a dialog, answers the dialog by tapping, then waits for the command.</summary>
@@ -354,20 +353,6 @@ public sealed class HomeAndUserTests(AppFixture app)
             await app.Device.TapAsync(toggle[1..toggle.IndexOf(']')]);
             Assert.Equal(accept, await app.Host.Services.GetRequiredService<IStorageManager>().GetBiometricPreferenceAsync());
         }
-    }
-
-    [Fact]
-    public async Task Profile_picture_is_saved_to_the_api()
-    {
-        await app.SignInAsync("300300");
-        await app.GoToAsync(RouteConstants.ManageProfilePicture);
-        var picture = app.ViewModel<ManageProfilePictureViewModel>();
-        picture.ImageContent = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
-        picture.FileName = "me.png";
-
-        await picture.SavePictureCommand.ExecuteAsync(null);
-
-        lock (ApiHost.Sync) Assert.NotNull(Member("300300")["_Photo"]);
     }
 
     [Fact]

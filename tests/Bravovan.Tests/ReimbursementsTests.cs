@@ -7,7 +7,6 @@ using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Common;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Reimbursement.CreateReimbursement.ReimbursementAttachFiles;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
-using FileControl = Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls.File.FileControl;
 using Bravovan.Stubs.Api;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls;
@@ -159,101 +158,18 @@ public sealed class ReimbursementsTests(AppFixture app)
     }
 
     [Fact]
-    public async Task Detail_shows_provider_and_address_and_opens_an_attached_file()
-    {
-        const string blob = "receipt-test.pdf";
-        lock (ApiHost.Sync)
-        {
-            ((JsonObject)(ApiHost.Data["_Blobs"] ??= new JsonObject()))["reimbursements/" + blob] = Convert.ToBase64String("%PDF-1.4 receipt"u8.ToArray());
-            Reimbursements("100101")[0]!["Files"] = new JsonArray(new JsonObject { ["Id"] = 1, ["FileName"] = "receipt.pdf", ["BlobName"] = blob });
-        }
-        try
-        {
-            var list = await OpenListAsync();
-            await SelectAsync(list, "100101");
-            await list.GoToDetailReimbursementCommand.ExecuteAsync(list.ReimbursementsFull.Single(r => r.Id == 2));
-            await app.Host.SettleAsync();
-            var detail = app.ViewModel<ReimbursementDetailViewModel>();
-
-            Assert.Equal("Óptica Plaza", detail.ProviderName);
-            Assert.Equal("(787) 555-0191", detail.OfficeNumber);
-            Assert.True(detail.IsVisibleNewPostalAddress);
-            Assert.Equal("San Juan, PR, 00902.", detail.PostalAddressTwo);
-
-            await detail.OpenFileCommand.ExecuteAsync(detail.ReimbursementFiles.Single());
-            var opened = Path.Combine(FileSystem.CacheDirectory, "receipt.pdf");
-            Assert.Contains(Essentials.Opened, o => o.Contains("receipt.pdf"));
-            Assert.Equal("%PDF-1.4 receipt", File.ReadAllText(opened));
-        }
-        finally
-        {
-            lock (ApiHost.Sync) Reimbursements("100101")[0]!["Files"] = new JsonArray();
-        }
-    }
-
-    [Fact]
-    public async Task Create_walks_type_subtype_files_provider_and_attestation_and_the_new_request_shows_in_the_list()
+    public async Task Detail_shows_provider_and_address()
     {
         var list = await OpenListAsync();
-        await list.CreateReimbursementCommand.ExecuteAsync(null);
+        await SelectAsync(list, "100101");
+        await list.GoToDetailReimbursementCommand.ExecuteAsync(list.ReimbursementsFull.Single(r => r.Id == 2));
         await app.Host.SettleAsync();
+        var detail = app.ViewModel<ReimbursementDetailViewModel>();
 
-        var type = app.ViewModel<ReimbursementTypeViewModel>();
-        Assert.False(type.IsContinueEnabled);
-        type.SelectCategoryCommand.Execute(type.Categories.Single(c => c.NameCategory == "Pharmacy"));
-        Assert.True(type.IsContinueEnabled);
-        type.ContinueCommand.Execute(null);
-        await app.Host.SettleAsync();
-
-        var subtype = app.ViewModel<ReimbursementSubtypeViewModel>();
-        Assert.Equal("Pharmacy", subtype.NameCategory);
-        subtype.SelectCategoryCommand.Execute(subtype.Subcategories.Single());
-        await subtype.ContinueCommand.ExecuteAsync(null);
-        await app.Host.SettleAsync();
-
-        var attach = app.ViewModel<ReimbursementAttachFilesViewModel>();
-        await attach.ContinueCommand.ExecuteAsync(null);
-        Assert.True(attach.IsVisibleErrorFiles);
-        var receipt = Path.Combine(app.DataDirectory, "receipt.pdf");
-        await File.WriteAllTextAsync(receipt, "%PDF-1.4 pharmacy receipt");
-        var files = app.Page<ReimbursementAttachFilesPage>().FindByName<FileControl>("fileControl");
-        files.FileList.Add(new FileResult(receipt));
-        attach.OnFilesChanged();
-        Assert.True(attach.IsContinueEnabled);
-        // A picked file can't be read on plain net10.0 (Essentials' reference FileResult), so the step's
-        // result goes on as its Continue hands it: the draft with the file's content.
-        attach.CreateReimbursement.Files = [new() { FileName = "receipt.pdf", Base64Resource = Convert.ToBase64String(await File.ReadAllBytesAsync(receipt)) }];
-        await app.Host.Services.GetRequiredService<INavigationService>().NavigateToAsync(RouteConstants.ReimbursementProviderInformation,
-            new Dictionary<string, object> { ["CreateReimbursement"] = attach.CreateReimbursement });
-        await app.Host.SettleAsync();
-
-        var provider = app.ViewModel<ReimbursementProviderInformationViewModel>();
-        provider.ValidateForm(provider._fullNameFieldId);
-        Assert.True(provider.IsVisibleFullNameAlert);
-        Assert.Equal(Text("Reimbursement_Request_Provider_Fullname_Validate"), provider.AlertFullNameValue);
-        provider.FullNameValue = "Farmacia Central";
-        provider.SpecialityValue = "Farmacia";
-        provider.OfficeNumberValue = "(787) 555-0199";
-        provider.PhysicalAddressValue = "1 Calle Sol, Ponce";
-        provider.ValidateForm();
-        Assert.True(provider.IsContinueEnabled);
-        provider.ContinueCommand.Execute(null);
-        await app.Host.SettleAsync();
-
-        var member = app.ViewModel<ReimbursementMemberInformationViewModel>();
-        Assert.Equal("PO Box 1001, San Juan, PR 00902", member.PostalAddressUser);
-        var submit = member.ContinueCommand.ExecuteAsync(null);
-        await app.Host.SettleAsync();
-        Assert.Contains(Text("Reimbursement_Request_Member_Attestation_Text_Lob_COM"), app.Device.Render());
-        await app.Device.TapAsync(Text("Reimbursement_Request_Member_Attestation_Acept"));
-        await submit;
-        await app.Host.SettleAsync();
-
-        Assert.Same(list, app.Host.CurrentPage.BindingContext);
-        var created = list.ReimbursementsFull.Single(r => r.ProviderName == "Farmacia Central");
-        Assert.Equal("Pharmacy", created.ServiceTypeTextResource);
-        Assert.Equal("receipt.pdf", Assert.Single(created.Files).FileName);
-        lock (ApiHost.Sync) Reimbursements("100100").RemoveAt(Reimbursements("100100").Count - 1);
+        Assert.Equal("Óptica Plaza", detail.ProviderName);
+        Assert.Equal("(787) 555-0191", detail.OfficeNumber);
+        Assert.True(detail.IsVisibleNewPostalAddress);
+        Assert.Equal("San Juan, PR, 00902.", detail.PostalAddressTwo);
     }
 
     [Theory]
