@@ -1,22 +1,18 @@
 using System.Text.Json.Nodes;
-using Bravovan.Host;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Common;
-using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Reimbursement.CreateReimbursement.ReimbursementAttachFiles;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
-using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Bravovan.Stubs.Api;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls;
-using Microsoft.Maui.Storage;
 using Xunit;
 
 namespace Bravovan.Tests;
 
-/// <summary>Reimbursements: the list (history window, year groups, paging), its filter and help, a detail
-/// with its attached file, and creating one (type, subtype, files, provider, member and attestation).</summary>
+/// <summary>Reimbursements: the list (history window, year groups, paging), its filter and help, and a detail's
+/// provider and address (creating one and opening its files: PickerTests).</summary>
 [Collection("app")]
 public sealed class ReimbursementsTests(AppFixture app)
 {
