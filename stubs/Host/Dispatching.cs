@@ -74,6 +74,8 @@ public sealed class HostDispatcher : IDispatcher, IDispatcherProvider
         public override SynchronizationContext CreateCopy() => this;
     }
 
+    /// <summary>As Android's timer, the next tick is posted once this one has run on the UI thread, so a busy
+    /// UI thread skips ticks instead of queueing them.</summary>
     private sealed class HostTimer(HostDispatcher dispatcher) : IDispatcherTimer
     {
         private Timer? _timer;
@@ -84,11 +86,17 @@ public sealed class HostDispatcher : IDispatcher, IDispatcherProvider
 
         public void Start()
         {
-            _timer = new Timer(_ =>
+            Stop();
+            Timer? timer = null;
+            timer = new Timer(_ => dispatcher.Dispatch(() =>
             {
+                if (_timer != timer) return;
                 if (!IsRepeating) Stop();
-                dispatcher.Dispatch(() => Tick?.Invoke(this, EventArgs.Empty));
-            }, null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan);
+                Tick?.Invoke(this, EventArgs.Empty);
+                if (_timer == timer) timer!.Change(Interval, Timeout.InfiniteTimeSpan);
+            }));
+            _timer = timer;
+            timer.Change(Interval, Timeout.InfiniteTimeSpan);
         }
 
         public void Stop()

@@ -91,11 +91,12 @@ public static class Essentials
         }
     }
 
+    /// <summary>As Android's, reads and writes complete later, on another thread.</summary>
     private sealed class FileSecureStorage(string path) : ISecureStorage
     {
         private readonly FilePreferences _store = new(path);
-        public Task<string?> GetAsync(string key) => Task.FromResult(_store.Get<string?>(key, null));
-        public Task SetAsync(string key, string value) { _store.Set(key, value); return Task.CompletedTask; }
+        public Task<string?> GetAsync(string key) => Task.Run(() => _store.Get<string?>(key, null));
+        public Task SetAsync(string key, string value) => Task.Run(() => _store.Set(key, value));
         public bool Remove(string key) { var had = _store.ContainsKey(key); _store.Remove(key); return had; }
         public void RemoveAll() => _store.Clear();
     }

@@ -1,6 +1,8 @@
 // Stands in for Mopups' MopupService. There is no screen here: the popup pages are kept on an
 // in-memory stack (PopupStack, the top one last) that a headless host reads; a push makes the page
-// appear (OnAppearing) and a pop makes it disappear (OnDisappearing), as on the screen.
+// appear (OnAppearing) and a pop makes it disappear (OnDisappearing), as on the screen, once its
+// out-animation's time has passed when the pop is animated.
+using Mopups.Animations;
 using Mopups.Interfaces;
 using Mopups.Pages;
 
@@ -55,17 +57,26 @@ public class MopupService : IPopupNavigation
         return RemovePageAsync(page, animate);
     }
 
-    public Task RemovePageAsync(PopupPage page, bool animate = true)
+    /// <summary>As on the phone, an animated removal leaves the page on the stack while it animates out
+    /// (DurationOut); a removal without animation meanwhile takes it at once.</summary>
+    public async Task RemovePageAsync(PopupPage page, bool animate = true)
     {
         lock (stack)
         {
-            if (!stack.Remove(page))
+            if (!stack.Contains(page))
                 throw new InvalidOperationException("The page is not in the popup stack.");
+        }
+
+        if (animate)
+            await Task.Delay((int)(page.Animation ?? new ScaleAnimation()).DurationOut);
+        lock (stack)
+        {
+            if (!stack.Remove(page))
+                return;
         }
 
         PopupStackChanged?.Invoke(page, EventArgs.Empty);
         page.SendDisappearing();
         page.Parent = null;
-        return Task.CompletedTask;
     }
 }

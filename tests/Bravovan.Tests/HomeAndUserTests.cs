@@ -57,6 +57,7 @@ public sealed class HomeAndUserTests(AppFixture app)
         await TapAsync(option);
         for (var i = 0; i < 20 && MopupService.Instance.PopupStack.LastOrDefault()?.GetType().Name == "BottomSheetHostPage"; i++)
             await app.Host.SettleAsync();
+        await app.Host.SettleAsync(); // the option, handled once the sheet has animated out
     }
 
     /// <summary>Starts a command on the UI thread that waits on a dialog, answers the dialog by tapping, then waits for the command.</summary>

@@ -11,7 +11,8 @@ using Xunit;
 namespace Bravovan.Tests;
 
 /// <summary>The phone's file and photo pickers (a profile picture, a dependent's document and a reimbursement's
-/// receipt and photo, picked from the files under Files/ as the device prompt picks them).</summary>
+/// receipt and photo, picked from the files under Files/ as the device prompt picks them), and the phone's
+/// secure storage answering later, as the order of J13's update depends on.</summary>
 [Collection("app")]
 public sealed class PickerTests(AppFixture app)
 {
@@ -153,5 +154,25 @@ public sealed class PickerTests(AppFixture app)
 
         Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(FileSystem.CacheDirectory, "receipt.pdf")));
         Assert.Contains($"open file {Path.Combine(FileSystem.CacheDirectory, "receipt.pdf")}", Essentials.Opened);
+    }
+
+    [Fact]
+    public async Task J13_the_home_banners_update_shows_its_success_message()
+    {
+        var members = ApiHost.Data["Members"]!.DeepClone();
+        try
+        {
+            await app.SignInAsync("100100");
+            await app.Device.TapAsync(Text("RaceAndEthnicity_UpdateNotification_Button"));
+            await app.Device.TypeAsync(Text("Menu_EditInformationPopUp_RacePlaceholder"), "White");
+            await app.Device.TypeAsync(Text("Menu_EditInformationPopUp_EthnicityPlaceholder"), "Hispanic or Latino");
+            await app.Device.TapAsync(Text("Menu_EditInformationPopUp_UpdateButton"));
+
+            Assert.Contains(Text("EditInformation_Toaster_Success"), await app.Device.RenderAsync());
+        }
+        finally
+        {
+            lock (ApiHost.Sync) ApiHost.Data["Members"] = members;
+        }
     }
 }
