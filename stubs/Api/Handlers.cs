@@ -40,6 +40,7 @@ public static partial class ApiHost
         o["MemberGuestId"] = C(user["UserId"]);
         o["FirstName"] = S(t["FirstName"]);
         o["LastName"] = S(t["LastName"]);
+        o["FullName"] = $"{S(t["FirstName"])} {S(t["LastName"])}";
         o["Lob"] = Lob(t);
         o["Cellphone"] = S(t["Cellphone"]);
         foreach (var k in new[] { "CreatedDate", "AcceptedTermsAndConditions" }) o[k] = S(x["EffectiveDate"]);

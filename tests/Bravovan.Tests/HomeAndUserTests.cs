@@ -312,6 +312,45 @@ public sealed class HomeAndUserTests(AppFixture app)
     }
 
     [Fact]
+    public async Task The_edit_sheet_closed_with_back_opens_again()
+    {
+        await app.SignInAsync("100100");
+        await app.GoToAsync(RouteConstants.UserInformation);
+
+        foreach (var _ in new[] { 1, 2 })
+        {
+            await TapAsync("edit_pencil.png");
+            Assert.IsType<Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.EditInformation.EditInformationPopup>(Popups.Top());
+            await app.Device.BackAsync();
+            Assert.Null(Popups.Top());
+        }
+    }
+
+    [Fact]
+    public async Task Switched_to_spanish_the_alert_tags_home_notifications_and_connection_names_follow()
+    {
+        FreshInbox("100100");
+        await app.SignInAsync("100100"); // Home's notifications, read in English
+        await app.GoToAsync(RouteConstants.MyPreferences);
+        await TapAsync("Spanish");
+        try
+        {
+            await app.GoToAsync("//HomePage");
+            Assert.Contains("Tiene un mensaje nuevo", await app.Device.RenderAsync());
+            await app.GoToAsync("//HealthPage");
+            await TapAsync("Alertas");
+            Assert.Contains("Prioridad media", await app.Device.RenderAsync());
+            await app.GoToAsync("MemberGuestPopUp");
+            Assert.Contains("José Ortiz", await app.Device.RenderAsync());
+        }
+        finally
+        {
+            await app.GoToAsync(RouteConstants.MyPreferences);
+            await TapAsync("Inglés");
+        }
+    }
+
+    [Fact]
     public async Task Acquire_a_plan_opens_the_plans_site_in_the_members_language()
     {
         await app.SignInAsync("100100");
@@ -347,12 +386,13 @@ public sealed class HomeAndUserTests(AppFixture app)
 
         await app.GoToAsync(RouteConstants.Security);
         Assert.True(app.ViewModel<SecurityViewModel>().IsBiometricEnabled);
-        foreach (var accept in new[] { true, false }) // the reader's prompt accepted, then refused
+        foreach (var accept in new[] { false, true }) // the switch turned on and the reader's prompt refused, then accepted
         {
             Plugin.Maui.Biometric.BiometricAuthenticationService.Prompt = _ => Task.FromResult(accept);
             var toggle = (await app.Device.RenderAsync()).Split(Environment.NewLine).Last(l => l.Contains("] switch:")).Trim();
             await app.Device.TapAsync(toggle[1..toggle.IndexOf(']')]);
             Assert.Equal(accept, await app.Host.Services.GetRequiredService<IStorageManager>().GetBiometricPreferenceAsync());
+            Assert.Contains($"switch: {accept} Access with biometrics", await app.Device.RenderAsync()); // the Android label, and what was stored
         }
     }
 

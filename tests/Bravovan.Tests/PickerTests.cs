@@ -122,11 +122,19 @@ public sealed class PickerTests(AppFixture app)
             foreach (var (field, value) in new[] { ("Fullname", "Farmacia Central"), ("Speciality", "Farmacia"), ("OfficeNumber", "7875550199"), ("PhysicalAddress", "1 Calle Sol, Ponce") })
                 await app.Device.TypeAsync(Text($"Reimbursement_Detail_Provider_{field}_PlaceHolder"), value);
             await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
-            await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
+            Assert.Contains("Address on file", await app.Device.RenderAsync());
+            await app.Device.TapAsync("Another address"); // the member step's second tab, whose form checks each field
+            await app.Device.TypeAsync(await After("City"), "Ponce1");
+            Assert.Contains("Enter a valid city, using letters only.", await app.Device.RenderAsync());
+            foreach (var (field, value) in new[] { ("Postal address", "1 Calle Luna"), ("City", "Ponce"), ("State", "PR"), ("ZipCode", "00716") })
+                await app.Device.TypeAsync(await After(field), value);
+            await app.Device.TapAsync(await After("Email", 1)); // the attestation's checkbox
             await app.Device.TapAsync(Text("Reimbursement_Request_Member_Attestation_Acept"));
+            await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
 
             lock (ApiHost.Sync)
             {
+                Assert.Equal("Ponce", (string?)Member("100100")["_Reimbursements"]!.AsArray().Last()!["City"]);
                 var files = Member("100100")["_Reimbursements"]!.AsArray().Last()!["Files"]!.AsArray();
                 Assert.Equal(["receipt.pdf", "photo.png"], files.Select(f => (string?)f!["FileName"]));
                 Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(TestFile("receipt.pdf"))), Blob("reimbursements", files[0]!["BlobName"]));

@@ -4,6 +4,7 @@ using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.NewPolicy;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Auth;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Common;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.Views.NewPolicy.InactivePolicy;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Storage;
@@ -166,6 +167,19 @@ public sealed class SessionTests(AppFixture app)
             Assert.StartsWith("//HomePage", app.Route);
             Assert.Equal("600600", (await Storage.GetCurrentUserInformationAsync()).MemberId);
         });
+    }
+
+    [Fact]
+    public async Task Ineligible_member_starts_again_on_the_inactive_policy_page_and_signs_out_from_it()
+    {
+        await app.SignInAsync("500500");
+
+        await app.StartAsync();
+
+        Assert.Contains(RouteConstants.InactivePolicy, app.Route);
+        app.Page<InactivePolicyPage>();
+        await app.Device.TapAsync("Sign out");
+        app.Page<AuthPage>();
     }
 
     [Theory]

@@ -116,6 +116,7 @@ public partial class SecurityViewModel : ViewModelBase
         {
             await LogManager.Log(LogAction.BiometricSwitch, new { Enabled = false });
             await _storageManager.SetBiometricPreferenceAsync(false);
+            IsBiometricToggled = false;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Globalization;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using static Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants.AppEnums;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.ValueConverters;
@@ -17,7 +18,7 @@ public class IconTextConverter : IValueConverter
 
         if (IsText)
         {
-            return $"{priority} priority";
+            return AppResources.ResourceManager.GetString($"Alerts_Priority_{priority}", AppResources.Culture);
         }
 
         return priority switch

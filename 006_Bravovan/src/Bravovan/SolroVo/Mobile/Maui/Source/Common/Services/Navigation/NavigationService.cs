@@ -39,6 +39,11 @@ public class NavigationService : INavigationService
         {
             await MainApplicationHelper.GetMainApplicationsRoleGuest();
         }
+        // An ineligible member is led where the sign-in leads her: the inactive-policy page over sign-in.
+        else if (await _storageManager.IsMemberLoggedAsync() && !user.IsElegible)
+        {
+            await NavigateToAsync(RouteConstants.RootRoute + RouteConstants.AuthPage + "/" + RouteConstants.InactivePolicy);
+        }
         else if (await _storageManager.IsMemberLoggedAsync() && user.AcceptedTermsAndConditions &&
                  !user.PendingUpdateTermsAndConditions && await MainApplicationHelper.GetMainApplications())
         {

@@ -79,6 +79,8 @@ public partial class BottomSheetPopupPage : CustomElements.PopUp
         if (WeakReferenceMessenger.Default.IsRegistered<BottomSheetPopupReturnMessage>(this))
             WeakReferenceMessenger.Default.Unregister<BottomSheetPopupReturnMessage>(this);
 
+        // Closed without Close (the phone's back key): no result, as a background tap gives.
+        TaskCompletionSource.TrySetResult(null);
 
         base.OnDisappearing();
     }

@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Notifications.Requests;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Notifications.Responses;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.RequestProvider;
@@ -11,7 +12,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Notifications.Impl
 /// <summary>
 /// Home and inbox notifications from the member API (WebApiNotificationsUri).
 /// </summary>
-public class NotificationsService(IRequestProvider requestProvider) : INotificationsService
+public class NotificationsService(IRequestProvider requestProvider, ITextResourceManager textResourceManager) : INotificationsService
 {
     private readonly string _notificationsUri = $"{ConfigurationManager.Settings.WebApiBaseUrl}/{ConfigurationManager.Settings.WebApiNotificationsUri}";
 
@@ -23,7 +24,7 @@ public class NotificationsService(IRequestProvider requestProvider) : INotificat
             RequestBody = new StringContent(JsonConvert.SerializeObject(notificationsRequest), HttpConstants.DefaultEncoding, HttpConstants.MediaTypeApplicationJson),
             IsAuthenticationRequired = true,
             UseCache = notificationsRequest.UseCache,
-            CacheKey = $"{CacheConstants.NotificationsKey}-{notificationsRequest.MemberId}-{notificationsRequest.NotificationsType}-{notificationsRequest.PageNumber}",
+            CacheKey = $"{CacheConstants.NotificationsKey}-{notificationsRequest.MemberId}-{notificationsRequest.NotificationsType}-{notificationsRequest.PageNumber}-{textResourceManager.GetCulture().TwoLetterISOLanguageName}",
             CacheExpiration = TimeSpan.FromMinutes(5)
         });
 
