@@ -29,15 +29,13 @@ public sealed class ServicesAndContactTests(AppFixture app)
     private async Task<T> OpenAsync<T>(string member, string route, Dictionary<string, object>? parameters = null)
     {
         await app.SignInAsync(member);
-        await app.Host.Shell.GoToAsync(route, parameters ?? []);
-        await app.Host.SettleAsync();
+        await app.Ui(() => app.Host.Shell.GoToAsync(route, parameters ?? [])); // on the UI thread, as a tap navigates
         return app.ViewModel<T>();
     }
 
     private async Task<T> AfterAsync<T>(Func<Task> action)
     {
-        await action();
-        await app.Host.SettleAsync();
+        await app.Ui(action);
         return app.ViewModel<T>();
     }
 
