@@ -50,14 +50,14 @@ public sealed class HealthTests(AppFixture app)
     {
         await OpenHealthAsync(member);
         if (dependent != null)
-            await Health.MemberSelectedCommand.ExecuteAsync(Health.DependentsList.First(d => d.MemberId == dependent));
+            await app.Ui(() => Health.MemberSelectedCommand.ExecuteAsync(Health.DependentsList.First(d => d.MemberId == dependent)));
         await TapAsync("My health");
     }
 
     private async Task OpenOptionAsync(long id)
     {
         var myHealth = View<MyHealthViewModel>("MyHealthView");
-        await myHealth.HealthOptionsItemCommand.ExecuteAsync(myHealth.MyHealthOptionItems.First(o => o.Id == id));
+        await app.Ui(() => myHealth.HealthOptionsItemCommand.ExecuteAsync(myHealth.MyHealthOptionItems.First(o => o.Id == id)));
         await app.Host.SettleAsync();
     }
 
@@ -219,7 +219,7 @@ public sealed class HealthTests(AppFixture app)
         await OpenOptionAsync(23);
 
         var categories = app.ViewModel<LaboratoryResultsViewModel>();
-        await categories.NavigateToLabResultsDetailCommand.ExecuteAsync(categories.LabResultCategoriesGroup.First(c => c.AltCodePanel == "80061"));
+        await app.Ui(() => categories.NavigateToLabResultsDetailCommand.ExecuteAsync(categories.LabResultCategoriesGroup.First(c => c.AltCodePanel == "80061")));
         await app.Host.SettleAsync();
 
         var detail = app.ViewModel<LaboratoryResultsDetailViewModel>().LabResultDetailCv.Single(); // the older test is outside the months of history
@@ -247,7 +247,7 @@ public sealed class HealthTests(AppFixture app)
 
             lock (ApiHost.Sync) careSummary["IsEnabled"] = false; // the API now refuses the feature
             var myHealth = View<MyHealthViewModel>("MyHealthView");
-            var running = myHealth.HealthOptionsItemCommand.ExecuteAsync(myHealth.MyHealthOptionItems.First(o => o.Id == 15));
+            var running = app.Host.UiAsync(() => myHealth.HealthOptionsItemCommand.ExecuteAsync(myHealth.MyHealthOptionItems.First(o => o.Id == 15)));
             for (var i = 0; i < 10 && !(await app.Device.RenderAsync()).Contains("The document isn't available right now. Please try again later."); i++)
                 await app.Host.SettleAsync();
             Assert.Contains("The document isn't available right now. Please try again later.", await app.Device.RenderAsync());

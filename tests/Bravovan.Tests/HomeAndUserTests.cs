@@ -251,7 +251,7 @@ public sealed class HomeAndUserTests(AppFixture app)
         if (memberId is null)
         {
             await app.GoToAsync("//AuthPage");
-            await app.ViewModel<AuthPageViewModel>().EnterAsGuestCommand.ExecuteAsync(null);
+            await app.Ui(() => app.ViewModel<AuthPageViewModel>().EnterAsGuestCommand.ExecuteAsync(null));
             await app.Host.SettleAsync();
         }
         else
@@ -369,11 +369,11 @@ public sealed class HomeAndUserTests(AppFixture app)
         var text = app.Host.Services.GetRequiredService<ITextResourceManager>();
 
         preferences.IsSpanishOptionToggled = true;
-        await preferences.SwitchLanguagePreferenceCommand.ExecuteAsync(null);
+        await app.Ui(() => preferences.SwitchLanguagePreferenceCommand.ExecuteAsync(null));
         Assert.Equal("es", text.GetCulture().TwoLetterISOLanguageName);
 
         preferences.IsEnglishOptionToggled = true;
-        await preferences.SwitchLanguagePreferenceCommand.ExecuteAsync(null);
+        await app.Ui(() => preferences.SwitchLanguagePreferenceCommand.ExecuteAsync(null));
         Assert.Equal("en", text.GetCulture().TwoLetterISOLanguageName);
 
         preferences.IsDarkModeToggled = true;

@@ -39,7 +39,7 @@ public sealed class PaymentsTests(AppFixture app)
     /// <summary>Runs what opens a dialog, checks the dialog shows <paramref name="text"/>, then taps <paramref name="answer"/> (or closes it).</summary>
     private async Task AnswerAsync(Func<Task> action, string text, string? answer = null)
     {
-        var running = action();
+        var running = app.Host.UiAsync(action);
         await app.Host.SettleAsync();
         Assert.Contains(text, app.Device.Render());
         if (answer != null) await app.Device.TapAsync(answer);
@@ -84,7 +84,7 @@ public sealed class PaymentsTests(AppFixture app)
     public async Task Paying_the_balance_posts_the_form_to_the_payment_site_and_reports_its_decline()
     {
         var summary = await OpenAsync<PaymentsSummaryViewModel>("100100", RouteConstants.PaymentsSummaryPage);
-        await summary.PayCommand.ExecuteAsync(null);
+        await app.Ui(() => summary.PayCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
 
         var site = await PaymentSiteAsync();
@@ -138,7 +138,7 @@ public sealed class PaymentsTests(AppFixture app)
     public async Task Other_policy_found_by_number_and_date_of_birth_goes_on_to_amount_and_contact_then_to_the_payment_site()
     {
         var stepOne = await StepOneAsync("600600", "5678");
-        await stepOne.CompleteStepOneCommand.ExecuteAsync(null);
+        await app.Ui(() => stepOne.CompleteStepOneCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
 
         var stepTwo = app.ViewModel<OtherPolicyPaymentsStepTwoViewModel>();
@@ -157,7 +157,7 @@ public sealed class PaymentsTests(AppFixture app)
     public async Task Other_policy_step_one_requires_its_fields_and_shows_the_server_refusal()
     {
         var stepOne = await OpenAsync<OtherPolicyPaymentsStepOneViewModel>("100100", RouteConstants.OtherPolicyPaymentsStepOne);
-        await stepOne.CompleteStepOneCommand.ExecuteAsync(null);
+        await app.Ui(() => stepOne.CompleteStepOneCommand.ExecuteAsync(null));
         Assert.True(stepOne.IsVisibleMemberIdValidation && stepOne.IsVisibleLastSsnValidation && stepOne.IsVisibleDateOfBirthValidation);
         Assert.Equal(Text("OtherPolicePaymentStepOneRequieredContractNumber"), stepOne.IsInvalidMemberIdText);
 
@@ -184,7 +184,7 @@ public sealed class PaymentsTests(AppFixture app)
         try
         {
             var stepOne = await OpenAsync<OtherPolicyPaymentsStepOneViewModel>("100100", RouteConstants.OtherPolicyPaymentsStepOne);
-            await stepOne.SavedPoliciesButtonClickedCommand.ExecuteAsync(null);
+            await app.Ui(() => stepOne.SavedPoliciesButtonClickedCommand.ExecuteAsync(null));
             var policy = Assert.Single(stepOne.PresavedPolicies);
             Assert.Equal("PreSavedPoliciesSuccess", stepOne.PreSavedPoliciesCurrentState);
 
@@ -196,9 +196,9 @@ public sealed class PaymentsTests(AppFixture app)
             Assert.True(stepOne.IsEmptyPresaved);
 
             lock (ApiHost.Sync) Member("100100")["_OtherPolicies"] = saved.DeepClone();
-            await stepOne.SavedPoliciesButtonClickedCommand.ExecuteAsync(null);
+            await app.Ui(() => stepOne.SavedPoliciesButtonClickedCommand.ExecuteAsync(null));
             stepOne.SetPresavedOption(stepOne.PresavedPolicies[0]);
-            await stepOne.ViewBalanceCommand.ExecuteAsync(null);
+            await app.Ui(() => stepOne.ViewBalanceCommand.ExecuteAsync(null));
             await app.Host.SettleAsync();
             Assert.Equal(180m, app.ViewModel<OtherPolicyPaymentsStepTwoViewModel>().AmountToPay);
         }
@@ -217,12 +217,12 @@ public sealed class PaymentsTests(AppFixture app)
     public async Task Other_policy_step_two_checks_amount_email_and_phone(decimal amount, string email, string phone, string error)
     {
         var stepOne = await StepOneAsync("600600", "5678");
-        await stepOne.CompleteStepOneCommand.ExecuteAsync(null);
+        await app.Ui(() => stepOne.CompleteStepOneCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
         var stepTwo = app.ViewModel<OtherPolicyPaymentsStepTwoViewModel>();
         (stepTwo.AmountToPay, stepTwo.Email, stepTwo.Phone) = (amount, email, phone);
 
-        await stepTwo.PayCommand.ExecuteAsync(null);
+        await app.Ui(() => stepTwo.PayCommand.ExecuteAsync(null));
 
         var shown = new[] { (stepTwo.IsInvalidAmountToPayVisible, stepTwo.InvalidAmountToPayError), (stepTwo.IsInvalidEmailErrorVisible, stepTwo.InvalidEmailError), (stepTwo.IsInvalidPhoneErrorVisible, stepTwo.InvalidPhoneError) }
             .Where(e => e.Item1).Select(e => e.Item2);

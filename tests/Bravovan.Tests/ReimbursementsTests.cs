@@ -36,7 +36,7 @@ public sealed class ReimbursementsTests(AppFixture app)
     private async Task<Dependent> SelectAsync(ReimbursementsViewModel list, string memberId)
     {
         var member = list.MembersList.Single(m => m.MemberId == memberId);
-        await list.SelectedDependentCommand.ExecuteAsync(member);
+        await app.Ui(() => list.SelectedDependentCommand.ExecuteAsync(member));
         await app.Host.SettleAsync();
         return member;
     }
@@ -69,7 +69,7 @@ public sealed class ReimbursementsTests(AppFixture app)
             Assert.Equal(10, list.ReimbursementsFull.Count);
             Assert.Equal(13, list.TotalItems); // with Mateo's own request 2
 
-            await list.LoadMoreItemsCommand.ExecuteAsync(null);
+            await app.Ui(() => list.LoadMoreItemsCommand.ExecuteAsync(null));
             Assert.Equal([2, .. Enumerable.Range(900, 12)], list.ReimbursementsFull.Select(r => r.Id).Order());
 
             await SelectAsync(list, "100102");
@@ -104,7 +104,7 @@ public sealed class ReimbursementsTests(AppFixture app)
     public async Task Filter_checks_its_dates_and_narrows_the_list_by_dates_and_type()
     {
         var list = await OpenListAsync();
-        await list.FilterBtnTappedCommand.ExecuteAsync(null);
+        await app.Ui(() => list.FilterBtnTappedCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
         var filter = app.ViewModel<ReimbursementsFilterViewModel>();
         Assert.Equal(["Medical service", "Dental", "Medical equipment", "Pharmacy", "Others"], filter.Categories.Select(c => c.NameCategory));
@@ -123,7 +123,7 @@ public sealed class ReimbursementsTests(AppFixture app)
         await PickDateAsync(1, DateTime.Today);
         await app.Device.TapAsync("Pharmacy");
         Assert.True(filter.IsFilterButtonEnabled);
-        await filter.SearchCommand.ExecuteAsync(null);
+        await app.Ui(() => filter.SearchCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
 
         Assert.IsType<ReimbursementsViewModel>(app.Host.CurrentPage.BindingContext);
@@ -144,11 +144,11 @@ public sealed class ReimbursementsTests(AppFixture app)
     public async Task Help_opens_from_the_list_and_closes_back_to_it()
     {
         var list = await OpenListAsync();
-        await list.GoToReimbursementHelpCommand.ExecuteAsync(null);
+        await app.Ui(() => list.GoToReimbursementHelpCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
         var help = app.ViewModel<ReimbursementsHelpViewModel>();
 
-        help.CloseCommand.Execute(null);
+        await app.Ui(() => { help.CloseCommand.Execute(null); return Task.CompletedTask; });
         await app.Host.SettleAsync();
         Assert.Same(list, app.Host.CurrentPage.BindingContext);
     }
@@ -158,7 +158,7 @@ public sealed class ReimbursementsTests(AppFixture app)
     {
         var list = await OpenListAsync();
         await SelectAsync(list, "100101");
-        await list.GoToDetailReimbursementCommand.ExecuteAsync(list.ReimbursementsFull.Single(r => r.Id == 2));
+        await app.Ui(() => list.GoToDetailReimbursementCommand.ExecuteAsync(list.ReimbursementsFull.Single(r => r.Id == 2)));
         await app.Host.SettleAsync();
         var detail = app.ViewModel<ReimbursementDetailViewModel>();
 

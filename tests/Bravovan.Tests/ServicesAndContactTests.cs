@@ -89,7 +89,7 @@ public sealed class ServicesAndContactTests(AppFixture app)
         var filter = await AfterAsync<ServiceFilterViewModel>(() => services.NavigateToRouteCommand.ExecuteAsync("FilterService"));
 
         filter.ToggleCategoryCommand.Execute(filter.Categories.Single(c => c.Id == 3));
-        await filter.FilterCommand.ExecuteAsync(null);
+        await app.Ui(() => filter.FilterCommand.ExecuteAsync(null));
         Assert.NotEmpty(filter.Claims);
         Assert.All(filter.Claims, c => Assert.Equal("Professional", c.CategoryService));
         var provider = filter.Claims[0].ProviderName;
@@ -101,11 +101,11 @@ public sealed class ServicesAndContactTests(AppFixture app)
         }
 
         await PickDateAsync(0, filter.ToDate.AddDays(1));
-        await filter.FilterCommand.ExecuteAsync(null);
+        await app.Ui(() => filter.FilterCommand.ExecuteAsync(null));
         Assert.NotEmpty(filter.InvalidDateMessage);
 
         await PickDateAsync(0, filter.MinimumDate.AddDays(-1));
-        await filter.FilterCommand.ExecuteAsync(null);
+        await app.Ui(() => filter.FilterCommand.ExecuteAsync(null));
         Assert.NotEmpty(filter.InvalidDateMessage);
     }
 
@@ -145,7 +145,7 @@ public sealed class ServicesAndContactTests(AppFixture app)
         Assert.Contains($"medical-services?memberId={member}", medical.MedicalServiceSource);
         await app.Device.BackAsync();
 
-        var running = hub.PharmacyCalculatorCommand.ExecuteAsync(null);
+        var running = app.Host.UiAsync(() => hub.PharmacyCalculatorCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
         await app.Device.TapAsync(Text("PharmacyCalculator_PopUp_Continue"));
         await running;
@@ -171,7 +171,7 @@ public sealed class ServicesAndContactTests(AppFixture app)
         Assert.True(detail.ShowHolidaySchedule);
         Assert.Equal("Service center, Carolina", detail.GetOfficeMapPin()!.Label);
 
-        await detail.CallOfficeCommand.ExecuteAsync(detail.Office.PhoneNumber);
+        await app.Ui(() => detail.CallOfficeCommand.ExecuteAsync(detail.Office.PhoneNumber));
         Assert.Contains(Essentials.Opened, o => o.Contains("(787) 555-0150"));
     }
 
@@ -187,7 +187,7 @@ public sealed class ServicesAndContactTests(AppFixture app)
         var line = Assert.Single(Assert.Single(lines.ListCallLines));
         Assert.Equal(number, line.Phone.FirstNumber);
         Assert.DoesNotContain($"{number} {number}", await app.Device.RenderAsync()); // the button reads its text, then the number
-        await lines.PhoneTappedCommand.ExecuteAsync(new object[] { number, line.Phone.Name, "" });
+        await app.Ui(() => lines.PhoneTappedCommand.ExecuteAsync(new object[] { number, line.Phone.Name, "" }));
         Assert.Contains(Essentials.Opened, o => o.Contains(number));
     }
 
@@ -205,7 +205,7 @@ public sealed class ServicesAndContactTests(AppFixture app)
         Assert.Contains($"{"My payment of May is missing.".Length}/{MessageMaxLength}", await app.Device.RenderAsync()); // the message's counter
         Assert.True(form.ValidateForm());
 
-        await form.SubmitCommand.ExecuteAsync(null);
+        await app.Ui(() => form.SubmitCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
         var sent = ApiHost.Data["_ContactForms"]!.AsArray().Last()!;
         Assert.Equal(4, (int)sent["ContactReasonId"]!);
@@ -251,7 +251,7 @@ public sealed class ServicesAndContactTests(AppFixture app)
 
         await app.GoToAsync("//" + RouteConstants.Lisa);
         var redirect = app.ViewModel<AssistantViewModel>().Items.Single(i => i.ActionType == AssistantActionType.Redirect);
-        await app.ViewModel<AssistantViewModel>().ExecutionActionCommand.ExecuteAsync(redirect);
+        await app.Ui(() => app.ViewModel<AssistantViewModel>().ExecutionActionCommand.ExecuteAsync(redirect));
         await app.Host.SettleAsync();
         Assert.Contains(RouteConstants.Reimbursements, app.Route);
     }
@@ -263,7 +263,7 @@ public sealed class ServicesAndContactTests(AppFixture app)
         var started = app.Host.Activity.StartedActivities;
         started.Clear();
 
-        var running = assistant.ExecutionActionCommand.ExecuteAsync(assistant.Items.First(i => i.ActionType == AssistantActionType.Chat));
+        var running = app.Host.UiAsync(() => assistant.ExecutionActionCommand.ExecuteAsync(assistant.Items.First(i => i.ActionType == AssistantActionType.Chat)));
         await app.Host.SettleAsync();
         Assert.IsType<LanguagePopUp>(Popups.Top());
         await app.Device.TapAsync(Text("Pager_LanguagePopUp_Spanish"));

@@ -65,7 +65,7 @@ public sealed class SessionTests(AppFixture app)
         PublicClientApplication.InteractivePrompt = flow => Task.FromResult(flow == "sign up" ? "200200" : "");
         await app.GoToAsync("//AuthPage");
 
-        await app.ViewModel<AuthPageViewModel>().SignUpUserCommand.ExecuteAsync(null);
+        await app.Ui(() => app.ViewModel<AuthPageViewModel>().SignUpUserCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
 
         Assert.StartsWith("//HomePage", app.Route);
@@ -100,7 +100,7 @@ public sealed class SessionTests(AppFixture app)
     {
         await app.GoToAsync("//AuthPage");
 
-        await app.ViewModel<AuthPageViewModel>().EnterAsGuestCommand.ExecuteAsync(null);
+        await app.Ui(() => app.ViewModel<AuthPageViewModel>().EnterAsGuestCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
 
         Assert.StartsWith("//HomePage", app.Route);
@@ -114,7 +114,7 @@ public sealed class SessionTests(AppFixture app)
         PublicClientApplication.InteractivePrompt = _ => Task.FromResult("");
         await app.GoToAsync("//AuthPage");
 
-        await app.ViewModel<AuthPageViewModel>().SignInUserCommand.ExecuteAsync(null);
+        await app.Ui(() => app.ViewModel<AuthPageViewModel>().SignInUserCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
 
         Assert.Empty(await app.Host.Services.GetRequiredService<IAuthenticationManager>().GetAccounts());
@@ -157,11 +157,11 @@ public sealed class SessionTests(AppFixture app)
             var inactive = app.ViewModel<InactivePolicyViewModel>();
             Assert.True(inactive.IsLobCommercial);
 
-            await inactive.ChangePolicyCommand.ExecuteAsync(null);
+            await app.Ui(() => inactive.ChangePolicyCommand.ExecuteAsync(null));
             await app.Host.SettleAsync();
             var change = app.ViewModel<ChangeInactivePolicyViewModel>();
             Fill(change, "600600", "5678", 9, "30", "1958");
-            await change.ContinueCommand.ExecuteAsync(null);
+            await app.Ui(() => change.ContinueCommand.ExecuteAsync(null));
             await app.Host.SettleAsync();
 
             Assert.StartsWith("//HomePage", app.Route);
@@ -190,13 +190,13 @@ public sealed class SessionTests(AppFixture app)
     public async Task Change_policy_field_checks_show_their_message(string memberId, string ssn, string day, string phone, string shown)
     {
         await app.SignInAsync("500500");
-        await app.ViewModel<InactivePolicyViewModel>().ChangePolicyCommand.ExecuteAsync(null);
+        await app.Ui(() => app.ViewModel<InactivePolicyViewModel>().ChangePolicyCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
         var change = app.ViewModel<ChangeInactivePolicyViewModel>();
         Fill(change, memberId, ssn, 9, day, "1958");
         change.PhoneValue = phone;
 
-        await change.ContinueCommand.ExecuteAsync(null);
+        await app.Ui(() => change.ContinueCommand.ExecuteAsync(null));
 
         Assert.True((bool)typeof(ChangeInactivePolicyViewModel).GetProperty(shown)!.GetValue(change)!);
         Assert.Contains("ChangeInactivePolicy", app.Route);
@@ -206,12 +206,12 @@ public sealed class SessionTests(AppFixture app)
     public async Task Change_policy_with_a_wrong_ssn_shows_the_api_answer()
     {
         await app.SignInAsync("500500");
-        await app.ViewModel<InactivePolicyViewModel>().ChangePolicyCommand.ExecuteAsync(null);
+        await app.Ui(() => app.ViewModel<InactivePolicyViewModel>().ChangePolicyCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
         var change = app.ViewModel<ChangeInactivePolicyViewModel>();
         Fill(change, "600600", "1111", 9, "30", "1958");
 
-        await change.ContinueCommand.ExecuteAsync(null);
+        await app.Ui(() => change.ContinueCommand.ExecuteAsync(null));
 
         Assert.True(change.IsVisibleErrorFrame);
         Assert.Equal(Text("ChangePolicy_Error_Response_MemberSSNMismatch"), change.ErrorResponseText);
@@ -255,7 +255,7 @@ public sealed class SessionTests(AppFixture app)
         await app.StartAsync();
         await app.SignInAsync("500500");
 
-        await app.ViewModel<InactivePolicyViewModel>().SignOutCommand.ExecuteAsync(null);
+        await app.Ui(() => app.ViewModel<InactivePolicyViewModel>().SignOutCommand.ExecuteAsync(null));
         await app.Host.SettleAsync();
 
         Assert.Equal("//AuthPage", app.Route);
