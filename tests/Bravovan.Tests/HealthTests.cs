@@ -58,7 +58,6 @@ public sealed class HealthTests(AppFixture app)
     {
         var myHealth = View<MyHealthViewModel>("MyHealthView");
         await app.Ui(() => myHealth.HealthOptionsItemCommand.ExecuteAsync(myHealth.MyHealthOptionItems.First(o => o.Id == id)));
-        await app.Host.SettleAsync();
     }
 
     [Theory]
@@ -220,7 +219,6 @@ public sealed class HealthTests(AppFixture app)
 
         var categories = app.ViewModel<LaboratoryResultsViewModel>();
         await app.Ui(() => categories.NavigateToLabResultsDetailCommand.ExecuteAsync(categories.LabResultCategoriesGroup.First(c => c.AltCodePanel == "80061")));
-        await app.Host.SettleAsync();
 
         var detail = app.ViewModel<LaboratoryResultsDetailViewModel>().LabResultDetailCv.Single(); // the older test is outside the months of history
         Assert.Equal(["Cholesterol", "Ldl"], detail.LabResultStudiesTest.Select(s => s.ObxTestName));

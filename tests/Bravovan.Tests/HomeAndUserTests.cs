@@ -252,7 +252,6 @@ public sealed class HomeAndUserTests(AppFixture app)
         {
             await app.GoToAsync("//AuthPage");
             await app.Ui(() => app.ViewModel<AuthPageViewModel>().EnterAsGuestCommand.ExecuteAsync(null));
-            await app.Host.SettleAsync();
         }
         else
         {

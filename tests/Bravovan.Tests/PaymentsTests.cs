@@ -85,7 +85,6 @@ public sealed class PaymentsTests(AppFixture app)
     {
         var summary = await OpenAsync<PaymentsSummaryViewModel>("100100", RouteConstants.PaymentsSummaryPage);
         await app.Ui(() => summary.PayCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
 
         var site = await PaymentSiteAsync();
         Assert.EndsWith("/payments/Payment?culture=en", site.Url);
@@ -139,7 +138,6 @@ public sealed class PaymentsTests(AppFixture app)
     {
         var stepOne = await StepOneAsync("600600", "5678");
         await app.Ui(() => stepOne.CompleteStepOneCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
 
         var stepTwo = app.ViewModel<OtherPolicyPaymentsStepTwoViewModel>();
         Assert.Equal("Rosa Méndez", stepTwo.MemberData.FullName);
@@ -199,7 +197,6 @@ public sealed class PaymentsTests(AppFixture app)
             await app.Ui(() => stepOne.SavedPoliciesButtonClickedCommand.ExecuteAsync(null));
             stepOne.SetPresavedOption(stepOne.PresavedPolicies[0]);
             await app.Ui(() => stepOne.ViewBalanceCommand.ExecuteAsync(null));
-            await app.Host.SettleAsync();
             Assert.Equal(180m, app.ViewModel<OtherPolicyPaymentsStepTwoViewModel>().AmountToPay);
         }
         finally
@@ -218,7 +215,6 @@ public sealed class PaymentsTests(AppFixture app)
     {
         var stepOne = await StepOneAsync("600600", "5678");
         await app.Ui(() => stepOne.CompleteStepOneCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
         var stepTwo = app.ViewModel<OtherPolicyPaymentsStepTwoViewModel>();
         (stepTwo.AmountToPay, stepTwo.Email, stepTwo.Phone) = (amount, email, phone);
 

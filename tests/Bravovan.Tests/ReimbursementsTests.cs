@@ -37,7 +37,6 @@ public sealed class ReimbursementsTests(AppFixture app)
     {
         var member = list.MembersList.Single(m => m.MemberId == memberId);
         await app.Ui(() => list.SelectedDependentCommand.ExecuteAsync(member));
-        await app.Host.SettleAsync();
         return member;
     }
 
@@ -105,7 +104,6 @@ public sealed class ReimbursementsTests(AppFixture app)
     {
         var list = await OpenListAsync();
         await app.Ui(() => list.FilterBtnTappedCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
         var filter = app.ViewModel<ReimbursementsFilterViewModel>();
         Assert.Equal(["Medical service", "Dental", "Medical equipment", "Pharmacy", "Others"], filter.Categories.Select(c => c.NameCategory));
 
@@ -124,7 +122,6 @@ public sealed class ReimbursementsTests(AppFixture app)
         await app.Device.TapAsync("Pharmacy");
         Assert.True(filter.IsFilterButtonEnabled);
         await app.Ui(() => filter.SearchCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
 
         Assert.IsType<ReimbursementsViewModel>(app.Host.CurrentPage.BindingContext);
         Assert.Equal([3], list.ReimbursementsFull.Select(r => r.Id));
@@ -145,11 +142,9 @@ public sealed class ReimbursementsTests(AppFixture app)
     {
         var list = await OpenListAsync();
         await app.Ui(() => list.GoToReimbursementHelpCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
         var help = app.ViewModel<ReimbursementsHelpViewModel>();
 
         await app.Ui(() => { help.CloseCommand.Execute(null); return Task.CompletedTask; });
-        await app.Host.SettleAsync();
         Assert.Same(list, app.Host.CurrentPage.BindingContext);
     }
 
@@ -159,7 +154,6 @@ public sealed class ReimbursementsTests(AppFixture app)
         var list = await OpenListAsync();
         await SelectAsync(list, "100101");
         await app.Ui(() => list.GoToDetailReimbursementCommand.ExecuteAsync(list.ReimbursementsFull.Single(r => r.Id == 2)));
-        await app.Host.SettleAsync();
         var detail = app.ViewModel<ReimbursementDetailViewModel>();
 
         Assert.Equal("Óptica Plaza", detail.ProviderName);

@@ -206,7 +206,6 @@ public sealed class ServicesAndContactTests(AppFixture app)
         Assert.True(form.ValidateForm());
 
         await app.Ui(() => form.SubmitCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
         var sent = ApiHost.Data["_ContactForms"]!.AsArray().Last()!;
         Assert.Equal(4, (int)sent["ContactReasonId"]!);
         Assert.Equal("100100", sent["MemberId"]!.ToString());
@@ -252,7 +251,6 @@ public sealed class ServicesAndContactTests(AppFixture app)
         await app.GoToAsync("//" + RouteConstants.Lisa);
         var redirect = app.ViewModel<AssistantViewModel>().Items.Single(i => i.ActionType == AssistantActionType.Redirect);
         await app.Ui(() => app.ViewModel<AssistantViewModel>().ExecutionActionCommand.ExecuteAsync(redirect));
-        await app.Host.SettleAsync();
         Assert.Contains(RouteConstants.Reimbursements, app.Route);
     }
 

@@ -66,7 +66,6 @@ public sealed class SessionTests(AppFixture app)
         await app.GoToAsync("//AuthPage");
 
         await app.Ui(() => app.ViewModel<AuthPageViewModel>().SignUpUserCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
 
         Assert.StartsWith("//HomePage", app.Route);
         Assert.Equal("200200", (await Storage.GetCurrentUserInformationAsync()).MemberId);
@@ -101,7 +100,6 @@ public sealed class SessionTests(AppFixture app)
         await app.GoToAsync("//AuthPage");
 
         await app.Ui(() => app.ViewModel<AuthPageViewModel>().EnterAsGuestCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
 
         Assert.StartsWith("//HomePage", app.Route);
         Assert.Equal(new[] { "Home", "More" }, Tabs);
@@ -115,7 +113,6 @@ public sealed class SessionTests(AppFixture app)
         await app.GoToAsync("//AuthPage");
 
         await app.Ui(() => app.ViewModel<AuthPageViewModel>().SignInUserCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
 
         Assert.Empty(await app.Host.Services.GetRequiredService<IAuthenticationManager>().GetAccounts());
     }
@@ -158,11 +155,9 @@ public sealed class SessionTests(AppFixture app)
             Assert.True(inactive.IsLobCommercial);
 
             await app.Ui(() => inactive.ChangePolicyCommand.ExecuteAsync(null));
-            await app.Host.SettleAsync();
             var change = app.ViewModel<ChangeInactivePolicyViewModel>();
             Fill(change, "600600", "5678", 9, "30", "1958");
             await app.Ui(() => change.ContinueCommand.ExecuteAsync(null));
-            await app.Host.SettleAsync();
 
             Assert.StartsWith("//HomePage", app.Route);
             Assert.Equal("600600", (await Storage.GetCurrentUserInformationAsync()).MemberId);
@@ -191,7 +186,6 @@ public sealed class SessionTests(AppFixture app)
     {
         await app.SignInAsync("500500");
         await app.Ui(() => app.ViewModel<InactivePolicyViewModel>().ChangePolicyCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
         var change = app.ViewModel<ChangeInactivePolicyViewModel>();
         Fill(change, memberId, ssn, 9, day, "1958");
         change.PhoneValue = phone;
@@ -207,7 +201,6 @@ public sealed class SessionTests(AppFixture app)
     {
         await app.SignInAsync("500500");
         await app.Ui(() => app.ViewModel<InactivePolicyViewModel>().ChangePolicyCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
         var change = app.ViewModel<ChangeInactivePolicyViewModel>();
         Fill(change, "600600", "1111", 9, "30", "1958");
 
@@ -256,7 +249,6 @@ public sealed class SessionTests(AppFixture app)
         await app.SignInAsync("500500");
 
         await app.Ui(() => app.ViewModel<InactivePolicyViewModel>().SignOutCommand.ExecuteAsync(null));
-        await app.Host.SettleAsync();
 
         Assert.Equal("//AuthPage", app.Route);
         Assert.False(await Storage.IsMemberLoggedAsync());
