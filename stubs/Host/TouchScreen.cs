@@ -49,7 +49,7 @@ public sealed partial class TouchScreen(HostApp host)
         switch (element)
         {
             case Button button:
-                lines.Add($"{indent}[{Add(button, item, button.Text)}] button: {button.Text}");
+                lines.Add($"{indent}[{Add(button, item, button.Text)}] button: {button.Text}{(button.IsEnabled ? "" : " (disabled)")}");
                 return;
             case Entry entry:
                 lines.Add($"{indent}[{Add(entry, item, entry.Placeholder)}] entry ({entry.Placeholder}): {entry.Text}");

@@ -124,8 +124,14 @@ public sealed class PickerTests(AppFixture app)
             await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
             Assert.Contains("Address on file", await app.Device.RenderAsync());
             await app.Device.TapAsync("Another address"); // the member step's second tab, whose form checks each field
+            Assert.Contains($"button: {Text("Reimbursement_Request_ContinueButton")} (disabled)", await app.Device.RenderAsync());
             await app.Device.TypeAsync(await After("City"), "Ponce1");
             Assert.Contains("Enter a valid city, using letters only.", await app.Device.RenderAsync());
+            await app.Device.TapAsync("Address on file"); // the tab shown decides Continue, not the other tab's form
+            await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
+            Assert.Contains("(AttestationPopUp)", await app.Device.RenderAsync());
+            await app.Device.TapAsync(Text("Reimbursement_Request_Member_Attestation_Cancel"));
+            await app.Device.TapAsync("Another address");
             foreach (var (field, value) in new[] { ("Postal address", "1 Calle Luna"), ("City", "Ponce"), ("State", "PR"), ("ZipCode", "00716") })
                 await app.Device.TypeAsync(await After(field), value);
             await app.Device.TapAsync(await After("Email", 1)); // the attestation's checkbox

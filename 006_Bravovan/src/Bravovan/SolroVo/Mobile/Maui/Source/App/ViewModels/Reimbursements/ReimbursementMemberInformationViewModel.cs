@@ -406,8 +406,8 @@ public partial class ReimbursementMemberInformationViewModel : ViewModelBase
         IsOldAddressTabVisible = !string.IsNullOrEmpty(PostalAddressUser);
         IsNewAddressTabVisible = !IsOldAddressTabVisible;
 
-        // IsActive is set once from the flags at this moment. The tap commands later change only
-        // the visibility flags.
+        // IsActive is set once from the flags at this moment. The tap commands later change the
+        // visibility flags and check Continue against the tab that is shown.
         TabMenuItems =
         [
             new()
@@ -430,6 +430,7 @@ public partial class ReimbursementMemberInformationViewModel : ViewModelBase
     {
         IsOldAddressTabVisible = false;
         IsNewAddressTabVisible = true;
+        ValidButton();
     }
 
     [RelayCommand]
@@ -437,6 +438,7 @@ public partial class ReimbursementMemberInformationViewModel : ViewModelBase
     {
         IsNewAddressTabVisible = false;
         IsOldAddressTabVisible = true;
+        ValidButton();
     }
 
     /// <summary>
