@@ -1040,11 +1040,11 @@ namespace EngineIO.Client
 			static IntPtr id_valueOf_Ljava_lang_String_;
 	
 			// Metadata.xml XPath method reference: path="/api/package[@name='io.socket.engineio.client']/class[@name='Transport.ReadyState']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-			[Register ("valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;", "")]
+			[Register ("valueOf", "(Ljava/lang/String;)Lio/socket/engineio/client/Transport$ReadyState;", "")]
 			public static unsafe global::Java.Lang.Enum ValueOf (string name)
 			{
 				if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
-					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Ljava/lang/Enum;");
+					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lio/socket/engineio/client/Transport$ReadyState;");
 				IntPtr native_name = JNIEnv.NewString (name);
 				try {
 					JValue* __args = stackalloc JValue [1];
