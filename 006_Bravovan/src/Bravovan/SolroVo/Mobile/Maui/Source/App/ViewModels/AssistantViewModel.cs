@@ -219,6 +219,8 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels
                     await ExecuteServiceCallOnPageAsync(async () =>
                     {
                         IsBusy = true;
+                        try
+                        {
                         var listPhone = MauiProgram.GetService<IContactService>();
 
                         GetPhonesResponse phoneResponse = await listPhone.GetPhones();
@@ -236,7 +238,11 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels
                         {
                             { "CallLines", callLines },
                         });
-                        IsBusy = false;
+                        }
+                        finally
+                        {
+                            IsBusy = false;
+                        }
                     },
                     showDialog: false,
                     showLoading: false,
