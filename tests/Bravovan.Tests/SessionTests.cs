@@ -121,8 +121,12 @@ public sealed class SessionTests(AppFixture app)
     public async Task Pending_terms_are_accepted_then_home_and_privacy_policies_open()
     {
         var members = ApiHost.Data["Members"]!.DeepClone();
+        members.AsArray().First(m => (string?)m!["_ObjectId"] == "800800")!["_Terms"] = 1;
         await WithDataAsync("Members", members, async () =>
         {
+            await app.SignInAsync("800800"); // a member guest is led to the new terms too
+            Assert.Contains("TermsAndConditions", app.Route);
+
             await app.SignInAsync("400400");
             Assert.Contains("TermsAndConditions", app.Route);
             var terms = app.ViewModel<TermsAndConditionsViewModel>();
