@@ -197,6 +197,11 @@ public sealed class ServicesAndContactTests(AppFixture app)
         var hub = await OpenAsync<ContactUsViewModel>("100100", RouteConstants.ContactUs);
         var form = await AfterAsync<WriteUsViewModel>(() => hub.WriteUsCommand.ExecuteAsync(null));
         Assert.Equal("Ana", form.FirstNameValue);
+        // A message typed and erased asks for the message only; the reason's error waits for the reason.
+        await app.Device.TypeAsync(Text("WriteUs_Message_PlaceHolder"), "Hello");
+        await app.Device.TypeAsync(Text("WriteUs_Message_PlaceHolder"), "");
+        Assert.True(form.ShowInvalidMessage);
+        Assert.False(form.ShowInvalidContactReason);
         Assert.False(form.ValidateForm());
 
         await app.Device.TypeAsync(Text("WriteUs_Category_Title"), "Billing");

@@ -485,13 +485,13 @@ public partial class WriteUsViewModel : ViewModelBase
     [RelayCommand]
     private void MessageText()
     {
-        ValidateForm(MessageValue);
+        ValidateForm(MessageFieldId);
     }
 
     [RelayCommand]
     private void Unfocused()
     {
-        ValidateForm(MessageValue);
+        ValidateForm(MessageFieldId);
     }
 
     [RelayCommand]
