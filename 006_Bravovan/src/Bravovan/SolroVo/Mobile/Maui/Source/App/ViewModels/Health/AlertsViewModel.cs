@@ -173,7 +173,7 @@ public partial class AlertsViewModel : ViewModelBase
             ValidDaysCustomAlerts = _validDaysCustomAlerts,
             ValidDaysExternalAlert = _validDaysExternalAlerts,
             PageSize = _pageSize,
-            PageNumber = ++CurrentPage,
+            PageNumber = CurrentPage + 1,
         };
 
         AlertsResponse pendingAlerts = null!;
@@ -182,6 +182,9 @@ public partial class AlertsViewModel : ViewModelBase
             pendingAlerts = await _healthService.GetPendingAlerts(request);
 
         }, showIsBusy: false, showErrorPopUp: false);
+
+        if (pendingAlerts != null)
+            CurrentPage++;
 
         if (pendingAlerts?.AlertsList?.Count > 0)
         {
