@@ -137,12 +137,13 @@ public partial class ConsultationsAndReferralsViewModel : ViewModelBase
                 MemberId = SelectedMemberParam,
                 DateFrom = DateTimeOffset.UtcNow.AddMonths(_maxMonthsHistory * (-1)), // Date from = Current Date - Max Months History.
                 DateTo = DateTimeOffset.UtcNow, // Date to = Current Date
-                PageNumber = ++CurrentPage, // page number to load.
+                PageNumber = CurrentPage + 1, // page number to load.
                 PageSize = _pageSize,// page size for each request
                 LobId = SelectedMemberLobIdParam,
             };
 
             GetConsultationsAndReferralsResponse consultationsAndReferrals = await _healthService.GetConsultationsAndReferrals(serviceCallParams);
+            CurrentPage++;
             foreach (ReferralsConsultations item in Map(consultationsAndReferrals))
             {
                 ConsultationsAndReferrals.Add(item);
