@@ -179,7 +179,7 @@ public partial class LaboratoryResultsDetailViewModel : ViewModelBase
                 // Capitalize only the first letter of test names
                 foreach (var labResultObx in compiledLabResult.All_LabResultStudiesTest)
                 {
-                    var formatted = string.Format(labResultObx.ObxTestName.Substring(0, 1).ToUpper() + labResultObx.ObxTestName.Substring(1).ToLower());
+                    var formatted = labResultObx.ObxTestName.Length > 0 ? labResultObx.ObxTestName.Substring(0, 1).ToUpper() + labResultObx.ObxTestName.Substring(1).ToLower() : labResultObx.ObxTestName;
                     var itemLabResultObx = new LabResultStudy()
                     {
                         ObxTestName = formatted,
@@ -217,7 +217,7 @@ public partial class LaboratoryResultsDetailViewModel : ViewModelBase
                     // Capitalize only the first letter of test names
                     foreach (var labResultObx in labResult.All_LabResultStudiesTest)
                     {
-                        var formatted = string.Format(labResultObx.ObxTestName.Substring(0, 1).ToUpper() + labResultObx.ObxTestName.Substring(1).ToLower());
+                        var formatted = labResultObx.ObxTestName.Length > 0 ? labResultObx.ObxTestName.Substring(0, 1).ToUpper() + labResultObx.ObxTestName.Substring(1).ToLower() : labResultObx.ObxTestName;
                         var itemLabResultObx = new LabResultStudy()
                         {
                             ObxTestName = formatted,
@@ -254,6 +254,10 @@ public partial class LaboratoryResultsDetailViewModel : ViewModelBase
 
         if (LabResultDetailCv.Count > 0)
         {
+            foreach (var item in LabResultDetailCv)
+            {
+                item.HasSeparator = true;
+            }
             LabResultDetailCv.Last().HasSeparator = false;
         }
         IsEmpty = LabResultDetailCv.Count == 0;
