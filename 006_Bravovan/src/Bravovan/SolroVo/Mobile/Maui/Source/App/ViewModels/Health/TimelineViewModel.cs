@@ -30,6 +30,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Health
         private const int PageSize = 5;
 
         private bool _hasMoreItems;
+        private int _loadVersion;
 
         [ObservableProperty]
         private bool _isLoadingMore;
@@ -65,6 +66,8 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Health
             _memberId = memberId;
             _currentPage = 1;
             _hasMoreItems = true;
+            _loadVersion++;
+            IsLoadingMore = false;
 
             HealthTimeLineGroup.Clear();
             await LoadTimelinePage(reset: true);
@@ -78,6 +81,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Health
                 return;
 
             IsLoadingMore = true;
+            var version = _loadVersion;
 
             CurrentState = reset ? "Loading" : CurrentState;
 
@@ -92,16 +96,28 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Health
 
                 var response = await timeLineService.GetHealthTimeLine(request);
 
+                if (version != _loadVersion)
+                    return;
+
                 if (response?.HealthTimeLineGroups is not null && response.HealthTimeLineGroups.Any())
                 {
+                    var previousLast = HealthTimeLineGroup.LastOrDefault();
+                    if (previousLast is { IsLast: true })
+                    {
+                        previousLast.IsLast = false;
+                        // A plain class: replacing the item makes its row bind again and show its line.
+                        HealthTimeLineGroup[HealthTimeLineGroup.Count - 1] = previousLast;
+                    }
+
                     foreach (var item in response.HealthTimeLineGroups)
                     {
                         HealthTimeLineGroup.Add(item);
                     }
 
-                    if (reset && HealthTimeLineGroup.Any())
+                    if (HealthTimeLineGroup.Any())
                     {
-                        HealthTimeLineGroup.First().IsFirst = true;
+                        if (reset)
+                            HealthTimeLineGroup.First().IsFirst = true;
                         HealthTimeLineGroup.Last().IsLast = HealthTimeLineGroup.Last().HealthTimeLines.Count < 2;
                     }
 
@@ -119,7 +135,8 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Health
                     CurrentState = IsEmptyTimeline ? "Empty" : "Success";
             }, false, false, true);
 
-            IsLoadingMore = false;
+            if (version == _loadVersion)
+                IsLoadingMore = false;
         }
 
         [RelayCommand]
@@ -133,6 +150,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Health
             _memberId = string.Empty;
             _currentPage = 1;
             _hasMoreItems = true;
+            _loadVersion++;
             IsLoadingMore = false;
             HealthTimeLineGroup.Clear();
 
