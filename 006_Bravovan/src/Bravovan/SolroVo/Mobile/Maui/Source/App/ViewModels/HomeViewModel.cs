@@ -456,7 +456,7 @@ public partial class HomeViewModel : ViewModelBase
                     DateFrom = DateTimeOffset.UtcNow.AddMonths((_maxMonthsHistory * -1)),
                     DateTo = DateTimeOffset.UtcNow,
                     NotificationsType = AppEnums.NotificationType.HomeNotifications,
-                    ImpersonatedUserRoleId = !CurrentUser.IsImpersonated ? null : CurrentUser.UserRoleId.Value,
+                    ImpersonatedUserRoleId = CurrentUser.IsImpersonated ? PrimaryUser?.UserRoleId : null,
                     UseCache = true,
                 };
 
