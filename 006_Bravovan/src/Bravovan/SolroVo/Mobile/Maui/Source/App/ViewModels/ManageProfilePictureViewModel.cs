@@ -53,6 +53,8 @@ public partial class ManageProfilePictureViewModel(
             return;
         }
 
+        var pictureUploaded = false;
+
         try
         {
             IsSavingPicture = true;
@@ -69,6 +71,7 @@ public partial class ManageProfilePictureViewModel(
                         FileName,
                         ImageHelper.FromByteArray(ImageContent)
                     );
+                    pictureUploaded = true;
                 }
 
                 // The stored photo is refreshed whenever a member id exists, even when no image
@@ -87,11 +90,14 @@ public partial class ManageProfilePictureViewModel(
 
             await dialogManager.HideDialogsAsync();
             await NavigationService.PopAsync();
-            await DialogManager.ShowNotificationAsync(
-                AppResources.Menu_ManageProfilePicture_Success,
-                "alert_success.png",
-                5000
-            );
+            if (pictureUploaded)
+            {
+                await DialogManager.ShowNotificationAsync(
+                    AppResources.Menu_ManageProfilePicture_Success,
+                    "alert_success.png",
+                    5000
+                );
+            }
         }
     }
 
