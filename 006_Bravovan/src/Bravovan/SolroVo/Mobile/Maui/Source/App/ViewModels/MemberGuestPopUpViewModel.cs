@@ -259,6 +259,7 @@ public partial class MemberGuestPopUpViewModel : ViewModelBase
                 MemberGuestRelationShipName = guestRelationshipIName,
                 CanEditEthnicityRace = userInformation.User.CanEditEthnicityRace,
                 IsElegible = userInformation.User.IsElegible,
+                ElegibleOrgId = userInformation.User.ElegibleOrgId,
                 IsCareMarkMember = userInformation.User.IsCareMarkMember,
                 IsOptOutMember = userInformation.User.IsOptOutMember,
                 HasStudentCoverageCertificate = userInformation.User.HasStudentCoverageCertificate,
