@@ -111,7 +111,7 @@ public partial class MenuMoreBottomSheetViewViewModel : ObservableObject
                 }
             }
 
-            if (selectedItem.Route == RouteConstants.OtherPolicyPaymentsStepOne)
+            else if (selectedItem.Route == RouteConstants.OtherPolicyPaymentsStepOne)
             {
                 await _bottomSheetManager.DismissTopAsync();
 
