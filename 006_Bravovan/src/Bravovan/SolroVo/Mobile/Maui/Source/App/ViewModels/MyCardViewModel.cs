@@ -143,7 +143,7 @@ public partial class MyCardViewModel : ViewModelBase
 
         if (user.MemberId is not null)
         {
-            var logAction = user.MemberId == MemberIdParam
+            var logAction = string.IsNullOrEmpty(MemberIdParam) || user.MemberId == MemberIdParam
                 ? AppEnums.LogAction.ViewDigitalIDCard
                 : AppEnums.LogAction.ViewDigitalIDCardForDependent;
 
@@ -442,8 +442,6 @@ public partial class MyCardViewModel : ViewModelBase
 
             if (response)
             {
-                await SetUserPreferenceInformation();
-
                 var usrcard = Cards![Position];
 
                 var requestDuplicateCard = new Common.Services.Cards.Requests.RequestDuplicateCard
