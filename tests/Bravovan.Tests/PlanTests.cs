@@ -139,6 +139,7 @@ public sealed class PlanTests(AppFixture app)
     [InlineData("Ana 2", "123-45-6789", false)]
     [InlineData("", "123-45-6789", false)]
     [InlineData("Ana María", "123-45", false)]
+    [InlineData("Ana María", "12a-45-6789", false)]
     public async Task AddDependent_checks_name_and_ssn(string name, string ssn, bool valid)
     {
         var add = await OpenAsync<AddNewDependentPageViewModel>("100100", RouteConstants.AddNewDependentPage);

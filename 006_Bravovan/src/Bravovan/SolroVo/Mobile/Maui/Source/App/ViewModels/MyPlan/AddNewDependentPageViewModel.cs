@@ -238,10 +238,10 @@ public partial class AddNewDependentPageViewModel : ViewModelBase
     }
     private void ValidateSocialSecurity(bool showError)
     {
-        // Flags the value when it is blank, or when it is made only of digits and dashes but is
-        // not 11 characters long. 11 is the length of the dashed form, e.g. 123-45-6789.
+        // Flags the value when it is blank, when it contains anything other than digits and dashes,
+        // or when it is not 11 characters long. 11 is the length of the dashed form, e.g. 123-45-6789.
         IsInvalidSocialSecurity = string.IsNullOrWhiteSpace(SecuritySocialValue) || (!string.IsNullOrWhiteSpace(SecuritySocialValue) &&
-                                    SecuritySocialValue.All(c => char.IsNumber(c) || c == '-') && !(SecuritySocialValue.Length == 11));
+                                    (!SecuritySocialValue.All(c => char.IsNumber(c) || c == '-') || !(SecuritySocialValue.Length == 11)));
 
         if (IsInvalidSocialSecurity && showError)
         {
@@ -477,13 +477,15 @@ public partial class AddNewDependentPageViewModel : ViewModelBase
             if (year > 0 && monthNumber > 0)
             {
                 int daysInMonth = DateTime.DaysInMonth(year, monthNumber);
-                // The day list is rebuilt only when the chosen day is past the month's end. For
-                // example, day 31 followed by February 2023 gives 28 days. Otherwise the list is
-                // left as it is.
-                if (!string.IsNullOrEmpty(SelectedDay.DayNumber) && SelectedDay.DayInt > daysInMonth)
+                // The day list is rebuilt whenever its length differs from the month's length. For
+                // example, February 2023 gives 28 days. A chosen day past the month's end is cleared.
+                if (DaysList == null || DaysList.Count != daysInMonth)
                 {
+                    var previousDay = SelectedDay?.DayNumber;
                     DaysList = new ObservableCollection<Day>(Enumerable.Range(1, daysInMonth).Select(d => new Day { DayNumber = d.ToString() }));
                     OnPropertyChanged(nameof(DaysList));
+                    SelectedDay = DaysList.FirstOrDefault(d => d.DayNumber == previousDay);
+                    ValidButton();
                 }
             }
         }
