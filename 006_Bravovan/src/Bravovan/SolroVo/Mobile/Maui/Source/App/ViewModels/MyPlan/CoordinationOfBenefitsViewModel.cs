@@ -113,11 +113,14 @@ public partial class CoordinationOfBenefitsViewModel : ViewModelBase
                 return;
 
             IsLoadingMore = true;
+            try
+            {
 
             CurrentRequest.Lob = (int)CurrentUser?.Lob;
-            CurrentRequest.PageNumber = CurrentPage += 1;
+            CurrentRequest.PageNumber = CurrentPage + 1;
             CurrentRequest.PageSize = _pageSize;
             var response = await _planService.GetCoordinationOfBenefitsService(CurrentRequest);
+            CurrentPage += 1;
             if (response.CoordinationOfBenefits != null && response.CoordinationOfBenefits.Count > 0)
             {
                 foreach (var item in response.CoordinationOfBenefits)
@@ -149,7 +152,11 @@ public partial class CoordinationOfBenefitsViewModel : ViewModelBase
 
             IsEmptyCoordinationOfBenefits = !CoordinationOfBenefits.Any();
 
-            IsLoadingMore = false;
+            }
+            finally
+            {
+                IsLoadingMore = false;
+            }
 
         });
     }
