@@ -74,7 +74,7 @@ public partial class MyPlanOptionsViewModel : ViewModelBase
 
         // Remove My Coverage if the user has the MA product assigned
         var proofOfCoverageItem = MyPlanOptionItems.FirstOrDefault(x => x.MainAplicationId == 27);
-        if (proofOfCoverageItem != null && CurrentUser.Lob == AppEnums.Lob.MA)
+        if (proofOfCoverageItem != null && CurrentUser?.Lob == AppEnums.Lob.MA)
         {
             MyPlanOptionItems.Remove(proofOfCoverageItem);
         }
@@ -83,7 +83,7 @@ public partial class MyPlanOptionsViewModel : ViewModelBase
         // sponsor's members never reach the certificate request.
         var healtInsuranceCertificationOption = MyPlanOptionItems.FirstOrDefault(x => x.MainAplicationId == 31);
         if (healtInsuranceCertificationOption is not null &&
-            _invalidHicSponsors.Contains(CurrentUser.ElegibleOrgId))
+            CurrentUser is not null && _invalidHicSponsors.Contains(CurrentUser.ElegibleOrgId))
         {
             MyPlanOptionItems.Remove(healtInsuranceCertificationOption);
         }
