@@ -83,6 +83,7 @@ public partial class PlanDetailViewModel : ViewModelBase
     private async Task OnLoadPlanDetail()
     {
         PlanDetailItems = [];
+        PlanDetailICopayItems = [];
 
         await ExecuteServiceCallOnPageAsync(async () =>
         {
