@@ -280,15 +280,15 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.OurOffices
             if (DeviceInfo.Platform == DevicePlatform.iOS)
             {
                 geoUri = IOsDefaultMapUri
-                    .Replace("{{latitude}}", latitude.ToString(CultureInfo.CurrentCulture))
-                    .Replace("{{longitude}}", longitude.ToString(CultureInfo.CurrentCulture))
+                    .Replace("{{latitude}}", latitude.ToString(CultureInfo.InvariantCulture))
+                    .Replace("{{longitude}}", longitude.ToString(CultureInfo.InvariantCulture))
                     .Replace("{{name}}", formattedName);
             }
             else if (DeviceInfo.Platform == DevicePlatform.Android)
             {
                 geoUri = AndroidDefaultMapUri
-                    .Replace("{{latitude}}", latitude.ToString(CultureInfo.CurrentCulture))
-                    .Replace("{{longitude}}", longitude.ToString(CultureInfo.CurrentCulture))
+                    .Replace("{{latitude}}", latitude.ToString(CultureInfo.InvariantCulture))
+                    .Replace("{{longitude}}", longitude.ToString(CultureInfo.InvariantCulture))
                     .Replace("{{name}}", formattedName);
             }
 
@@ -313,11 +313,11 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.OurOffices
         /// </summary>
         /// <returns>A <see cref="Task"/> representing the asynchronous operation.</returns>
         [RelayCommand]
-        private Task CallOffice(string phoneNumber)
+        private async Task CallOffice(string phoneNumber)
         {
             try
             {
-                LogManager.Log(LogAction.CallOfficePhone, new { OfficeResource?.Name, OfficeResource?.Latitude, OfficeResource?.Longitude, phoneNumber });
+                await LogManager.Log(LogAction.CallOfficePhone, new { OfficeResource?.Name, OfficeResource?.Latitude, OfficeResource?.Longitude, phoneNumber });
                 if (PhoneDialer.Default.IsSupported)
                 {
                     PhoneDialer.Default.Open(phoneNumber);
@@ -335,8 +335,6 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.OurOffices
             {
                 ErrorTrackingHelper.TrackError(ex);
             }
-
-            return Task.CompletedTask;
         }
 
         /// <summary>
