@@ -325,8 +325,7 @@ public partial class OtherPolicyPaymentsStepOneViewModel(
             }
             catch (CustomValidationException ex)
             {
-                if (presaved) return;
-                UpdateRetriesOnError();
+                if (!presaved) UpdateRetriesOnError();
                 errorMessage = GetErrorMessageFromException(ex);
             }
         }, false, true, true);
@@ -537,7 +536,7 @@ public partial class OtherPolicyPaymentsStepOneViewModel(
         if (SelectedYear != null && SelectedYear.YearInt == DateTime.Now.Year)
         {
             var monthsToSkip = DateTime.Now.Month;
-            months = months.Skip(monthsToSkip).ToList();
+            months = months.Take(monthsToSkip).ToList();
         }
 
         MonthsList = new ObservableCollection<Month>(months.Select(m => new Month { MonthName = m }));
