@@ -153,7 +153,7 @@ public partial class OtherPolicyPaymentsStepTwoViewModel : ViewModelBase
 
         // Checks run in order and stop at the first failure, so at most one contact error shows.
         // The "required" message appears under the phone field.
-        if (string.IsNullOrEmpty(Email) && string.IsNullOrEmpty(Phone))
+        if (string.IsNullOrEmpty(Email) && string.IsNullOrEmpty(PhoneAccessor))
         {
             InvalidPhoneError = AppResources.Payments_OtherPolicyPayments_Step2_EmailOrPhoneRequired;
             IsInvalidPhoneErrorVisible = true;
