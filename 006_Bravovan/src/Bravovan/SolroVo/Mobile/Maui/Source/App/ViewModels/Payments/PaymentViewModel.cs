@@ -5,14 +5,17 @@ using Newtonsoft.Json;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Payments.DynamicsPayments;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Base;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Configuration;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Authentication;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Dialog.Parameters;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Logs;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.TextResource;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.User;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Navigation;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.DynamicsPayments;
+using Bravovan.SolroVo.Mobile.Maui.Source.Common.TextResources;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Views.CustomElements;
 using Requests = Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.DynamicsPayments.Requests;
 using Responses = Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.DynamicsPayments.Responses;
@@ -66,9 +69,15 @@ public partial class PaymentViewModel : ViewModelBase
 
             webView.LoadForm(postUrl, formArgsWit);
         }
-        catch (Exception)
+        catch (Exception ex)
         {
-            // do nothing
+            ErrorTrackingHelper.TrackError(ex);
+            await DialogManager.ShowMessageAsync(new ShowMessageParametersWithButton
+            {
+                Title = AppResources.Common_GenericError_AlertTitle,
+                Message = AppResources.Common_GenericError_AlertMessage,
+                ButtonText = AppResources.Common_GenericError_ButtonText
+            }, EventConstants.DisplayAlertErrorEvent);
         }
 
         IsBusy = false;
