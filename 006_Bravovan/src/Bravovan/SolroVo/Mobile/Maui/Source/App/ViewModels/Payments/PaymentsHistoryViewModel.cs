@@ -97,6 +97,9 @@ public partial class PaymentsHistoryViewModel : ViewModelBase
 
     private void MapTo(GetMemberPaymentsSummaryResponse response)
     {
+        History.Clear();
+        FlattenedHistoryGroup.Clear();
+
         if (response.PaymentsHistory is not null && response.PaymentsHistory.Count > 0)
         {
             foreach (var paymentHistory in response.PaymentsHistory)
