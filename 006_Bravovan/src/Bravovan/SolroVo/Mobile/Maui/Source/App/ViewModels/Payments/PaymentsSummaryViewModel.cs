@@ -130,6 +130,8 @@ public partial class PaymentsSummaryViewModel : ViewModelBase
 
             var time = CalculateOtherPaymentsBlockedTime();
 
+            _timer?.Stop();
+            _timer?.Dispose();
             _timer = new System.Timers.Timer();
             _timer.Interval = time * 1000;
             _timer.Elapsed += UnlockOtherPayments;
@@ -352,7 +354,8 @@ public partial class PaymentsSummaryViewModel : ViewModelBase
     private void UnlockOtherPayments(object sender, System.Timers.ElapsedEventArgs e)
     {
         OtherPolicyPaymentsOpacity = 1;
-        _timer.Stop();
+        ((System.Timers.Timer)sender).Stop();
+        MainThread.BeginInvokeOnMainThread(LoadPaymentsActions);
     }
 
     private double CalculateOtherPaymentsBlockedTime()
