@@ -253,7 +253,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements
                 ProviderTextValue = AppResources.Reimbursement_Request_Drugs_Provider;
                 OtherTextValue = AppResources.Reimbursement_Request_Drugs_Other;
                 NaturalFitFirstText = AppResources.Reimbursement_Request_NaturalFit_FirstText;
-                NaturalFitSecondText = AppResources.Reimbursement_Request_NaturalFit_FirstText;
+                NaturalFitSecondText = AppResources.Reimbursement_Request_NaturalFit_SecondText;
                 NaturalFitThirdText = AppResources.Reimbursement_Request_NaturalFit_ThirdText;
                 NaturalFitFourthText = AppResources.Reimbursement_Request_NaturalFit_FourthText;
                 NaturalFitFifthText = AppResources.Reimbursement_Request_NaturalFit_FithText;
