@@ -72,9 +72,9 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements
            
             MainThread.BeginInvokeOnMainThread(() =>
             {
-                DateTime currentDate = DateTime.UtcNow.Date;
+                DateTime currentDate = DateTime.Now.Date;
                 FromDateSelected = currentDate.AddMonths(_defaultMonthBack * -1);
-                currentDate = DateTime.UtcNow;
+                currentDate = DateTime.Now;
                 ToDateSelected = currentDate.Date;
             });
 
