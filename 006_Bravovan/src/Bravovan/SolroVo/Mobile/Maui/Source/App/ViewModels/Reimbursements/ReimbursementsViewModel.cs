@@ -243,6 +243,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements
                 CurrentPage = 0;
                 ReimbursementsFull = new List<Reimbursement>();
                 CurrentFilter = null;
+                IsActiveSearchFiltered = false;
 
                 await InitializeAsync();
             }
@@ -286,8 +287,11 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements
                         reimbursementsResponses = await _reimbursementService.GetReimbursements(request);
                     });
 
-                    TotalItems = 0;
-                    ReimbursementsCollection = [];
+                    if (!isLoadMore)
+                    {
+                        TotalItems = 0;
+                        ReimbursementsCollection = [];
+                    }
 
                     if (reimbursementsResponses != null)
                     {
@@ -456,7 +460,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements
                 await _snackBar.ShowError(AppResources.Reimbursement_Request_AlertError, AppResources.CloseSnackBarText);
             }
 
-            if (!WeakReferenceMessenger.Default.IsRegistered<CreationReimbursement>(this))
+            if (WeakReferenceMessenger.Default.IsRegistered<CreationReimbursement>(this))
             {
                 WeakReferenceMessenger.Default.Unregister<CreationReimbursement>(this);
             }
