@@ -133,7 +133,7 @@ public partial class ServiceCategoryViewModel : ViewModelBase
                     // Fetch service for the selected dependent and show that
                     await ExecuteServiceCallOnPageAsync(async () =>
                     {
-                        await GetServicesList(SelectedDependent.MemberId, true);
+                        await GetServicesList(SelectedDependent.MemberId, IsDependent());
                     }, executeOnPropertyChanged: false, checkConnection: true);
                 }
             }
