@@ -422,7 +422,7 @@ public partial class ServiceViewModel : ViewModelBase
             ErrorTrackingHelper.TrackError(ex);
         }
 
-        CurrentState = ViewStates.Success;
+        CurrentState = IsEmptyServicesList ? ViewStates.Empty : ViewStates.Success;
     }
 
     private static List<Claim> Map(List<Common.Services.Api.Claim.ApiResources.Claim> claims)
