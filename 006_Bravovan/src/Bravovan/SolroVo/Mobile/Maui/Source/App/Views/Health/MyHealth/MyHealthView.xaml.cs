@@ -23,6 +23,9 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health.MyHealth {
         }
         static void OnPropertyChanged(global::Microsoft.Maui.Controls.BindableObject bindable, object oldValue, object newValue) {
             var dependentSelected = (global::Bravovan.SolroVo.Mobile.Maui.Source.App.Models.Health.DependentSelected)newValue;
+            if (dependentSelected is null) {
+                return;
+            }
             (bindable as global::Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health.MyHealth.MyHealthView)?.OnLoadView (dependentSelected.MemberId, dependentSelected.Lob);
         }
     }
