@@ -29,7 +29,7 @@ public partial class TimelineView : ContentView
 	{
 		var view = bindable as TimelineView;
 		var dependentSelected = (DependentSelected)newValue;
-		if (view is null)
+		if (view is null || dependentSelected is null)
 			return;
 
 		view.OnLoadView(dependentSelected.MemberId);
