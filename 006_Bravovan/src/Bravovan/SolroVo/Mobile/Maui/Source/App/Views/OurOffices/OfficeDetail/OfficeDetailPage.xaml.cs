@@ -53,9 +53,21 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.OurOffices.OfficeDetail
 
             base.OnDisappearing();
 
-            // Limpiar pins y desconectar el handler del mapa para evitar referencias nativas vivas.
+            // Limpiar pins para evitar referencias nativas vivas.
             OfficeMap.Pins?.Clear();
-            OfficeMap.Handler?.DisconnectHandler();
+
+        }
+
+        protected override void OnParentChanged()
+        {
+
+            base.OnParentChanged();
+
+            // Desconectar el handler del mapa cuando la página sale de la navegación.
+            if (Parent == null)
+            {
+                OfficeMap.Handler?.DisconnectHandler();
+            }
 
         }
     }
