@@ -73,7 +73,7 @@ public partial class ServiceCategoryPage : ContentPage
         var arrowImage = new Image { Style = FindResource("ClaimImageItemDataTemplate") as Style };
         arrowImage.SetAppTheme<ImageSource>(Image.SourceProperty, "arrow", "arrow_dark");
         Grid.SetRowSpan(arrowImage, 3);
-        Grid.SetColumn(arrowImage, 2);
+        Grid.SetColumn(arrowImage, 1);
         itemGrid.Children.Add(arrowImage);
 
         rootGrid.Children.Add(itemGrid);
