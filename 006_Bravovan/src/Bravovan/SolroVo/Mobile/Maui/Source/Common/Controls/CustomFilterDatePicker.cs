@@ -10,7 +10,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls
 	{
 		public static readonly BindableProperty NullableDateProperty =
 			BindableProperty.Create(nameof(NullableDate), typeof(DateTime?), typeof(CustomFilterDatePicker),
-									defaultValue: (DateTime?)null, propertyChanged: null, defaultBindingMode: BindingMode.OneWay);
+									defaultValue: (DateTime?)null, propertyChanged: NullableDatePropertyChanged, defaultBindingMode: BindingMode.OneWay);
 
 		public static readonly BindableProperty NullDateFormatPropertyES =
 			BindableProperty.Create(nameof(NullDateFormatES), typeof(string), typeof(CustomFilterDatePicker),
@@ -96,6 +96,17 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls
 		{
 			var picker = (CustomFilterDatePicker)bindable;
 			picker.NullableDate = (DateTime?)newValue;
+		}
+
+		private static void NullableDatePropertyChanged(BindableObject bindable, object oldValue, object newValue)
+		{
+			var picker = (CustomFilterDatePicker)bindable;
+			if (newValue is DateTime date)
+			{
+				picker.SetValue(DatePicker.DateProperty, date);
+			}
+
+			picker.UpdateDate();
 		}
 
 		private void UpdateDate()
