@@ -365,9 +365,13 @@ namespace Android.Views
 
 namespace Android.Widget
 {
-	public class ImageButton : Android.Views.View
+	public class ImageView : Android.Views.View
 	{
 		public void SetColorFilter (Android.Graphics.Color color, Android.Graphics.PorterDuff.Mode mode) { }
+	}
+
+	public class ImageButton : ImageView
+	{
 	}
 
 	public class EditText : Android.Views.View

@@ -30,7 +30,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls
 
 		private void UpdateTintColor()
 		{
-			if (Handler?.PlatformView is ImageButton imageButton && imageButton != null && TintColor != null)
+			if (Handler?.PlatformView is Android.Widget.ImageView imageButton && imageButton != null && TintColor != null)
 			{
 				imageButton.SetColorFilter(TintColor.ToPlatform(), PorterDuff.Mode.SrcIn);
 			}
@@ -38,6 +38,12 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls
 
 		public CustomImageButton()
 		{
+		}
+
+		protected override void OnHandlerChanged()
+		{
+			base.OnHandlerChanged();
+			UpdateTintColor();
 		}
 	}
 }
