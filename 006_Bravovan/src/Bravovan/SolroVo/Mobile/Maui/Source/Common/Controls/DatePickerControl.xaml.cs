@@ -30,17 +30,17 @@ public partial class DatePickerControl
     public static readonly BindableProperty MinimumSelectableYearProperty =
         BindableProperty.Create(nameof(MinimumSelectableYear), typeof(int), typeof(DatePickerControl),
             ConfigurationManager.Settings.ControlDatePickerMinimumYear,
-            BindingMode.OneWay);
+            BindingMode.OneWay, propertyChanged: YearRangePropertyChanged);
 
     public static readonly BindableProperty MinimumSelectableDayProperty =
         BindableProperty.Create(nameof(MinimumSelectableDay), typeof(int), typeof(DatePickerControl),
             ConfigurationManager.Settings.ControlDatePickerMinimumDay,
-            BindingMode.OneWay);
+            BindingMode.OneWay, propertyChanged: DayRangePropertyChanged);
 
     public static readonly BindableProperty MaximumSelectableDayProperty =
         BindableProperty.Create(nameof(MaximumSelectableDay), typeof(int), typeof(DatePickerControl),
             ConfigurationManager.Settings.ControlDatePickerMaximumDay,
-            BindingMode.OneWay);
+            BindingMode.OneWay, propertyChanged: DayRangePropertyChanged);
 
     public static readonly BindableProperty IsVisibleDayPickerProperty =
         BindableProperty.Create(nameof(IsVisibleDayPicker), typeof(bool), typeof(DatePickerControl), defaultValue: true,
@@ -97,6 +97,12 @@ public partial class DatePickerControl
 
     private static void IsVisiblePropertyChanged(BindableObject bindable, object oldvalue, object newvalue) =>
         ((DatePickerControl)bindable).InitialAdjustGridColumns();
+
+    private static void DayRangePropertyChanged(BindableObject bindable, object oldvalue, object newvalue) =>
+        ((DatePickerControl)bindable).FillDays();
+
+    private static void YearRangePropertyChanged(BindableObject bindable, object oldvalue, object newvalue) =>
+        ((DatePickerControl)bindable).FillYears();
 
     public bool IsVisibleDayPicker
     {
@@ -190,7 +196,7 @@ public partial class DatePickerControl
 
     private void FillDays()
     {
-        var items = new ObservableCollection<string>(Enumerable.Range(MinimumSelectableDay, MaximumSelectableDay).Select(n => n.ToString()));
+        var items = new ObservableCollection<string>(Enumerable.Range(MinimumSelectableDay, MaximumSelectableDay - MinimumSelectableDay + 1).Select(n => n.ToString()));
 
         DayPicker.ItemsSource = items;
     }
@@ -235,11 +241,13 @@ public partial class DatePickerControl
     {
         if (IsVisibleDayPicker && IsVisibleMonthPicker && IsVisibleYearPicker)
         {
-            return ValidateDay() && ValidateMonth() && ValidateYear();
+            return ValidateDay() && ValidateMonth() && ValidateYear()
+                   && SelectedDay <= DateTime.DaysInMonth(SelectedYear, SelectedMonth);
         }
         if (IsVisibleDayPicker && IsVisibleMonthPicker)
         {
-            return ValidateDay() && ValidateMonth();
+            return ValidateDay() && ValidateMonth()
+                   && SelectedDay <= (SelectedMonth == 2 ? 29 : DateTime.DaysInMonth(DateTime.Now.Year, SelectedMonth));
         }
         if (IsVisibleDayPicker && IsVisibleYearPicker)
         {
