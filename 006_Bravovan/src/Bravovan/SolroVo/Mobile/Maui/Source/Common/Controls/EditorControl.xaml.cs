@@ -27,7 +27,7 @@ public partial class EditorControl
         if (bindable is EditorControl control && newValue is int value)
         {
             control.InputField.MaxLength = value;
-            control.UploadCounter(string.Empty);
+            control.UploadCounter(control.InputField.Text);
         }
     });
     public string EditorText { get => (string)GetValue(EditorTextProperty); set => SetValue(EditorTextProperty, value); }
