@@ -18,7 +18,9 @@ public partial class EntryControl : ContentView
         returnType: typeof(string),
         declaringType: typeof(EntryControl),
         defaultBindingMode: BindingMode.TwoWay,
-        defaultValue: string.Empty);
+        defaultValue: string.Empty,
+        propertyChanged: (bindable, oldValue, newValue) =>
+            ((EntryControl)bindable).ValueDecimal = ((string)newValue).ConvertToDecimal());
 
     public static readonly BindableProperty EntryIsEnabledProperty = BindableProperty.Create(
         propertyName: nameof(EntryIsEnabled),
@@ -222,7 +224,7 @@ public partial class EntryControl : ContentView
     [Obsolete]
     private void ConfigureControl()
     {
-        Device.InvokeOnMainThreadAsync(()=>{
+        this.Dispatcher.Dispatch(()=>{
             // Apply input behavior
             if (!string.IsNullOrEmpty(this.Mask))
             {
