@@ -50,7 +50,7 @@ public partial class FileControl : ContentView
 
     private static void onFilesChangedProperty(BindableObject bindable, object oldValue, object newValue)
     {
-        ((FileControl)bindable).OnFilesChanged = (Command)newValue;
+        ((FileControl)bindable).OnFilesChanged = (ICommand)newValue;
     }
 
     public ICommand OnFilesChanged
@@ -236,7 +236,8 @@ public partial class FileControl : ContentView
         List<Models.File> fileList = [];
         foreach (var file in FileList)
         {
-            var fileBytes = ConvertStreamToByteArray(await file.OpenReadAsync());
+            await using var fileStream = await file.OpenReadAsync();
+            var fileBytes = ConvertStreamToByteArray(fileStream);
 
             fileList.Add(new Models.File
             {
