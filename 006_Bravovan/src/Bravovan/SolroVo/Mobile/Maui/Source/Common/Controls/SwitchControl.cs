@@ -50,7 +50,10 @@ public partial class SwitchControl : ContentView
           set => SetValue(OffColorProperty, value);
      }
      public static readonly BindableProperty IsSwitchToggledProperty = BindableProperty.Create(nameof(IsSwitchToggled),
-          typeof(bool), typeof(SwitchControl), false, defaultBindingMode: BindingMode.TwoWay, propertyChanged: OnPropertyChanged);
+          typeof(bool), typeof(SwitchControl), false, defaultBindingMode: BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) =>
+          {
+               if (bindable is SwitchControl switchControl) switchControl.IsOn = (bool)newValue;
+          });
 
      public bool IsSwitchToggled
      {
