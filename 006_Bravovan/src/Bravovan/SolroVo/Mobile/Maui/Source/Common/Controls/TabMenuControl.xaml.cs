@@ -103,7 +103,7 @@ public partial class TabMenuControl : ContentView
     private static void OnTabMenuItemsChanged(BindableObject bindable, object oldValue, object newValue)
     {
         var mainMenu = (TabMenuControl)bindable;
-        var menuItems = mainMenu.TabMenuItems.Count;
+        var menuItems = mainMenu.TabMenuItems?.Count ?? 0;
 
         mainMenu.MainLayout.ColumnDefinitions.Clear();
 
