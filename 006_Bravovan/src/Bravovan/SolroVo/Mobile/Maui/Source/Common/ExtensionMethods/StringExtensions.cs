@@ -6,7 +6,7 @@ public static class StringExtensions
 {
     private static readonly Regex ColorRegex = new Regex(
     // 1) Hex colors: #RGB, #RRGGBB
-    @"(#(?:[0-9a-fA-F]{3}){1,2})" +
+    @"(#(?:[0-9a-fA-F]{3}){1,2}(?=[^<>]*(?:>|</style)))" +
     @"|" +
     // 2) CSS named colors (only standalone tokens)
     @"(\b(?:" +
@@ -22,7 +22,7 @@ public static class StringExtensions
     "PaleGoldenRod|PaleGreen|PaleTurquoise|PaleVioletRed|PapayaWhip|PeachPuff|Peru|Pink|Plum|PowderBlue|Purple|RebeccaPurple|" +
     "Red|RosyBrown|RoyalBlue|SaddleBrown|Salmon|SandyBrown|SeaGreen|SeaShell|Sienna|Silver|SkyBlue|SlateBlue|SlateGray|Snow|SpringGreen|SteelBlue|" +
     "Tan|Teal|Thistle|Tomato|Turquoise|Violet|Wheat|White|WhiteSmoke|Yellow|YellowGreen" +
-    @")\b)",
+    @")\b(?=[^<>]*(?:>|</style)))",
     RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
     public static decimal ConvertToDecimal(this string stringValue)
@@ -30,7 +30,7 @@ public static class StringExtensions
         if (string.IsNullOrEmpty(stringValue))
             return decimal.Zero;
 
-        if (!decimal.TryParse(Regex.Replace(stringValue.ToString(), @"[^\d,\.]+", ""), out decimal decimalValue))
+        if (!decimal.TryParse(Regex.Replace(stringValue.ToString(), @"[^\d,\.\-]+", ""), out decimal decimalValue))
             return decimal.Zero;
 
         return decimalValue;
