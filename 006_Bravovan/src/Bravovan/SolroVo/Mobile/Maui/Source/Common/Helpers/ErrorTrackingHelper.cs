@@ -352,6 +352,9 @@ public static class ErrorTrackingHelper
             return map;
         }
 
+        if (context is string[] tags)
+            return new Dictionary<string, string> { ["context"] = Truncate(ToStringSafe(tags)) };
+
         try
         {
             var map = new Dictionary<string, string>(StringComparer.Ordinal);
@@ -373,8 +376,7 @@ public static class ErrorTrackingHelper
                 }
                 else
                 {
-                    var json = JsonSerializer.Serialize(context, _jsonOpts);
-                    return new Dictionary<string, string> { ["context"] = Truncate(json) };
+                    map[p.Name] = Truncate(ToStringSafe(val));
                 }
             }
 
