@@ -34,6 +34,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers
 
             var orientation = GetExifOrientationFromFile(imagePath);
             var bitmap = ApplyExifRotation(originalBitmap, orientation);
+            using var rotatedBitmap = ReferenceEquals(bitmap, originalBitmap) ? null : bitmap;
 
             const int MaxPixelsForDirectCompression = 8000000;
             const int VeryLargeImageThreshold = 100000000;
@@ -87,7 +88,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Helpers
         {
             using var image = SKImage.FromBitmap(bitmap);
             using var outputStream = new MemoryStream();
-            var data = image.Encode(SKEncodedImageFormat.Jpeg, quality);
+            using var data = image.Encode(SKEncodedImageFormat.Jpeg, quality);
 
             if (data == null)
                 throw new Exception("Failed to encode image");
