@@ -37,7 +37,7 @@ public static class MainApplicationHelper
 
             if (updateTextTabBar)
             {
-                await UpdateTabBarTexts(false);
+                await UpdateTabBarTexts(currentUser.IsImpersonated);
             }
             else
             {
