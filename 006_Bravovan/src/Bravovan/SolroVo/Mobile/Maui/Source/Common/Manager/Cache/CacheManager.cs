@@ -73,7 +73,8 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Cache
 
         private async Task DeletePaginatedListsCache(string memberId, string cacheKey)
         {
-            var cacheKeyPattern = cacheKey + "-*-" + memberId;
+            var cacheKeyPattern = "^" + System.Text.RegularExpressions.Regex.Escape(cacheKey) + "-(.*-)?" +
+                                  System.Text.RegularExpressions.Regex.Escape(memberId) + "([-?]|$)";
 
             var keysToDelete = (await BlobCache.Secure.GetAllKeys())
                 .Where(key => System.Text.RegularExpressions.Regex.IsMatch(key, cacheKeyPattern));
@@ -96,7 +97,8 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Cache
                 SecureStorage.Default.RemoveAll();
                 await Task.WhenAll(BlobCache.Secure.InvalidateAll().ToTask(),
                                BlobCache.LocalMachine.InvalidateAll().ToTask(),
-                               BlobCache.UserAccount.InvalidateAll().ToTask()).ConfigureAwait(false);
+                               BlobCache.UserAccount.InvalidateAll().ToTask(),
+                               BlobCache.InMemory.InvalidateAll().ToTask()).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
@@ -142,7 +144,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Manager.Cache
             try
             {
                 var createdAt = await BlobCache.Secure.GetCreatedAt(key);
-                result = DateTimeOffset.UtcNow > createdAt!.Value.AddDays(_defaultExpirationDays);
+                result = createdAt is null || DateTimeOffset.UtcNow > createdAt.Value.AddDays(_defaultExpirationDays);
                 return result;
             }
             catch (KeyNotFoundException ex)
