@@ -89,7 +89,7 @@ public class DeviceManager : IDeviceManager
             }
             else
             {
-                return imageName + "_dark";
+                return defaultName + "_dark" + extension;
             }
         }
 
