@@ -38,7 +38,7 @@ public class MemberGuestManager : IMemberGuestManager
     public async Task<bool> UpdateActiveMember(MemberConsumption memberConsumption)
     {
         List<MemberConsumption> memberConsumptions = await _cacheManager.Get<List<MemberConsumption>>(CacheConstants.MemberGuestsKey).ConfigureAwait(false);
-        if (memberConsumptions.Count == 0)
+        if (memberConsumptions == null || memberConsumptions.Count == 0)
         {
             return false;
         }
@@ -75,7 +75,7 @@ public class MemberGuestManager : IMemberGuestManager
     public async Task<MemberConsumption> GetMember(string memberId)
     {
         return (await _cacheManager.Get<List<MemberConsumption>>(CacheConstants.MemberGuestsKey))
-            .FirstOrDefault(x => x.MemberId == memberId);
+            ?.FirstOrDefault(x => x.MemberId == memberId);
     }
 
     public async Task<int> GetTotalMemberConsumption()
@@ -104,6 +104,10 @@ public class MemberGuestManager : IMemberGuestManager
     public async Task InactivateAllMemberGuests()
     {
         var memberGuests = await _cacheManager.Get<List<MemberConsumption>>(CacheConstants.MemberGuestsKey);
+        if (memberGuests == null)
+        {
+            return;
+        }
         foreach(var item in memberGuests)
         {
             item.IsActive = false;
