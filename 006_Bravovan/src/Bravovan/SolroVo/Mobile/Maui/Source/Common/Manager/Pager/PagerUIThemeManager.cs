@@ -72,7 +72,7 @@ public class PagerUIThemeManager
 
         if (DeviceInfo.Platform == DevicePlatform.Android)
         {
-            return Tuple.Create("Ubuntu-Light.ttf", "Ubuntu-Medium.ttf", "Ubuntu-Regular.ttf");
+            return Tuple.Create("Ubuntu-Light.ttf", "Ubuntu-Regular.ttf", "Ubuntu-Medium.ttf");
         }
 
         throw new InvalidProgramException();
