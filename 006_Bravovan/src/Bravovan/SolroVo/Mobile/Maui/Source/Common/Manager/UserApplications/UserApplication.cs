@@ -168,7 +168,7 @@ public class UserApplication : IUserApplication
                 }
 
                 if (result.Count >= 3)
-                    return result;
+                    return result.Take(3).ToList();
             }
         }
 
@@ -187,6 +187,7 @@ public class UserApplication : IUserApplication
                 .ToList();
 
             result.AddRange(recentApps);
+            resultAppIds.UnionWith(recentApps.Select(x => x.MainApplicationId));
 
             if (result.Count > 2)
             {
@@ -257,6 +258,7 @@ public class UserApplication : IUserApplication
         await _cacheManager.Remove(CacheConstants.MenuMoreAppsKey);
         await _cacheManager.Remove(CacheConstants.QuickAccessAppsKey);
         await _cacheManager.Remove(CacheConstants.MyHealthAppsKey);
+        await _cacheManager.Remove(CacheConstants.MyPlanAppsKey);
     }
     /// <summary>
     /// Get Application By ID
