@@ -707,7 +707,7 @@ public class ClaimServiceMock : IClaimService
                 SpecialtyName = "SURGERY-HEAD AND NECK",
                 Category = new ()
                 {
-                    Id = 2,
+                    Id = 3,
                     Name = "Profesional",
                 },
                 Summary = new ()
@@ -1081,7 +1081,7 @@ public class ClaimServiceMock : IClaimService
                         SpecialtyName = "SURGERY-HEAD AND NECK",
                         Category = new ()
                         {
-                            Id = 2,
+                            Id = 3,
                             Name = "Profesional",
                         },
                         Summary = new ()
