@@ -286,7 +286,7 @@ public class ContactServiceMock : IContactService
                     FirstNumber = "1-800-555-0109",
                     SecondNumber = "787-555-0110",
                     ThirdNumber = "1-855-555-0111",
-                    FirstNumberDisplayText = "1-877-555-0108",
+                    FirstNumberDisplayText = "1-800-555-0109",
                     SecondNumberDisplayText = null,
                     ThirdNumberDisplayText = null,
                     IsMain = false,
