@@ -53,9 +53,9 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Dependents.Imp
                 CacheExpiration = TimeSpan.FromHours(ConfigurationManager.Settings.DependentsGendersExpirationHours),
                 IsAuthenticationRequired = true
             });
-            if (gendersResponse == null || gendersResponse.Genders?.Count == 0)
+            if (gendersResponse == null || (gendersResponse.Genders?.Count ?? 0) == 0)
             {
-                await _cacheManager.Remove(CacheConstants.DependentsGendersKey ?? "");
+                await _cacheManager.Remove($"{CacheConstants.DependentsGendersKey}-{language}");
             }
             return gendersResponse;
         }
@@ -71,9 +71,9 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Services.Api.Dependents.Imp
                 CacheExpiration = TimeSpan.FromHours(ConfigurationManager.Settings.DependentsGendersExpirationHours),
                 IsAuthenticationRequired = true
             });
-            if (relationshipsResponse == null || relationshipsResponse.Relationships?.Count == 0)
+            if (relationshipsResponse == null || (relationshipsResponse.Relationships?.Count ?? 0) == 0)
             {
-                _cacheManager.Remove(CacheConstants.DependentsRelationshipKey ?? "");
+                await _cacheManager.Remove($"{CacheConstants.DependentsRelationshipKey}-{language}");
             }
             return relationshipsResponse;
         }
