@@ -2307,6 +2307,7 @@ public class MainApplicationsServiceMock : IMainApplicationsService
             if (currentUser.IsImpersonated && (currentUser.IsCareMarkMember || IsAbarcaMember) &&
                 lang==AppSettingsConstants.EnglishTwoLetterIsoName) //Member of Caremark or Abarca
             {   
+                items.Items.RemoveAll(x => x.MainApplicationId == 26);
                 items.Items.Add(new MainApplicationItem()
                 {
                     MainApplicationId = 26,
@@ -2342,6 +2343,7 @@ public class MainApplicationsServiceMock : IMainApplicationsService
                      !IsAbarcaMember &&
                      lang==AppSettingsConstants.EnglishTwoLetterIsoName)
             {
+                items.Items.RemoveAll(x => x.MainApplicationId == 26);
                 items.Items.Add(new MainApplicationItem()
                 {
                     MainApplicationId = 26,
@@ -2378,6 +2380,7 @@ public class MainApplicationsServiceMock : IMainApplicationsService
                      (currentUser.IsCareMarkMember || IsAbarcaMember) &&
                      lang==AppSettingsConstants.EnglishTwoLetterIsoName)
             {
+                items.Items.RemoveAll(x => x.MainApplicationId == 26);
                 items.Items.Add(new MainApplicationItem()
                 {
                     MainApplicationId = 26,
