@@ -604,7 +604,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 1,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -613,7 +613,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 2,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "A03.0",
                                 CodeDescription =
                                     "Shigellosis due to Shigella dysenteriae",
@@ -622,7 +622,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 3,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -631,7 +631,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 4,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C44.111",
                                 CodeDescription =
                                     "Basal cell carcinoma skin/ unsp eyelid, including",
@@ -640,7 +640,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 5,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -649,7 +649,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 6,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "A03.0",
                                 CodeDescription =
                                     "Shigellosis due to Shigella dysenteriae",
@@ -658,7 +658,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 7,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C44.111",
                                 CodeDescription =
                                     "Basal cell carcinoma skin/ unsp eyelid, including",
@@ -716,7 +716,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 1,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -725,7 +725,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 2,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "A03.0",
                                 CodeDescription =
                                     "Shigellosis due to Shigella dysenteriae",
@@ -734,7 +734,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 3,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -743,7 +743,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 4,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C44.111",
                                 CodeDescription =
                                     "Basal cell carcinoma skin/ unsp eyelid, including",
@@ -752,7 +752,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 5,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -761,7 +761,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 6,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "A03.0",
                                 CodeDescription =
                                     "Shigellosis due to Shigella dysenteriae",
@@ -770,7 +770,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 7,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C44.111",
                                 CodeDescription =
                                     "Basal cell carcinoma skin/ unsp eyelid, including",
@@ -833,7 +833,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                                 // This diagnosis list has five rows, the first five of the shared
                                 // sequence.
                                 Id = 1,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -842,7 +842,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 2,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "A03.0",
                                 CodeDescription =
                                     "Shigellosis due to Shigella dysenteriae",
@@ -851,7 +851,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 3,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -860,7 +860,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 4,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C44.111",
                                 CodeDescription =
                                     "Basal cell carcinoma skin/ unsp eyelid, including",
@@ -869,7 +869,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 5,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -927,7 +927,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 1,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -936,7 +936,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 2,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "A03.0",
                                 CodeDescription =
                                     "Shigellosis due to Shigella dysenteriae",
@@ -945,7 +945,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 3,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -1003,7 +1003,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 1,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -1012,7 +1012,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 2,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "A03.0",
                                 CodeDescription =
                                     "Shigellosis due to Shigella dysenteriae",
@@ -1021,7 +1021,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 3,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -1030,7 +1030,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 4,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C44.111",
                                 CodeDescription =
                                     "Basal cell carcinoma skin/ unsp eyelid, including",
@@ -1039,7 +1039,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 5,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -1048,7 +1048,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 6,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "A03.0",
                                 CodeDescription =
                                     "Shigellosis due to Shigella dysenteriae",
@@ -1057,7 +1057,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 7,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C44.111",
                                 CodeDescription =
                                     "Basal cell carcinoma skin/ unsp eyelid, including",
@@ -1090,7 +1090,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 1,
-                                PreAuthorizationId = 19040411459,
+                                PreAuthorizationId = 1904041145959,
                                 Code = "ABC123",
                                 CodeDescription = "Some description",
                                 ServiceStart = DateTimeOffset.Now,
@@ -1101,7 +1101,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 2,
-                                PreAuthorizationId = 19040411459,
+                                PreAuthorizationId = 1904041145959,
                                 Code = "111.8",
                                 CodeDescription = "Extraction of head and neck sympathetic nerve, open approach",
                                 ServiceStart = DateTimeOffset.Now,
@@ -1115,7 +1115,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 1,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 1904041145959,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -1124,7 +1124,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 2,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 1904041145959,
                                 Code = "A03.0",
                                 CodeDescription =
                                     "Shigellosis due to Shigella dysenteriae",
@@ -1133,7 +1133,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 3,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 1904041145959,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -1142,7 +1142,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 4,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 1904041145959,
                                 Code = "C44.111",
                                 CodeDescription =
                                     "Basal cell carcinoma skin/ unsp eyelid, including",
@@ -1201,7 +1201,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             {
                                 // This one-row list is the shortest diagnosis list in the set.
                                 Id = 1,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -1259,7 +1259,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 1,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -1268,7 +1268,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 2,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "A03.0",
                                 CodeDescription =
                                     "Shigellosis due to Shigella dysenteriae",
@@ -1277,7 +1277,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 3,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -1286,7 +1286,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 4,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C44.111",
                                 CodeDescription =
                                     "Basal cell carcinoma skin/ unsp eyelid, including",
@@ -1295,7 +1295,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 5,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -1304,7 +1304,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 6,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 19040411459,
                                 Code = "A03.0",
                                 CodeDescription =
                                     "Shigellosis due to Shigella dysenteriae",
@@ -1364,7 +1364,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                                 // The last entry's diagnosis list has four rows. With PageSize 5
                                 // it is the final row of page 3, which holds four entries.
                                 Id = 1,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 111,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -1373,7 +1373,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 2,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 111,
                                 Code = "A03.0",
                                 CodeDescription =
                                     "Shigellosis due to Shigella dysenteriae",
@@ -1382,7 +1382,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 3,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 111,
                                 Code = "C50.111",
                                 CodeDescription =
                                     "Malignant neoplasm of central portion of right fem",
@@ -1391,7 +1391,7 @@ public class PreAuthorizationServiceMock : IPreAuthorizationService
                             new()
                             {
                                 Id = 4,
-                                PreAuthorizationId = 19040411458,
+                                PreAuthorizationId = 111,
                                 Code = "C44.111",
                                 CodeDescription =
                                     "Basal cell carcinoma skin/ unsp eyelid, including",
