@@ -55,13 +55,15 @@ public class ReimbursementsServiceMock : IReimbursementsService
     public async Task<ReimbursementsResponse> GetReimbursements(GetReimbursementsRequest request)
     {
         ReimbursementsResponse response = new ReimbursementsResponse();
+        IEnumerable<Reimbursement> filtered = Reimbursements.Items;
         await Task.Delay(1000);
 
         if (request.ServiceTypeIds != null &&
             request.ServiceTypeIds.Count() > 0)
         {
-            response.Items = Reimbursements.Items.Where(x =>
-            x.ApplicationDate >= request.DateFrom && x.ApplicationDate <= request.DateTo).Where(x => request.ServiceTypeIds.Contains(x.ServiceTypeId)).
+            filtered = Reimbursements.Items.Where(x =>
+            x.ApplicationDate >= request.DateFrom && x.ApplicationDate <= request.DateTo).Where(x => request.ServiceTypeIds.Contains(x.ServiceTypeId)).ToList();
+            response.Items = filtered.
             Skip((request.PageNumber - 1) * request.PageSize).
             Take(request.PageSize).
             ToList();
@@ -74,7 +76,7 @@ public class ReimbursementsServiceMock : IReimbursementsService
             ToList();
         }
 
-        response.TotalItems = Reimbursements.Items.Count();
+        response.TotalItems = filtered.Count();
         return response;
     }
 
@@ -236,7 +238,7 @@ public class ReimbursementsServiceMock : IReimbursementsService
     {
         return new Reimbursement()
         {
-            Id = Reimbursements.Items.Count + 1,
+            Id = Reimbursements.Items.Max(x => x.Id) + 1,
             MemberId = reimbursement.MemberId,
             ApplicationDate = DateTime.Now,
             ProviderName = reimbursement.ProviderName,
