@@ -107,7 +107,7 @@ public class UserService : IUserService
             IsAuthenticationRequired = true,
             UseCache = true,
             CacheKey = CacheConstants.DependentsPhotoKey + "-" + memberId,
-            CacheExpiration = TimeSpan.FromDays(ConfigurationManager.Settings.DependentsPhotoExpirationHours)
+            CacheExpiration = TimeSpan.FromHours(ConfigurationManager.Settings.DependentsPhotoExpirationHours)
         });
     }
 
