@@ -58,15 +58,15 @@ public class NotificationsServiceMock : INotificationsService
                     ActionIconBase64 = resourceBase64String3
                 };
                 ActionResponse actionResponse = new ActionResponse();
-                item3.ActionTypeId = 3L;
-                item3.AppFunctionality = 2L;
+                actionResponse.ActionTypeId = 3L;
+                actionResponse.AppFunctionality = 2L;
                 FileFilter obj = new FileFilter
                 {
                     FileName = "test.pdf",
                     FileBlob = "asdhaskjdh kajsdh kjashdk jahsk"
                 };
-                item3.ActionParameter = JsonConvert.SerializeObject(obj);
-                item3.ActionTitle = "Ver PDF";
+                actionResponse.ActionParameter = JsonConvert.SerializeObject(obj);
+                actionResponse.ActionTitle = "Ver PDF";
                 actionResponse.ActionIconBase64 = resourceBase64String3;
                 ActionResponse item4 = new ActionResponse
                 {
@@ -451,7 +451,7 @@ public class NotificationsServiceMock : INotificationsService
                 };
                 actionResponse.ActionParameter = JsonConvert.SerializeObject(obj);
                 actionResponse.ActionTitle = "Ver PDF";
-                item.ActionIconBase64 = resourceBase64String;
+                actionResponse.ActionIconBase64 = resourceBase64String;
                 notificationsResponse.Items = new List<Notification>
                 {
                     new Notification
