@@ -138,7 +138,7 @@ public class RequestProvider : IRequestProvider
                 accessToken = await GetLoggedUserAccessToken().ConfigureAwait(false);
             }
 
-            using (var httpClient = await CreateHttpClientAsync(accessToken).ConfigureAwait(false))
+            using (var httpClient = await CreateHttpClientAsync(accessToken, param.FeatureApplicationId).ConfigureAwait(false))
             {
                 HttpResponseMessage httpResponse;
                 if (param.RequestMethod.Method == HttpMethod.Get.Method)
@@ -167,7 +167,7 @@ public class RequestProvider : IRequestProvider
                         responseData = await httpResponse.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
                     }
 
-                    if (responseData == null || param.CacheKey == null)
+                    if (responseData == null || responseData.Length == 0 || param.CacheKey == null)
                     {
                         return responseData;
                     }
