@@ -56,6 +56,9 @@ public partial class BottomSheetPopupPage : CustomElements.PopUp
         // Anroid ise soft keyboard tap handling
         HideSoftInputOnTapped = _deviceManager.IsOnAndroid;
 
+        KeyboardHelper.KeyboardHeightChanged -= OnKeyboardHeightChanged;
+        KeyboardHelper.KeyboardHeightChanged += OnKeyboardHeightChanged;
+
         #region Editing Completed Message Register
         // PopUp'ta Performans database comunitasyonunu zaten ana listeye gönderiyor. Bu mesaj ana listein bu popUp kapatarak dataların gelmesi için.
         if (!WeakReferenceMessenger.Default.IsRegistered<BottomSheetPopupReturnMessage>(this))
