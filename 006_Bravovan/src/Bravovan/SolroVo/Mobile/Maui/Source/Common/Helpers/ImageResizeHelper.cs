@@ -16,7 +16,7 @@ public class ImageResizeHelper
         try
         {
             using Stream fileStream = new MemoryStream(imageData);
-            SKBitmap originalImage = SKBitmap.Decode(fileStream);
+            using SKBitmap originalImage = SKBitmap.Decode(fileStream);
 
             float widthRatio = maxWidth / originalImage.Width;
             float heightRatio = maxHeight / originalImage.Height;
@@ -25,10 +25,11 @@ public class ImageResizeHelper
             int newWidth = (int)(originalImage.Width * scaleFactor);
             int newHeight = (int)(originalImage.Height * scaleFactor);
 
-            SKBitmap resizedImage = originalImage.Resize(new SKImageInfo(newWidth, newHeight), new SKSamplingOptions(SKCubicResampler.Mitchell));
+            using SKBitmap resizedImage = originalImage.Resize(new SKImageInfo(newWidth, newHeight), new SKSamplingOptions(SKCubicResampler.Mitchell));
 
             using MemoryStream memoryStream = new();
-            resizedImage.Encode(SKEncodedImageFormat.Jpeg, 100).SaveTo(memoryStream);
+            using var data = resizedImage.Encode(SKEncodedImageFormat.Jpeg, 100);
+            data.SaveTo(memoryStream);
             return memoryStream.ToArray();
         }
         catch
@@ -66,7 +67,7 @@ public class ImageResizeHelper
     {
         using var image = SKImage.FromBitmap(bitmap);
         using var outputStream = new MemoryStream();
-        var data = image.Encode(SKEncodedImageFormat.Jpeg, quality);
+        using var data = image.Encode(SKEncodedImageFormat.Jpeg, quality);
 
         if (data == null)
             throw new Exception("Failed to encode image");
