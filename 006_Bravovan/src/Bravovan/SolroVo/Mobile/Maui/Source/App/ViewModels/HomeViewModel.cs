@@ -307,6 +307,8 @@ public partial class HomeViewModel : ViewModelBase
                             Cellphone = userInformation.User.Cellphone,
                             SawUpdateCellphoneReminder = userInformation.User.SawUpdateCellphoneReminder,
                             MemberGuests = userInformation.User.MemberGuests,
+                            CanEditEthnicityRace = userInformation.User.CanEditEthnicityRace,
+                            ElegibleOrgId = userInformation.User.ElegibleOrgId,
                             IsCareMarkMember = userInformation.User.IsCareMarkMember,
                         });
                     }
