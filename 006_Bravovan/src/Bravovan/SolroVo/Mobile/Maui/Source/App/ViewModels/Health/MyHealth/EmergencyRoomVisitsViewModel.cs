@@ -113,11 +113,12 @@ public partial class EmergencyRoomVisitsViewModel : ViewModelBase
         {
             MemberId = MemberIdParam,
             Lob = (int)CurrentUser.Lob.Value,
-            PageNumber = ++CurrentPage,
+            PageNumber = CurrentPage + 1,
             PageSize = _pageSize
         };
 
         var response = await _healthService.GetEmergencyRoomVisits(CurrentRequest);
+        CurrentPage++;
 
         if (response.EmergencyRooms != null && response.EmergencyRooms.Count > 0)
         {
