@@ -95,7 +95,7 @@ public partial class HospitalAdmissionsViewModel(
 
         var request = new GetHospitalAdmissionsRequest
         {
-            PageNumber = ++CurrentPage,
+            PageNumber = CurrentPage + 1,
             PageSize = _pageSize,
             MemberId = MemberIdParam,
             DateFrom = DateTimeOffset.UtcNow.AddMonths(_maxMonthsHistory * -1),
@@ -103,6 +103,7 @@ public partial class HospitalAdmissionsViewModel(
         };
 
         var hospitalAdmissionsResponse = await _hospitalAdmissionsService.GetHospitalAdmissions(request);
+        CurrentPage++;
 
         var hospitalAdmissions = Map(hospitalAdmissionsResponse);
 
