@@ -152,7 +152,7 @@ public partial class LaboratoryResultsDetailViewModel : ViewModelBase
 
         var labResultsStudiesRequest = new GetLabResultsStudiesRequest()
         {
-            PageNumber = ++CurrentPage,
+            PageNumber = CurrentPage + 1,
             PageSize = _pageSize,
             MemberId = SelectedMember,
             labResultCategoryCptId = parsedLabResultCatId,
@@ -161,6 +161,7 @@ public partial class LaboratoryResultsDetailViewModel : ViewModelBase
         };
 
         var labResultsStudiesResponse = await _labResultService.GetLabResultStudies(labResultsStudiesRequest);
+        CurrentPage++;
         if (labResultsStudiesResponse.TotalItems > 0)
         {
             if (labResultsStudiesResponse.TotalItems == 1)
