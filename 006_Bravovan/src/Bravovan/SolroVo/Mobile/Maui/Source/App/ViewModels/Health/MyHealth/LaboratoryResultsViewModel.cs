@@ -121,13 +121,14 @@ public partial class LaboratoryResultsViewModel : ViewModelBase
 
         GetLabResultsRequest request = new()
         {
-            PageNumber = ++CurrentPage,
+            PageNumber = CurrentPage + 1,
             PageSize = _pageSize,
             MemberId = MemberIdParam,
             DateFrom = DateTimeOffset.UtcNow.AddMonths(_maxMonthsHistory * -1),
             DateTo = DateTimeOffset.UtcNow
         };
         var response = await _labResultService.GetLabResultCategories(request);
+        CurrentPage++;
 
         if (response.TotalItems > 0)
         {
