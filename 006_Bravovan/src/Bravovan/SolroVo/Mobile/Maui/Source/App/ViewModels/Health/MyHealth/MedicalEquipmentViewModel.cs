@@ -127,10 +127,11 @@ public partial class MedicalEquipmentViewModel : ViewModelBase
         if (CurrentRequest is not null)
         {
             CurrentRequest.Lob = (int)CurrentUser!.Lob!;
-            CurrentRequest.PageNumber = ++CurrentPage;
+            CurrentRequest.PageNumber = CurrentPage + 1;
             CurrentRequest.PageSize = _pageSize;
 
             var response = await _healthService.GetMedicalEquipment(CurrentRequest);
+            CurrentPage++;
 
             if (response.MedicalEquipments is not null && response.MedicalEquipments.Count > 0)
             {
