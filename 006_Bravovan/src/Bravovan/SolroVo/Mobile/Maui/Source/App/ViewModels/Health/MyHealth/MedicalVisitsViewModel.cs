@@ -111,11 +111,12 @@ public partial class MedicalVisitsViewModel : ViewModelBase
         {
             MemberId = MemberIdParam,
             Lob = (int)CurrentUser.Lob.Value,
-            PageNumber = ++CurrentPage,
+            PageNumber = CurrentPage + 1,
             PageSize = _pageSize,
         };
 
         MedicalVisitsResponse response = await healthService.GetMedicalVisits(CurrentRequest);
+        CurrentPage++;
 
         if (response.MedicalVisits is not null && response.MedicalVisits.Count > 0)
         {
