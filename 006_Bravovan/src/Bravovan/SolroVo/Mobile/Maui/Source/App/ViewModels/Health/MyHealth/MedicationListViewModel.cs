@@ -93,10 +93,11 @@ public partial class MedicationListViewModel : ViewModelBase
         {
             MemberId = MemberIdParam,
             Lob = (int)CurrentUser.Lob!.Value,
-            PageNumber = ++CurrentPage,
+            PageNumber = CurrentPage + 1,
             PageSize = _pageSize
         };
         MedicationResponse response = await _healthService.GetMedications(CurrentRequest);
+        CurrentPage++;
         if (response.Medications is { Count: > 0 })
         {
             response.Medications.ForEach(item =>
