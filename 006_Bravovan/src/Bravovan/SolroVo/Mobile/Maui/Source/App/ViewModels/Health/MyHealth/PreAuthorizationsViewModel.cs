@@ -114,7 +114,7 @@ public partial class PreAuthorizationsViewModel : ViewModelBase
 
             var paramsModel = new GetPreAuthorizationsRequest
             {
-                PageNumber = CurrentPage += 1,
+                PageNumber = CurrentPage + 1,
                 PageSize = _pageSize,                
                 MemberId = memberId,
                 DateFrom = DateTimeOffset.UtcNow.AddMonths(_maxMonthsHistory * -1),
@@ -123,6 +123,7 @@ public partial class PreAuthorizationsViewModel : ViewModelBase
             };
 
             var preauthorizationsResponse = await _preauthorizationService.GetPreAuthorizations(paramsModel);
+            CurrentPage += 1;
             var preauthorizations = Map(preauthorizationsResponse);
 
             foreach (var preauthorization in preauthorizations)
