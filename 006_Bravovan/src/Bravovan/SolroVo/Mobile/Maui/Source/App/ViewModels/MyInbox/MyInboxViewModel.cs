@@ -127,12 +127,13 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.MyInbox
                     ImpersonatedUserRoleId = primaryUser?.UserRoleId,
                     DateFrom = DateTimeOffset.UtcNow.AddMonths(-ConfigurationManager.Settings.MyInboxMaxMonthsHistory),
                     DateTo = DateTimeOffset.UtcNow,
-                    PageNumber = ++_currentPage,
+                    PageNumber = _currentPage + 1,
                     PageSize = ConfigurationManager.Settings.MyInboxPageSize,
                     Read = IsReadTabSelected,
                     NotificationsType = AppEnums.NotificationType.MyInboxNotifications,
                     UseCache = false,
                 });
+                _currentPage++;
 
                 TotalItems = response?.TotalItems ?? 0;
                 foreach (var n in response?.Items ?? [])
