@@ -168,7 +168,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements
                 var request = new GetReimbursementsRequest
                 {
                     MemberId = SelectedMemberId,
-                    PageNumber = ++CurrentPage,
+                    PageNumber = CurrentPage + 1,
                     PageSize = _pageSize,
                     UserRoleId = UserRoleId,
                     DateFrom = DateTimeOffset.UtcNow.AddMonths(-_defaultMonthBack),
@@ -221,6 +221,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements
 
                 if (reimbursementsResponses != null)
                 {
+                    CurrentPage++;
                     IsVisibleButton = reimbursementsResponses.TotalItems > 0;
                 }
             }
@@ -274,7 +275,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements
                     }
                     else
                     {
-                        request.PageNumber = ++CurrentPage;
+                        request.PageNumber = CurrentPage + 1;
                         request.PageSize = _pageSize;
                     }
 
@@ -295,6 +296,8 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements
 
                     if (reimbursementsResponses != null)
                     {
+                        CurrentPage = request.PageNumber;
+
                         if (reimbursementsResponses.Items.Count == 0)
                         {
                             MoreItemsToLoad = false;
