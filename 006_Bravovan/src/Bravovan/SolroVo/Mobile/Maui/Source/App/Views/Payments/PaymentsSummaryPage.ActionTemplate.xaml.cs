@@ -5,7 +5,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Payments
 {
 	public partial class PaymentsSummaryPage : ContentPage
 	{
-		// Item template of the payments actions (used by InitializeComponent in PaymentsSummaryPage.2.xaml.cs).
+		// Item template of the payments actions (used by InitializeComponent in PaymentsSummaryPage.Layout.xaml.cs).
 		private object CreatePaymentsActionView()
 		{
 			return new PaymentsActionTemplate().LoadDataTemplate();

@@ -9,7 +9,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.User.EditInformation;
 
 public partial class EditInformationPopup : BottomSheetPopupPage
 {
-    // Fixed phone mask; the popup's mask is PhoneMaskFormat from the settings (EditInformationPopup.3.xaml.cs).
+    // Fixed phone mask; the popup's mask is PhoneMaskFormat from the settings (EditInformationPopup.PhoneMask.xaml.cs).
     private static string DefaultPhoneMaskFormat
     {
         get

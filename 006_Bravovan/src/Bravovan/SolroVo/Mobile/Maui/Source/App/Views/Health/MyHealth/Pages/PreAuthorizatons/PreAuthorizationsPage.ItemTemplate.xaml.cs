@@ -8,7 +8,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Health.MyHealth.Pages.Pr
 
 public partial class PreAuthorizationsPage : ContentPage
 {
-    // Item template of the pre-authorizations list (used by InitializeComponent in PreAuthorizationsPage.2.xaml.cs).
+    // Item template of the pre-authorizations list (used by InitializeComponent in PreAuthorizationsPage.Layout.xaml.cs).
     private object LoadPreAuthorizationItemTemplate()
     {
         return new PreAuthorizationItemTemplate(this).LoadDataTemplate();
