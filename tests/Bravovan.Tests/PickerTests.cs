@@ -12,7 +12,7 @@ namespace Bravovan.Tests;
 
 /// <summary>The phone's file and photo pickers (a profile picture, a dependent's document and a reimbursement's
 /// receipt and photo, picked from the files under Files/ as the device prompt picks them), and the phone's
-/// secure storage answering later, as the order of J13's update depends on.</summary>
+/// secure storage answering later, as the order of the home banners' update depends on.</summary>
 [Collection("app")]
 public sealed class PickerTests(AppFixture app)
 {
@@ -49,7 +49,7 @@ public sealed class PickerTests(AppFixture app)
     }
 
     [Fact]
-    public async Task J14_a_photo_taken_for_the_profile_is_saved_and_shows_on_home()
+    public async Task A_photo_taken_for_the_profile_is_saved_and_shows_on_home()
     {
         try
         {
@@ -70,7 +70,7 @@ public sealed class PickerTests(AppFixture app)
     }
 
     [Fact]
-    public async Task J24_a_dependent_is_requested_with_a_document_from_the_files()
+    public async Task A_dependent_is_requested_with_a_document_from_the_files()
     {
         var members = ApiHost.Data["Members"]!.DeepClone();
         try
@@ -103,7 +103,7 @@ public sealed class PickerTests(AppFixture app)
     }
 
     [Fact]
-    public async Task J66_a_reimbursement_is_sent_with_a_receipt_and_a_photo_and_its_detail_opens_the_receipt()
+    public async Task A_reimbursement_is_sent_with_a_receipt_and_a_photo_and_its_detail_opens_the_receipt()
     {
         var members = ApiHost.Data["Members"]!.DeepClone();
         try
@@ -157,7 +157,7 @@ public sealed class PickerTests(AppFixture app)
     }
 
     [Fact]
-    public async Task J65_anas_request_opens_its_receipt_on_the_device()
+    public async Task Anas_request_opens_its_receipt_on_the_device()
     {
         await app.SignInAsync("100100");
         await app.GoToAsync(RouteConstants.Reimbursements);
@@ -171,7 +171,7 @@ public sealed class PickerTests(AppFixture app)
     }
 
     [Fact]
-    public async Task J13_the_home_banners_update_shows_its_success_message()
+    public async Task The_home_banners_update_shows_its_success_message()
     {
         var members = ApiHost.Data["Members"]!.DeepClone();
         try
