@@ -5,9 +5,9 @@ using Microsoft.Maui.Controls.Internals;
 
 namespace __XamlGeneratedCode__;
 
-public partial class __Type996C92F420294E07 : global::Microsoft.Maui.Controls.ResourceDictionary
+public partial class AssistantStyles : global::Microsoft.Maui.Controls.ResourceDictionary
 {
-	public __Type996C92F420294E07()
+	public AssistantStyles()
 	{
 		InitializeComponent();
 	}
@@ -15,7 +15,7 @@ public partial class __Type996C92F420294E07 : global::Microsoft.Maui.Controls.Re
 	private sealed partial class RadioButtonTemplateContent
 	{
 		internal object[] parentValues;
-		internal __Type996C92F420294E07 root;
+		internal AssistantStyles root;
 
 		internal object LoadDataTemplate()
 		{

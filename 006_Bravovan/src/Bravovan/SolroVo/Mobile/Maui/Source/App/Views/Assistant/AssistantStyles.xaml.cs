@@ -7,7 +7,7 @@ namespace __XamlGeneratedCode__ {
     using Microsoft.Maui.Controls.Xaml;
     using Microsoft.Maui.Controls.Xaml.Internals;
 
-    public partial class __Type996C92F420294E07 : global::Microsoft.Maui.Controls.ResourceDictionary {
+    public partial class AssistantStyles : global::Microsoft.Maui.Controls.ResourceDictionary {
 
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
         private void InitializeComponent() {

@@ -5,12 +5,12 @@ using Microsoft.Maui.Controls.Internals;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls;
 
 namespace __XamlGeneratedCode__ {
-    public partial class __Type03D305D4C8824446 : global::Microsoft.Maui.Controls.ResourceDictionary {
-        public __Type03D305D4C8824446() {
+    public partial class ContactUsStyles : global::Microsoft.Maui.Controls.ResourceDictionary {
+        public ContactUsStyles() {
             InitializeComponent();
         }
 
-        private sealed partial class di {
+        private sealed partial class ContactUsSkeletonTemplate {
             internal NameScope _scope0, _scope1, _scope2, _scope3, _scope4, _scope5, _scope6, _scope7, _scope8, _scope9;
             internal NameScope _scope10, _scope11, _scope12, _scope13, _scope14, _scope15, _scope16, _scope17, _scope18, _scope19;
             internal NameScope _scope20, _scope21, _scope22, _scope23, _scope24, _scope25, _scope26, _scope27, _scope28, _scope29;
@@ -36,7 +36,7 @@ namespace __XamlGeneratedCode__ {
             internal NameScope _scope220, _scope221, _scope222, _scope223, _scope224, _scope225, _scope226, _scope227, _scope228, _scope229;
             internal NameScope _scope230, _scope231, _scope232, _scope233;
             internal object[] parentValues;
-            internal __Type03D305D4C8824446 root;
+            internal ContactUsStyles root;
 
             internal object LoadDataTemplate()
             {

@@ -1,5 +1,5 @@
 namespace __XamlGeneratedCode__ {
-    public partial class __Type03D305D4C8824446 : global::Microsoft.Maui.Controls.ResourceDictionary {
+    public partial class ContactUsStyles : global::Microsoft.Maui.Controls.ResourceDictionary {
         
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
         private void InitializeComponent() {
@@ -310,7 +310,7 @@ namespace __XamlGeneratedCode__ {
             global::Microsoft.Maui.Controls.Internals.NameScope __nameScope52 = new global::Microsoft.Maui.Controls.Internals.NameScope();
             global::Microsoft.Maui.Controls.Internals.NameScope __nameScope53 = new global::Microsoft.Maui.Controls.Internals.NameScope();
             global::Microsoft.Maui.Controls.Internals.NameScope __nameScope54 = new global::Microsoft.Maui.Controls.Internals.NameScope();
-            di __templateLoader = new di();
+            ContactUsSkeletonTemplate __templateLoader = new ContactUsSkeletonTemplate();
             __templateLoader._scope0 = __nameScope0;
             __templateLoader._scope1 = __nameScope0;
             __templateLoader._scope2 = __nameScope0;

@@ -39,7 +39,7 @@ public partial class ReimbursementDetailPage : ContentPageBase
         resources.MergedDictionaries.Add(iconResources);
         var stylesResources = new ResourceDictionary();
         var stylesSource = new Uri("ReimbursementDetailStyles.xaml;assembly=Bravovan.SolroVo.Mobile.Maui", UriKind.RelativeOrAbsolute);
-        stylesResources.SetAndCreateSource<global::__XamlGeneratedCode__.__TypeCA2E864EC68A2E3A>(stylesSource);
+        stylesResources.SetAndCreateSource<global::__XamlGeneratedCode__.ReimbursementDetailStyles>(stylesSource);
         resources.MergedDictionaries.Add(stylesResources);
 
         this.SetAppTheme<object>(VisualElement.BackgroundColorProperty, FindStaticResource("White"), FindStaticResource("PageBackground_Dark"));

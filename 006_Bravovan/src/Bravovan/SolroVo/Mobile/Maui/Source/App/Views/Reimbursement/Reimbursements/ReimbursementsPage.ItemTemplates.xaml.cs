@@ -8,7 +8,7 @@ namespace Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Reimbursement.Reimbursem
 
 public partial class ReimbursementsPage : Bravovan.SolroVo.Mobile.Maui.Source.App.Views.Base.ContentPageBase
 {
-	private sealed partial class xc
+	private sealed partial class YearGroupTemplate
 	{
 		internal NameScope _scope0, _scope1, _scope2, _scope3, _scope4, _scope5, _scope6, _scope7, _scope8, _scope9;
 		internal NameScope _scope10, _scope11, _scope12, _scope13, _scope14, _scope15, _scope16, _scope17, _scope18, _scope19;
@@ -46,7 +46,7 @@ public partial class ReimbursementsPage : Bravovan.SolroVo.Mobile.Maui.Source.Ap
 			itemsLayout.SetValue(View.MarginProperty, new Thickness(0d, 0d, 0d, 25d));
 			itemsLayout.SetValue(Microsoft.Maui.Controls.Layout.PaddingProperty, new Thickness(20d, 0d));
 
-			var itemTemplate = new DataTemplate(() => new xd { root = root }.LoadDataTemplate());
+			var itemTemplate = new DataTemplate(() => new ReimbursementItemTemplate { root = root }.LoadDataTemplate());
 			itemsLayout.SetValue(BindableLayout.ItemTemplateProperty, itemTemplate);
 			groupGrid.Children.Add(itemsLayout);
 			return groupGrid;
@@ -63,7 +63,7 @@ public partial class ReimbursementsPage : Bravovan.SolroVo.Mobile.Maui.Source.Ap
 	}
 
 	// Item template of one reimbursement in a year group (as the DataTemplate in ReimbursementsPage.xaml).
-	private sealed partial class xd
+	private sealed partial class ReimbursementItemTemplate
 	{
 		internal ReimbursementsPage root;
 

@@ -42,7 +42,7 @@ public partial class ReimbursementsPage : global::Bravovan.SolroVo.Mobile.Maui.S
         Resources = pageResources;
         var stylesDictionary = new ResourceDictionary();
         var stylesSource = new Uri("ReimbursementsStyles.xaml;assembly=Bravovan.SolroVo.Mobile.Maui", UriKind.RelativeOrAbsolute);
-        stylesDictionary.SetAndCreateSource<global::__XamlGeneratedCode__.__TypeF0A3D719D3DBE874>(stylesSource);
+        stylesDictionary.SetAndCreateSource<global::__XamlGeneratedCode__.ReimbursementsStyles>(stylesSource);
         pageResources.MergedDictionaries.Add(stylesDictionary);
         var converterDictionary = new ResourceDictionary();
         converterDictionary.Add("InverseBoolConverter", new global::Bravovan.SolroVo.Mobile.Maui.Source.Common.ValueConverters.InverseBoolConverter());
@@ -121,7 +121,7 @@ public partial class ReimbursementsPage : global::Bravovan.SolroVo.Mobile.Maui.S
         reimbursementsList.VerticalOptions = LayoutOptions.Fill;
 
         var itemTemplate = new DataTemplate();
-        var itemTemplateLoader = new ReimbursementsPage.xc();
+        var itemTemplateLoader = new ReimbursementsPage.YearGroupTemplate();
         itemTemplateLoader._scope0 = nameScope;
         itemTemplateLoader._scope1 = nameScope;
         itemTemplateLoader._scope2 = nameScope;

@@ -3,7 +3,7 @@ using Microsoft.Maui.Controls.Internals;
 
 namespace __XamlGeneratedCode__;
 
-public partial class __TypeEE8AF5AFD07AD717 : global::Microsoft.Maui.Controls.ResourceDictionary
+public partial class EditInformationPopUpStylesBase : global::Microsoft.Maui.Controls.ResourceDictionary
 {
 	private abstract class LoadingTemplate
 	{
@@ -36,19 +36,19 @@ public partial class __TypeEE8AF5AFD07AD717 : global::Microsoft.Maui.Controls.Re
 		internal NameScope _scope260, _scope261, _scope262, _scope263, _scope264, _scope265, _scope266, _scope267, _scope268, _scope269;
 		internal NameScope _scope270, _scope271, _scope272, _scope273, _scope274, _scope275, _scope276;
 		internal object[] parentValues;
-		internal __TypeEE8AF5AFD07AD717 root;
+		internal EditInformationPopUpStylesBase root;
 
 		protected BoxView Skeleton(string styleKey) => new BoxView { Style = (Style)root[styleKey] };
 	}
 
 	// "LoadingStateHeader": the title placeholder while the member's information loads.
-	private sealed class dt : LoadingTemplate
+	private sealed class LoadingStateHeaderTemplate : LoadingTemplate
 	{
 		internal object LoadDataTemplate() => Skeleton("DataTemplateTitle");
 	}
 
 	// "LoadingState": a field's title and value placeholders while the member's information loads.
-	private sealed class du : LoadingTemplate
+	private sealed class LoadingStateTemplate : LoadingTemplate
 	{
 		internal object LoadDataTemplate() => new VerticalStackLayout { Skeleton("DataTemplateFieldTitle"), Skeleton("DataTemplateField") };
 	}

@@ -2,7 +2,7 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace __XamlGeneratedCode__
 {
-    public partial class __TypeEE8AF5AFD07AD717 : global::Microsoft.Maui.Controls.ResourceDictionary
+    public partial class EditInformationPopUpStylesBase : global::Microsoft.Maui.Controls.ResourceDictionary
     {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
         protected void InitializeComponent()
@@ -370,7 +370,7 @@ namespace __XamlGeneratedCode__
 			nsResolver0.Add("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 			nsResolver0.Add("markupExtensions", "clr-namespace:Bravovan.SolroVo.Mobile.Maui.Source.Common.MarkupExtensions");
 			nsResolver0.Add("controls", "clr-namespace:Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls");
-			provider10.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXamlTypeResolver), new global::Microsoft.Maui.Controls.Xaml.Internals.XamlTypeResolver(nsResolver0, typeof(global::__XamlGeneratedCode__.__TypeEE8AF5AFD07AD717).Assembly));
+			provider10.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXamlTypeResolver), new global::Microsoft.Maui.Controls.Xaml.Internals.XamlTypeResolver(nsResolver0, typeof(global::__XamlGeneratedCode__.EditInformationPopUpStylesBase).Assembly));
 			provider10.Add(typeof(global::Microsoft.Maui.Controls.Xaml.IXmlLineInfoProvider), new global::Microsoft.Maui.Controls.Xaml.Internals.XmlLineInfoProvider(new global::Microsoft.Maui.Controls.Xaml.XmlLineInfo(45, 33)));
 			__w38.Value = ((global::Microsoft.Maui.Controls.Xaml.IMarkupExtension<global::Microsoft.Maui.Controls.BindingBase>)__w37).ProvideValue(provider10);
 			__w39.Setters.Add(__w38);
@@ -531,7 +531,7 @@ namespace __XamlGeneratedCode__
 			__w75.Setters.Add(__w74);
 			__f.Add("InvalidFormLabel", __w75);
 
-			var __template0 = new dt();
+			var __template0 = new LoadingStateHeaderTemplate();
 			__template0._scope0 = __nameScope;
 			__template0._scope1 = __nameScope;
 			__template0._scope2 = __nameScope;
@@ -814,7 +814,7 @@ namespace __XamlGeneratedCode__
 			((global::Microsoft.Maui.Controls.ElementTemplate)__w76).LoadTemplate = new global::System.Func<object>(__template0.LoadDataTemplate);
 			__f.Add("LoadingStateHeader", __w76);
 
-			var __template1 = new du();
+			var __template1 = new LoadingStateTemplate();
 			__template1._scope0 = __nameScope;
 			__template1._scope1 = __nameScope;
 			__template1._scope2 = __nameScope;

@@ -7,7 +7,7 @@ using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Controls.Xaml.Internals;
 
 namespace __XamlGeneratedCode__ {
-    public partial class __Type328BBF2688B335E6 : ResourceDictionary {
+    public partial class HospitalAdmissionsStyles : ResourceDictionary {
         [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
         private void InitializeComponent() {
             var hospitalAdmissionsContent = new Style(typeof(StackLayout));
