@@ -370,10 +370,6 @@ namespace Android.Widget
 		public void SetColorFilter (Android.Graphics.Color color, Android.Graphics.PorterDuff.Mode mode) { }
 	}
 
-	public class ImageButton : ImageView
-	{
-	}
-
 	public class EditText : Android.Views.View
 	{
 		public Android.Text.InputTypes InputType { get; set; }

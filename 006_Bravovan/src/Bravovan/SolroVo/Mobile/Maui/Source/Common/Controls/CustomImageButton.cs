@@ -4,7 +4,6 @@ using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Platform;
 using Color = Microsoft.Maui.Graphics.Color;
-using ImageButton = Android.Widget.ImageButton;
 
 namespace Bravovan.SolroVo.Mobile.Maui.Source.Common.Controls
 {
