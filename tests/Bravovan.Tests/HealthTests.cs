@@ -185,6 +185,29 @@ public sealed class HealthTests(AppFixture app)
     }
 
     [Fact]
+    public async Task Radiology_loads_its_next_page_when_more_studies_than_a_page()
+    {
+        var radiology = Member("100100")["_Radiology"]!.AsArray();
+        lock (ApiHost.Sync)
+            foreach (var i in Enumerable.Range(1, 10))
+                radiology.Add(new JsonObject { ["RadiologyDate"] = DateTime.Today.AddDays(-i).ToString("s"), ["Procedue"] = "Study " + i, ["RequestingPhysician"] = "Jorge Peña", ["Provider"] = "Imágenes del Norte", ["Result"] = "Normal" });
+        try
+        {
+            await OpenMyHealthAsync("100100");
+            await OpenOptionAsync(22);
+            var page = app.ViewModel<RadiologyImagingsViewModel>();
+            Assert.Equal(10, page.RadiologyImagings.Count);
+
+            await app.Ui(() => page.LoadMoreItemsCommand.ExecuteAsync(null));
+            Assert.Equal(11, page.RadiologyImagings.Select(r => r.Procedue).Distinct().Count());
+        }
+        finally
+        {
+            lock (ApiHost.Sync) radiology.RemoveAll(r => (string?)r!["Provider"] == "Imágenes del Norte");
+        }
+    }
+
+    [Fact]
     public async Task Preauthorizations_show_their_status_from_the_api_codes()
     {
         await OpenMyHealthAsync("100100");

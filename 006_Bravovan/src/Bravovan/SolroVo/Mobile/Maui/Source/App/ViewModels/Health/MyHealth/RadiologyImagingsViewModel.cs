@@ -89,16 +89,16 @@ public partial class RadiologyImagingsViewModel : ViewModelBase
     public async Task OnLoadPage()
     {
         CurrentState = "Loading";
+        CurrentPage = 0;
+        RadiologyImagings.Clear();
         await LoadRadiologyImagings();
     }
 
     public async Task LoadRadiologyImagings()
     {
-        CurrentPage = 0;
-        RadiologyImagings.Clear();
         GetRadiologyImagingsRequest request = new()
         {
-            PageNumber = ++CurrentPage,
+            PageNumber = CurrentPage + 1,
             PageSize = _pageSize,
             MemberId = MemberIdParam,
             DateFrom = DateTimeOffset.UtcNow.AddMonths(_maxMonthsHistory * -1),
@@ -106,6 +106,7 @@ public partial class RadiologyImagingsViewModel : ViewModelBase
         };
 
         RadiologyImagingsResponse imagingsResponse = await _radiologyImagingsService.GetRadiologyImagings(request);
+        CurrentPage++;
         ObservableCollection<RadiologyImagingsModel> imagings = Map(imagingsResponse);
         foreach (var imaging in imagings)
         {
