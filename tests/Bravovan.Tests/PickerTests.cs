@@ -2,6 +2,7 @@ using System.Runtime.CompilerServices;
 using System.Text.Json.Nodes;
 using Bravovan.Host;
 using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels;
+using Bravovan.SolroVo.Mobile.Maui.Source.App.ViewModels.Reimbursements;
 using Bravovan.SolroVo.Mobile.Maui.Source.Common.Constants;
 using Bravovan.Stubs.Api;
 using Microsoft.Maui.Controls;
@@ -154,6 +155,29 @@ public sealed class PickerTests(AppFixture app)
         {
             lock (ApiHost.Sync) ApiHost.Data["Members"] = members;
         }
+    }
+
+    [Fact]
+    public async Task Cancel_on_the_member_step_leaves_the_request_for_the_list()
+    {
+        await app.SignInAsync("100100");
+        await app.GoToAsync(RouteConstants.Reimbursements);
+        await app.Device.TapAsync(Text("Reimbursement_Reimbursement_CreateReimbursement"));
+        foreach (var choice in new[] { "Pharmacy", "Prescription" })
+        {
+            await app.Device.TapAsync(choice);
+            await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
+        }
+        await AttachAsync("WriteUs_AttachFile_DocumentOption", "receipt.pdf");
+        await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
+        foreach (var (field, value) in new[] { ("Fullname", "Farmacia Central"), ("Speciality", "Farmacia"), ("OfficeNumber", "7875550199"), ("PhysicalAddress", "1 Calle Sol, Ponce") })
+            await app.Device.TypeAsync(Text($"Reimbursement_Detail_Provider_{field}_PlaceHolder"), value);
+        await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
+
+        await app.Device.TapAsync(Text("Reimbursement_Request_CancelButton"));
+        await app.Device.TapAsync(Text("MyCard_Request_Duplicate_Card_Question_Accept"));
+
+        Assert.IsType<ReimbursementsViewModel>(app.Host.CurrentPage.BindingContext);
     }
 
     [Fact]

@@ -179,7 +179,10 @@ public partial class ReimbursementMemberInformationViewModel : ViewModelBase
         var result = await DialogManager.ShowMessageAsync(cancel);
         if (result)
         {
-            await NavigationService.NavigateToAsync("../../../..../../..");
+            // As after a save, one more level is popped when a service subtype with a text resource is set.
+            await NavigationService.NavigateToAsync(
+                CreateReimbursement.ServiceSubtypeId != default && !string.IsNullOrEmpty(CreateReimbursement.ServiceSubtypeTextResource)
+                    ? "../../../../.." : "../../../..");
         }
     }
 
