@@ -13,7 +13,7 @@ public partial class UserInformationPage : ContentPage
 
         var viewModel = MauiProgram.GetService<UserInformationViewModel>();
 
-        BindingContext = viewModel;
+        BindingContext = _viewModel = viewModel;
 
         ShowView();
     }
