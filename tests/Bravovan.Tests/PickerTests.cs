@@ -43,6 +43,25 @@ public sealed class PickerTests(AppFixture app)
         await app.Device.TapAsync(Text(option));
     }
 
+    /// <summary>Ana's Pharmacy (Prescription) request up to its member step: the files attached, then the provider typed.</summary>
+    private async Task ToMemberStepAsync(params (string Option, string File)[] files)
+    {
+        await app.SignInAsync("100100");
+        await app.GoToAsync(RouteConstants.Reimbursements);
+        await app.Device.TapAsync(Text("Reimbursement_Reimbursement_CreateReimbursement"));
+        foreach (var choice in new[] { "Pharmacy", "Prescription" })
+        {
+            await app.Device.TapAsync(choice);
+            await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
+        }
+        foreach (var (option, file) in files)
+            await AttachAsync(option, file);
+        await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
+        foreach (var (field, value) in new[] { ("Fullname", "Farmacia Central"), ("Speciality", "Farmacia"), ("OfficeNumber", "7875550199"), ("PhysicalAddress", "1 Calle Sol, Ponce") })
+            await app.Device.TypeAsync(Text($"Reimbursement_Detail_Provider_{field}_PlaceHolder"), value);
+        await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
+    }
+
     /// <summary>Waits for the notification on top to close itself.</summary>
     private async Task NotificationGoneAsync()
     {
@@ -109,20 +128,7 @@ public sealed class PickerTests(AppFixture app)
         var members = ApiHost.Data["Members"]!.DeepClone();
         try
         {
-            await app.SignInAsync("100100");
-            await app.GoToAsync(RouteConstants.Reimbursements);
-            await app.Device.TapAsync(Text("Reimbursement_Reimbursement_CreateReimbursement"));
-            foreach (var choice in new[] { "Pharmacy", "Prescription" })
-            {
-                await app.Device.TapAsync(choice);
-                await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
-            }
-            await AttachAsync("WriteUs_AttachFile_DocumentOption", "receipt.pdf");
-            await AttachAsync("WriteUs_AttachFile_PhotoOption", "photo.png");
-            await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
-            foreach (var (field, value) in new[] { ("Fullname", "Farmacia Central"), ("Speciality", "Farmacia"), ("OfficeNumber", "7875550199"), ("PhysicalAddress", "1 Calle Sol, Ponce") })
-                await app.Device.TypeAsync(Text($"Reimbursement_Detail_Provider_{field}_PlaceHolder"), value);
-            await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
+            await ToMemberStepAsync(("WriteUs_AttachFile_DocumentOption", "receipt.pdf"), ("WriteUs_AttachFile_PhotoOption", "photo.png"));
             Assert.Contains("Address on file", await app.Device.RenderAsync());
             await app.Device.TapAsync("Another address"); // the member step's second tab, whose form checks each field
             Assert.Contains($"button: {Text("Reimbursement_Request_ContinueButton")} (disabled)", await app.Device.RenderAsync());
@@ -160,19 +166,7 @@ public sealed class PickerTests(AppFixture app)
     [Fact]
     public async Task Cancel_on_the_member_step_leaves_the_request_for_the_list()
     {
-        await app.SignInAsync("100100");
-        await app.GoToAsync(RouteConstants.Reimbursements);
-        await app.Device.TapAsync(Text("Reimbursement_Reimbursement_CreateReimbursement"));
-        foreach (var choice in new[] { "Pharmacy", "Prescription" })
-        {
-            await app.Device.TapAsync(choice);
-            await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
-        }
-        await AttachAsync("WriteUs_AttachFile_DocumentOption", "receipt.pdf");
-        await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
-        foreach (var (field, value) in new[] { ("Fullname", "Farmacia Central"), ("Speciality", "Farmacia"), ("OfficeNumber", "7875550199"), ("PhysicalAddress", "1 Calle Sol, Ponce") })
-            await app.Device.TypeAsync(Text($"Reimbursement_Detail_Provider_{field}_PlaceHolder"), value);
-        await app.Device.TapAsync(Text("Reimbursement_Request_ContinueButton"));
+        await ToMemberStepAsync(("WriteUs_AttachFile_DocumentOption", "receipt.pdf"));
 
         await app.Device.TapAsync(Text("Reimbursement_Request_CancelButton"));
         await app.Device.TapAsync(Text("MyCard_Request_Duplicate_Card_Question_Accept"));
